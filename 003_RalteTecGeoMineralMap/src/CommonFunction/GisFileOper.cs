@@ -110,6 +110,7 @@ namespace RalteTec.GeoMineralMap.CommonFunction
             // A failed create is not recorded, so the same name can be tried again later.
             if (fileInfo!=null)
             {
+                fileInfo.Name = name;
                 gisFileInfList.Add(fileInfo);
             }
             return fileInfo;
@@ -267,7 +268,7 @@ namespace RalteTec.GeoMineralMap.CommonFunction
                 }
                 // The annotation layer uses the same ".wt" name as the point layer. If that path
                 // exists on disk (the URL with its 8-character prefix removed) it is opened as
-                // annotation; otherwise the create call goes through SFClsPnt.
+                // annotation; otherwise it is created.
                 catName = name + ".wt";
                 if (System.IO.File.Exists(catName.Substring(8)))
                 {
@@ -278,9 +279,7 @@ namespace RalteTec.GeoMineralMap.CommonFunction
                 }
                 else
                 {
-                    // The create call uses SFClsPnt, which is only non-null when the point flag
-                    // was also set in clsType.
-                    if (fileInfo.SFClsPnt.Create(catName, GeomType.Pnt) <= 0)
+                    if (fileInfo.AnnCls.Create(catName, AnnType.Text) <= 0)
                     {
                         return null;
                     }

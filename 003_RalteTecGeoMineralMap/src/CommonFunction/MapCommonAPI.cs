@@ -7,8 +7,6 @@ using RalteTec.GeoMap;
 using RalteTec.GeoObjects.Att;
 using RalteTec.GeoObjects.Info;
 using RalteTec.GeoObjects.Geometry;
-using RalteTec.GeoObjects.Graph;
-using RalteTec.GeoObjects.Symbols;
 using RalteTec.GeoDataBase;
 
 using RalteTec.UI.Controls;

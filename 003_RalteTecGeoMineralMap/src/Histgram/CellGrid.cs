@@ -311,9 +311,9 @@ namespace RalteTec.GeoMineralMap.Histgram
             switch (initInf.gridDispmode)
             {
                 case GridDispMode.Mode_Reg:
-                    break;
 
                 case GridDispMode.Mode_Pnt:
+                    gridDispMode = initInf.gridDispmode;
                     break;
 
                 // Any mode other than region or point falls back to text mode, with the page 1

@@ -64,14 +64,13 @@ namespace RalteTec.GeoMineralMap.Histgram
             }
 
             // The factory table is cleared only when the last reference is released. From then on
-            // every Guid resolves to null until Initialize runs again. Apart from the zero-count
-            // case, this returns false.
+            // every Guid resolves to null until Initialize runs again.
             if (0 == (--refCount))
             {
                 guidToFacDict.Clear();
             }
 
-            return false;
+            return true;
         }
 
         /// <summary>

@@ -193,7 +193,7 @@ namespace RalteTec.GeoMineralMap.Histgram
             }
 
             // 考虑外沿框及边框
-            if (titleAboveFrame)
+            if (frameVisible)
             {
                 rc.XMin -= frameLeftInter;
                 rc.YMax += frameTopInter;
@@ -237,7 +237,6 @@ namespace RalteTec.GeoMineralMap.Histgram
             Rect rect = new Rect();
             // The visible extent is used to skip the tracks when they lie wholly outside the view.
             MapCommonAPI.GetDispRect(disp, ref rect);
-            base.Draw(disp);
 
             // The title baseline sits titleYInter above the top of the tracks.
             adot.Y = traceRect.YMax + titleYInter;
@@ -267,7 +266,7 @@ namespace RalteTec.GeoMineralMap.Histgram
 
                 if (titleAboveFrame)
                 {
-                    adot.Y = dot1.Y = titleYInter;
+                    adot.Y = dot1.Y + titleYInter;
                 }
                 else
                 {
@@ -356,7 +355,7 @@ namespace RalteTec.GeoMineralMap.Histgram
                 dot1.Y = traceRect.YMax + frameTopInter;
                 if (titleAboveFrame)
                 {
-                    dot.Y = dot1.Y = titleYInter;
+                    dot.Y = dot1.Y + titleYInter;
                 }
                 else
                 {
@@ -494,7 +493,7 @@ namespace RalteTec.GeoMineralMap.Histgram
 
             // The children are updated first; if that fails, this object's depths and scale stay
             // as they were.
-            if (!base.SetPageParam(startDepth, endDepth, scale))
+            if (GetChildCount() > 0 && !base.SetPageParam(startDepth, endDepth, scale))
             {
                 return false;
             }
@@ -619,7 +618,7 @@ namespace RalteTec.GeoMineralMap.Histgram
             traceInit.traceID = ++traceID;
             traceInit.startDepth = startDepth;
             traceInit.endDepth = endDepth;
-            traceInit.scale = objYScale;
+            traceInit.scale = objYScale.Clone();
             traceInit.altitude = altitude;
             // The first track gets a head of 15, matching the 15 reserved in UpdateHistRect and
             // the anchor Y of -15 in Initialize. Later tracks copy the current head height so all
@@ -788,7 +787,7 @@ namespace RalteTec.GeoMineralMap.Histgram
                 histRect.YMax += titleYInter + titleFont.Height;
             }
 
-            if (titleAboveFrame)
+            if (frameVisible)
             {
                 histRect.XMin -= frameLeftInter;
                 histRect.YMax += frameTopInter;

@@ -126,12 +126,10 @@ namespace RalteTec.GeoMineralMap.Histgram
             if (DispScale)
             {
                 string tempStr = Scale.ToString();
-                if (string.IsNullOrEmpty(oriText))
+                if (!string.IsNullOrEmpty(oriText))
                 {
-                    oriText += System.Environment.NewLine;
+                    tempStr = System.Environment.NewLine + tempStr;
                 }
-                // The scale is appended with no separator; e.g. "Layer" with scale 5000 shows as
-                // "Layer5000".
                 string text = oriText + tempStr;
 
                 objPageText.Text = text;

@@ -562,7 +562,7 @@ namespace RalteTec.GeoMineralMap.Histgram
                 // values.
                 if (null == traceHead)
                 {
-                    traceHead = HistgramAPI.GetTraceFactory(GetClassID()).CreateTraceHead();
+                    traceHead = HistgramAPI.GetTraceFactory(GetClassID())?.CreateTraceHead();
                     if (null == traceHead)
                     {
                         return false;
@@ -759,7 +759,7 @@ namespace RalteTec.GeoMineralMap.Histgram
         /// <param name="withFrame">是否含框线，true：矩形外包含缓冲边界</param>
         public bool GetTraceBodyRect(ref GeoObjects.Geometry.Rect rcTraceBody, bool withFrame = false)
         {
-            rcTraceBody = traceBodyRect;
+            rcTraceBody = traceBodyRect.Clone();
             if (withFrame)
             {
                 // With the frame included, each side grows by half of its line's outer pen width,

@@ -152,6 +152,9 @@ namespace RalteTec.GeoMineralMap.Histgram
         private int FirstLayBeforeDepth(double depth, ref bool onLay)
         {
             int iFound = -1;
+            for (int i = 0; i < layDataList.Count && layDataList[i].tLayBaseData.topDepth <= depth; i++)
+                iFound = i;
+            onLay = iFound >= 0 && depth < layDataList[iFound].tLayBaseData.btmDepth;
             return iFound;
         }
 

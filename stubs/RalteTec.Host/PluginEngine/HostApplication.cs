@@ -1,0 +1,91 @@
+// Stand-in of the host application: not the host, only its part that the plug-ins see. It holds
+// the state manager, the plug-in container, the open layers and the views; each state change is
+// printed as one line on standard output.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using RalteTec.G3DMappingBase;
+using RalteTec.GeoDataBase;
+using RalteTec.GeoMap;
+using RalteTec.GISControl;
+using RalteTec.Scene3D;
+
+namespace RalteTec.PluginEngine
+{
+    public class HostApplication : IApplication
+    {
+        private MapLayer activeLayer;
+
+        public HostApplication()
+        {
+            MapView = new MapControl();
+            SceneView = new SceneControl();
+            LayerTree = new XtraEditTreeControl();
+            LayerTree.LayerChosen += layer => ActiveLayer = layer;
+        }
+
+        public StateManager StateManager { get; } = new StateManager();
+        public PluginContainer PluginContainer { get; } = new PluginContainer();
+        public event ApplicationLoadedHandler ApplicationLoadedEvent;
+        public event ApplicationClosingHandler ApplicationClosingEvent;
+
+        public MapControl MapView { get; private set; }
+        public SceneControl SceneView { get; private set; }
+        public XtraEditTreeControl LayerTree { get; private set; }
+        public Map Map { get { return MapView.ActiveMap; } }
+
+        /// <summary>The layer chosen in the layer tree; choosing one raises StateChangedEvent.</summary>
+        public MapLayer ActiveLayer
+        {
+            get { return activeLayer; }
+            set
+            {
+                activeLayer = value;
+                Log("ActiveLayer " + (value == null ? "" : value.URL));
+                StateManager.OnStateChanged(this, new StateEventArgs());
+            }
+        }
+
+        /// <summary>Prints one host state change on standard output.</summary>
+        public static void Log(string line) { Console.WriteLine("[host] " + line); }
+
+        /// <summary>Opens a layer over the class at the URL.</summary>
+        public MapLayer AddLayer(string url)
+        {
+            MapLayer layer = new MapLayer(url);
+            Map.Layers.Add(layer);
+            LayerTree.ShowLayers(Map);
+            MapView.Invalidate();
+            Log("AddLayer " + url);
+            return layer;
+        }
+
+        /// <summary>Opens every class of every GDB under the root as a layer.</summary>
+        public void OpenGdbRoot(string root)
+        {
+            GdbStore.Root = Path.GetFullPath(root);
+            foreach (string gdbDir in Directory.GetDirectories(GdbStore.Root))
+            {
+                DataBase db = DataBase.OpenByURL(GdbStore.Prefix + Path.GetFileName(gdbDir));
+                List<int> ds = db.GetXclses(XClsType.DataSet, 0);
+                ds.Insert(0, 0);
+                foreach (int d in ds)
+                    foreach (XClsType t in new[] { XClsType.SFCls, XClsType.ACls, XClsType.OCls, XClsType.XCLS_SIMPLE_RAS_CLASS })
+                        foreach (int id in db.GetXclses(t, d))
+                            AddLayer(db.GetXclsURL(id));
+            }
+        }
+
+        public void RaiseLoaded()
+        {
+            Log("ApplicationLoaded");
+            ApplicationLoadedEvent?.Invoke();
+        }
+
+        public void RaiseClosing()
+        {
+            Log("ApplicationClosing");
+            ApplicationClosingEvent?.Invoke(new ApplicationClosingEventArgs());
+        }
+    }
+}
