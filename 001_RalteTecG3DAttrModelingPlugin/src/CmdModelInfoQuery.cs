@@ -1,4 +1,3 @@
-using RalteTec.Desktop.UI.Controls;
 using RalteTec.G3DAttrModeling.Plugin.RendersetDialog;
 using RalteTec.G3DMappingBase;
 using RalteTec.GeoObjects;

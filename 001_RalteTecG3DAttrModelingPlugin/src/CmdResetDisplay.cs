@@ -9,9 +9,7 @@ using RalteTec.Geologic.Model;
 using RalteTec.Geologic.Map;
 
 using RalteTec.PluginEngine;
-using RalteTec.SceneControl;
 using RalteTec.UI.Controls;
-using RalteTec.Desktop.UI.Controls;
 using RalteTec.G3DMappingBase;
 
 namespace RalteTec.G3DAttrModeling.Plugin

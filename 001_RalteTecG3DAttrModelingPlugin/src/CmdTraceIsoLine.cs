@@ -1,13 +1,5 @@
 #define DEBUGEx
 using RalteTec.G3DMappingBase;
-using RalteTec.Geologic.Model.ModelObject.GeoPoint;
-using RalteTec.Geologic.Model.ModelObject.GeoLine;
-using RalteTec.Geologic.Model.ModelObject.GeoDiscontinue;
-using RalteTec.Geologic.Model.ModelObject.GeoFault;
-using RalteTec.Geologic.Model.ModelObject.GeoStratus;
-using RalteTec.Geologic.Model.ModelObject.GeoUnconformity;
-using RalteTec.Geologic.Model.ModelObject.GeoWellbore;
-using RalteTec.Geologic.Model.ModelObject;
 using RalteTec.GeoObjects;
 using RalteTec.PluginEngine;
 using RalteTec.Geologic.Map;

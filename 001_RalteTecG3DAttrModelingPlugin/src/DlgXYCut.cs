@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using RalteTec.G3DMapPlugin;
 using RalteTec.Geologic.Model.VolumeModel;
 using RalteTec.GeoObjects.Geometry;
 using DevExpress.XtraEditors;

@@ -8,7 +8,6 @@ using RalteTec.Scene3D;
 using RalteTec.PluginEngine;
 using RalteTec.G3DMappingBase;
 using RalteTec.Geologic.Map;
-using RalteTec.Geologic.Model.Cls;
 using RalteTec.Geologic.Model.ObjCls;
 using RalteTec.GeoMap;
 using RalteTec.GeoDataBase;
@@ -63,7 +62,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
             if (smpLayer == null) return;
             if (smpLayer.m_g3dLayer == null) return;
             if(smpLayer.m_geoType!=3111 && smpLayer.m_geoType != 3101)return;
-            GetSingle(hk).treeControl_ItemClickEvent(smpLayer.m_g3dLayer.URL, XtraEditTreeControl.VolumeOper.Close);
+            GetSingle(hk).treeControl_ItemClickEvent(smpLayer.m_g3dLayer.URL, VolumeOper.Close);
 
         }
         /// <summary>
@@ -251,11 +250,11 @@ namespace RalteTec.G3DAttrModeling.Plugin
         /// keys match regardless of case, and every branch calls Close() first so only one tool is
         /// active at a time.
         /// </summary>
-        public void treeControl_ItemClickEvent(string url, RalteTec.G3DMappingBase.XtraEditTreeControl.VolumeOper volumeOper)
+        public void treeControl_ItemClickEvent(string url, VolumeOper volumeOper)
         {
             url = url.ToLower();
             GeoVolumeMdl mdl = null;
-            switch (volumeOper)
+            switch ((RalteTec.G3DMappingBase.XtraEditTreeControl.VolumeOper)volumeOper)
             {
                 #region 属性
                 case RalteTec.G3DMappingBase.XtraEditTreeControl.VolumeOper.QueryALL:
@@ -869,7 +868,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
         }
         void treeControl_ItemClickEvents(string url, RalteTec.G3DMappingBase.XtraEditTreeControl.VolumeOper volumeOper)
         {
-            treeControl_ItemClickEvent(url, volumeOper);
+            treeControl_ItemClickEvent(url, (VolumeOper)volumeOper);
         }
         private int DynamicAnalyze_MouseMove(int mousedown,int x, int y)
         {

@@ -5,7 +5,6 @@ using RalteTec.GeoObjects.Geometry;
 using RalteTec.GeoObjects;
 using RalteTec.Scene3D;
 using RalteTec.Geologic.Model.VolumeModel;
-using RalteTec.Geologic.Model.ModelObject;
 using RalteTec.Geologic.Model;
 using RalteTec.GeoMap;
 

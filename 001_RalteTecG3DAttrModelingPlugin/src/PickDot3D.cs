@@ -6,12 +6,6 @@ using System.Windows.Forms;
 namespace RalteTec.G3DAttrModeling.Plugin
 {
     /// <summary>
-    /// 一个点
-    /// </summary>
-    /// <param name="m_dot"></param>
-    public delegate void Dot3DEventHandler(Dot3D m_dot);
-
-    /// <summary>
     /// Scene tool that forwards the first hit of a successful pick as a Dot3D to onGetDot3D; right
     /// click ends it and clears the active tool.
     /// </summary>

@@ -1,16 +1,10 @@
 using System.Windows.Forms;
 using RalteTec.GeoObjects;
-using RalteTec.GeoObjects.GDataBase;
-using RalteTec.GeoObjects.GeoMap;
-using RalteTec.GeoObjects.Images;
-using RalteTec.GeoObjects.Graphic2D;
-using RalteTec.GeoObjects.GeometrySet;
 using RalteTec.GeoObjects.Geometry;
 using RalteTec.UI.Controls;
 using RalteTec.PluginEngine;
 using RalteTec.G3DMappingBase;
 using RalteTec.Geologic.Model.VolumeModel;
-using RalteTec.Geologic.Model.WorkBench;
 using RalteTec.Geologic.Model;
 using RalteTec.Scene3D;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using RalteTec.G3DAttrModeling.Plugin.MenuDialog;
 using RalteTec.Scene3D;
 using RalteTec.Geologic.Model.VolumeModel;
 using DevExpress.XtraEditors;

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using RalteTec.Scene3D;
 using RalteTec.GeoObjects;
-using RalteTec.GeoObjects.Images;
-using RalteTec.GeoObjects.Graphic2D;
 using RalteTec.GeoObjects.Geometry;
 using RalteTec.Geologic.Model.VolumeModel;
 

@@ -1,5 +1,6 @@
 // Stand-in of the host's layer tree (RalteTec.G3DMappingBase.XtraEditTreeControl): lists the open
-// layers; choosing one makes it the active layer.
+// layers; choosing one makes it the active layer; a layer's right-click menu raises ItemClickEvent
+// with the operation chosen.
 using System;
 using System.Windows.Forms;
 using RalteTec.GeoMap;
@@ -8,6 +9,26 @@ namespace RalteTec.G3DMappingBase
 {
     public class XtraEditTreeControl : TreeView
     {
+        /// <summary>The operations of a model layer's menu.</summary>
+        public enum VolumeOper
+        {
+            Close = -1,
+            dotVisible, dotUnVisible, dotDeleted,
+            visible, unvisible,
+            attributeFilter,
+            staticCut, dynamicCut,
+            modelRestrain,
+            showCoorGrid, coorGridSetting,
+            innerSurface,
+            lineTrack, surfaceTrack, entityTrack,
+            restore,
+            QueryALL, QueryPnt
+        }
+
+        public delegate void ItemClickEventHandler(string url, VolumeOper oper);
+
+        public event ItemClickEventHandler ItemClickEvent;
+
         /// <summary>Raised when the user chooses a layer.</summary>
         public event Action<MapLayer> LayerChosen;
 
@@ -22,7 +43,17 @@ namespace RalteTec.G3DMappingBase
             BeginUpdate();
             Nodes.Clear();
             foreach (MapLayer layer in map.Layers)
-                Nodes.Add(new TreeNode(layer.Name) { Tag = layer, ToolTipText = layer.URL });
+            {
+                TreeNode node = new TreeNode(layer.Name) { Tag = layer, ToolTipText = layer.URL };
+                ContextMenuStrip menu = new ContextMenuStrip();
+                foreach (VolumeOper op in Enum.GetValues(typeof(VolumeOper)))
+                {
+                    VolumeOper o = op;
+                    menu.Items.Add(op.ToString(), null, (s, e) => RaiseItemClick(layer.URL, o));
+                }
+                node.ContextMenuStrip = menu;
+                Nodes.Add(node);
+            }
             EndUpdate();
         }
 
@@ -32,6 +63,12 @@ namespace RalteTec.G3DMappingBase
             foreach (TreeNode n in Nodes)
                 if (((MapLayer)n.Tag).URL == url) { SelectedNode = n; return true; }
             return false;
+        }
+
+        /// <summary>Runs an operation of a layer's menu, as choosing it there does.</summary>
+        public void RaiseItemClick(string url, VolumeOper oper)
+        {
+            if (ItemClickEvent != null) ItemClickEvent(url, oper);
         }
 
         protected override void OnAfterSelect(TreeViewEventArgs e)

@@ -13,6 +13,7 @@ namespace RalteTec.GeoDataBase
     public class DataBase : IDisposable
     {
         private readonly string dir;
+        public DataBase() { }
         private DataBase(string dir) { this.dir = dir; }
 
         /// <summary>Opens the GDB a GDBP:// URL names (a class URL gives its GDB); null when there is none.</summary>
@@ -20,7 +21,7 @@ namespace RalteTec.GeoDataBase
         {
             if (url == null || !url.StartsWith(GdbStore.Prefix, StringComparison.OrdinalIgnoreCase)) return null;
             string name = url.Substring(GdbStore.Prefix.Length).Trim('/').Split('/')[0];
-            string path = Path.Combine(GdbStore.Root, name);
+            string path = GdbStore.PathOf(GdbStore.Prefix + name);
             return name.Length > 0 && Directory.Exists(path) ? new DataBase(path) : null;
         }
 
@@ -31,7 +32,7 @@ namespace RalteTec.GeoDataBase
             return OpenByURL(GdbStore.Prefix + name);
         }
 
-        public bool HasOpened { get { return Directory.Exists(dir); } }
+        public bool HasOpened { get { return dir != null && Directory.Exists(dir); } }
         public string Name { get { return Path.GetFileName(dir); } }
         public string URL { get { return GdbStore.Prefix + Name; } }
         public void Close() { }
@@ -63,6 +64,13 @@ namespace RalteTec.GeoDataBase
                 if (inDs) ids.Add(e.Key);
             }
             return ids;
+        }
+
+        /// <summary>A negative value when a class of the kind has the name at the top level, else 0.</summary>
+        public int XClsIsExist(XClsType type, string name)
+        {
+            string p = NewClassPath(type, name, 0);
+            return p != null && File.Exists(p) ? -1 : 0;
         }
 
         public string GetXclsName(XClsType type, int id)

@@ -24,10 +24,29 @@ namespace RalteTec.GeoDataBase
         {
             if (string.IsNullOrEmpty(url)) return null;
             if (url.StartsWith(Prefix, StringComparison.OrdinalIgnoreCase))
-                return Path.Combine(Root, url.Substring(Prefix.Length).Replace('\\', '/').Trim('/'));
+                return MatchCase(Path.Combine(Root, url.Substring(Prefix.Length).Replace('\\', '/').Trim('/')));
             if (url.StartsWith("FILE:///", StringComparison.OrdinalIgnoreCase))
                 return url.Substring(8).Replace('\\', '/');
             return url.Replace('\\', '/');
+        }
+
+        /// <summary>The path as it is on disk when only the case of its names differs (URLs are compared without case).</summary>
+        private static string MatchCase(string path)
+        {
+            if (File.Exists(path) || Directory.Exists(path)) return path;
+            string root = Path.GetFullPath(Root).TrimEnd('/');
+            string full = Path.GetFullPath(path);
+            if (!full.StartsWith(root, StringComparison.OrdinalIgnoreCase)) return path;
+            string cur = root;
+            foreach (string name in full.Substring(root.Length).Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string next = Path.Combine(cur, name);
+                if (Directory.Exists(cur) && !File.Exists(next) && !Directory.Exists(next))
+                    foreach (string e in Directory.GetFileSystemEntries(cur))
+                        if (string.Equals(Path.GetFileName(e), name, StringComparison.OrdinalIgnoreCase)) { next = e; break; }
+                cur = next;
+            }
+            return cur;
         }
 
         /// <summary>The URL of a file under the root (GDBP://) or elsewhere (FILE:///).</summary>
@@ -59,7 +78,8 @@ namespace RalteTec.GeoDataBase
         /// <summary>Per record: the geometry cell (null for tables) and the field values; null when deleted.</summary>
         public List<ClassRow> Rows = new List<ClassRow>();
 
-        public bool IsSpatial { get { return Kind != "Table"; } }
+        /// <summary>Whether records carry a geometry (volume and raster classes are read by VolumeFile).</summary>
+        public bool IsSpatial { get { return Kind == "Pnt" || Kind == "Lin" || Kind == "Reg" || Kind == "Ann" || Kind == "Surface"; } }
 
         public int Count
         {
@@ -171,6 +191,7 @@ namespace RalteTec.GeoDataBase
                 case GeomType.Lin: return "Lin";
                 case GeomType.Reg: return "Reg";
                 case GeomType.Ann: return "Ann";
+                case GeomType.Surface: return "Surface";
                 default: return "Table";
             }
         }
@@ -185,6 +206,7 @@ namespace RalteTec.GeoDataBase
                     case "Lin": return GeomType.Lin;
                     case "Reg": return GeomType.Reg;
                     case "Ann": return GeomType.Ann;
+                    case "Surface": return GeomType.Surface;
                     default: return GeomType.Unknown;
                 }
             }

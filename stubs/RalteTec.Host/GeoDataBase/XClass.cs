@@ -125,7 +125,14 @@ namespace RalteTec.GeoDataBase
     public class SFeatureCls : XClass
     {
         public SFeatureCls() { }
-        internal SFeatureCls(DataBase db) : base(db) { }
+        public SFeatureCls(DataBase db) : base(db) { }
+
+        /// <summary>Opens the class with the ID in this class's GDB.</summary>
+        public bool Open(int id, int mode)
+        {
+            string p = db == null ? null : db.PathOfId(id);
+            return p != null && Open(GdbStore.UrlOf(p));
+        }
 
         public GeomType GeomType { get { return data == null ? GeomType.Unknown : data.GeomType; } }
 

@@ -6,7 +6,18 @@ using RalteTec.GeoObjects.Info;
 
 namespace RalteTec.GeoObjects
 {
-    public enum GeomType { Unknown = 0, Pnt = 1, Lin = 2, Reg = 3, Ann = 4 }
+    /// <summary>Geometry types; the parts spell some of them several ways, and one spelling shares its value.</summary>
+    public enum GeomType
+    {
+        Unknown = 0,
+        Pnt = 1, Point = 1, POINT = 1, GeomPnt = 1, GeomType_Pnt = 1,
+        Lin = 2,
+        Reg = 3, GeomRegion = 3, GT_Polygon = 3, GeomPolygon = 3,
+        Ann = 4,
+        Surface = 5,
+        geoArc = 6,
+        GeoCLSGEO = 7
+    }
 }
 
 namespace RalteTec.GeoObjects.Geometry

@@ -7,6 +7,8 @@ using System.IO;
 using RalteTec.G3DMappingBase;
 using RalteTec.GeoDataBase;
 using RalteTec.GeoMap;
+using RalteTec.Geologic.Map;
+using RalteTec.Geologic.Model.VolumeModel;
 using RalteTec.GISControl;
 using RalteTec.Scene3D;
 
@@ -15,9 +17,11 @@ namespace RalteTec.PluginEngine
     public class HostApplication : IApplication
     {
         private MapLayer activeLayer;
+        private readonly Dictionary<MapLayer, GMSimpleLayer> gmLayers = new Dictionary<MapLayer, GMSimpleLayer>();
 
         public HostApplication()
         {
+            Current = this;
             MapView = new MapControl();
             SceneView = new SceneControl();
             LayerTree = new XtraEditTreeControl();
@@ -34,6 +38,12 @@ namespace RalteTec.PluginEngine
         public XtraEditTreeControl LayerTree { get; private set; }
         public Map Map { get { return MapView.ActiveMap; } }
 
+        /// <summary>The application the start made.</summary>
+        public static HostApplication Current { get; private set; }
+
+        /// <summary>The current GDB: the active layer's, else the first opened.</summary>
+        public string CurrentGdbUrl { get; set; }
+
         /// <summary>The layer chosen in the layer tree; choosing one raises StateChangedEvent.</summary>
         public MapLayer ActiveLayer
         {
@@ -41,6 +51,9 @@ namespace RalteTec.PluginEngine
             set
             {
                 activeLayer = value;
+                if (value != null && DataBase.OpenByURL(value.URL) != null) CurrentGdbUrl = DataBase.OpenByURL(value.URL).URL;
+                GMSimpleLayer gm = value == null ? null : LayerOf(value);
+                SceneView.GetScene(0).ActiveLayer = gm == null ? null : gm.m_g3dLayer;
                 Log("ActiveLayer " + (value == null ? "" : value.URL));
                 StateManager.OnStateChanged(this, new StateEventArgs());
             }
@@ -49,11 +62,27 @@ namespace RalteTec.PluginEngine
         /// <summary>Prints one host state change on standard output.</summary>
         public static void Log(string line) { Console.WriteLine("[host] " + line); }
 
+        /// <summary>The layer as the plug-ins see it; a volume class is also a 3D layer of the scene.</summary>
+        public GMSimpleLayer LayerOf(MapLayer layer)
+        {
+            GMSimpleLayer gm;
+            if (!gmLayers.TryGetValue(layer, out gm))
+            {
+                bool is3D = VolumeFile.IsVolumeFile(GdbStore.PathOf(layer.URL));
+                gm = new GMSimpleLayer { m_geoType = layer.LayerType, m_dim = is3D ? 3 : 2, m_mapLayer = layer };
+                gm.m_g3dLayer = is3D ? SceneView.GetScene(0).AddLayer(layer.URL) : null;
+                gmLayers[layer] = gm;
+            }
+            return gm;
+        }
+
         /// <summary>Opens a layer over the class at the URL.</summary>
         public MapLayer AddLayer(string url)
         {
             MapLayer layer = new MapLayer(url);
             Map.Layers.Add(layer);
+            LayerOf(layer);
+            if (CurrentGdbUrl == null && DataBase.OpenByURL(url) != null) CurrentGdbUrl = DataBase.OpenByURL(url).URL;
             LayerTree.ShowLayers(Map);
             MapView.Invalidate();
             Log("AddLayer " + url);

@@ -1,0 +1,67 @@
+// Stand-in of DevExpress.XtraEditors SimpleButton, GroupControl, CheckEdit, SpinEdit and TrackBarControl (not the real
+// library): thin subclasses of Button, GroupBox, CheckBox, NumericUpDown and TrackBar, with only the members the dialogs
+// use. As in DevExpress, the change events fire on changes made in code too (the Windows Forms bases already do so).
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public class SimpleButton : Button { }
+
+    public class GroupControl : GroupBox, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class CheckEdit : CheckBox
+    {
+        public CheckEdit() { Properties = new RepositoryItemCheckEdit(this); }
+
+        public RepositoryItemCheckEdit Properties { get; }
+
+        /// <summary>The check state as a bool; null reads as unchecked.</summary>
+        public object EditValue { get => Checked; set => Checked = value != null && Convert.ToBoolean(value); }
+    }
+
+    /// <summary>Value and EditValue are decimal; a value past the limits is clamped, as DevExpress does.</summary>
+    public class SpinEdit : NumericUpDown
+    {
+        public SpinEdit()
+        {
+            Properties = new RepositoryItemSpinEdit(this);
+            ValueChanged += (s, e) => EditValueChanged?.Invoke(this, e);
+        }
+
+        public RepositoryItemSpinEdit Properties { get; }
+
+        public event EventHandler EditValueChanged;
+
+        public new decimal Value { get => base.Value; set => base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
+
+        public object EditValue { get => Value; set => Value = value == null ? 0m : Convert.ToDecimal(value); }
+    }
+
+    /// <summary>TrackBar already has BeginInit/EndInit and ValueChanged; EditValueChanged fires with it (Mono's TrackBar
+    /// raises ValueChanged without calling OnValueChanged, hence the subscription).</summary>
+    public class TrackBarControl : TrackBar
+    {
+        public TrackBarControl()
+        {
+            Properties = new RepositoryItemTrackBar(this);
+            ValueChanged += (s, e) => EditValueChanged?.Invoke(this, e);
+        }
+
+        public RepositoryItemTrackBar Properties { get; }
+
+        public event EventHandler EditValueChanged;
+
+        /// <summary>Clamped to Minimum..Maximum instead of throwing.</summary>
+        public new int Value { get => base.Value; set => base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
+
+        /// <summary>The position as an int; null means Minimum.</summary>
+        public object EditValue { get => Value; set => Value = value == null ? Minimum : Convert.ToInt32(value); }
+    }
+}
