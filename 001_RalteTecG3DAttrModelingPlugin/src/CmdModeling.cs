@@ -139,24 +139,8 @@ namespace RalteTec.G3DAttrModeling.Plugin
                 //判断是否有建模后查询构造体对象
                 if (MenuBarModelingAndAnalysis.mousepick != null)
                 {
-                    CmdModelInfoQuery cmdmdlinfoquery = hk.PluginContainer.Commands[typeof(CmdModelInfoQuery).ToString()] as CmdModelInfoQuery;
-                    if (cmdmdlinfoquery.m_QueryInfo != null)
-                    {
-                        cmdmdlinfoquery.m_QueryInfo.Close();
-                        cmdmdlinfoquery.m_QueryInfo = null;
-                    }
-                    //查询statebar状态停止
-                    CmdSinglePointQuery cmdsinglepointquery = hk.PluginContainer.Commands[typeof(CmdSinglePointQuery).ToString()]as CmdSinglePointQuery;
-                    if (cmdsinglepointquery.bStart)
-                    {
-                        cmdsinglepointquery.bStart = false;
-                    }
-
-                    CmdDynamicCut cmddynamiccut = hk.PluginContainer.Commands[typeof(CmdDynamicCut).ToString()]as CmdDynamicCut;
-                    if (cmddynamiccut.bstart)
-                    {
-                        cmddynamiccut.bstart = false;
-                    }
+                    //查询窗口关闭，点查询、动态切割停止
+                    GeoVolumeModeSingle.GetSingle(hk).Close();
 
                     MenuBarModelingAndAnalysis.mousepick = null;
                 }
@@ -186,17 +170,16 @@ namespace RalteTec.G3DAttrModeling.Plugin
                 MenuBarModelingAndAnalysis.mousepick.Start();
             }
 
-            // In the interactive branch this runs as soon as the pick starts. datasource and
-            // GVbaseinfo are nulled here, yet VolumeModeling reads both when "开始建模" is clicked
-            // later.
+            // In the interactive branch datasource and GVbaseinfo are kept for "开始建模"; the next
+            // OnClick replaces them.
             dlgXQmodel.Dispose();
             dlgXQmodel = null;
-            if (GVbaseinfo != null)
+            if (IRes < 1 && GVbaseinfo != null)
             {
                 GVbaseinfo.Dispose();
                 GVbaseinfo = null;
             }
-            if (datasource != null)
+            if (IRes < 1 && datasource != null)
             {
                 datasource.Dispose();
                 datasource = null;
@@ -418,11 +401,20 @@ namespace RalteTec.G3DAttrModeling.Plugin
             {                
                 pickshow.DelRectangle();
                 pickshow.SetCurrentStartDot3D(null);
-                pickshow.SetCurrentStartDot3D(null);
+                pickshow.SetCurrentEndDot3D(null);
             }
             else if (str.Equals("开始建模"))
             {
                 Rect _selectRect = pickshow.GetSelectedRect();
+                // Scattered data takes the region as fractions of its range, as VolumeModeling reads it.
+                if (_selectRect != null && GVbaseinfo.IsRegular < 1)
+                {
+                    GeoRangeInfo r = GVbaseinfo.Range;
+                    _selectRect.XMin = (_selectRect.XMin - r.MinX) / (r.MaxX - r.MinX);
+                    _selectRect.XMax = (_selectRect.XMax - r.MinX) / (r.MaxX - r.MinX);
+                    _selectRect.YMin = (_selectRect.YMin - r.MinY) / (r.MaxY - r.MinY);
+                    _selectRect.YMax = (_selectRect.YMax - r.MinY) / (r.MaxY - r.MinY);
+                }
                 // Builds the model from the dragged rectangle, then detaches the pick tool and
                 // releases the shown model.
                 VolumeModeling(_selectRect);
@@ -454,7 +446,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
             {
                 pickshow.DelRectangle();
                 pickshow.SetCurrentStartDot3D(null);
-                pickshow.SetCurrentStartDot3D(null);
+                pickshow.SetCurrentEndDot3D(null);
             }
             if (MenuBarModelingAndAnalysis.mousepick != null)
             {

@@ -190,9 +190,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
 
         public string Name
         {
-            // Returns the same name as CmdResetDisplay; anything looking up commands by Name sees
-            // the two as one.
-            get { return "CmdResetDisplay"; }
+            get { return "CmdAttModeClose"; }
         }
 
         public void OnClick()

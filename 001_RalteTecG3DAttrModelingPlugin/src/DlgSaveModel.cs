@@ -52,7 +52,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
 
             while (dataBase.XClsIsExist(XClsType.XCLS_SIMPLE_RAS_CLASS, strName) < 0)
             {
-                strName = strName + "_" + num.ToString();
+                strName = "CNTModel_" + (num++).ToString();
             }
 
             // The default raster target is the current database URL plus "/sfcls/" plus the chosen

@@ -176,17 +176,11 @@ namespace RalteTec.G3DAttrModeling.Plugin
             #region
             // An open query window is reused; opening a second one is skipped.
             if (m_QueryInfo != null && !m_QueryInfo.IsDisposed) return;
-            // The full query takes over the mouse from the menu-bar tools: it clears their start
-            // flags and modeling state, which assumes all three commands are registered under
-            // these names.
+            // The full query takes over the mouse from the modeling pick (the dispatcher's Close()
+            // has already stopped the point query and the dynamic cut), which assumes the command
+            // is registered under this name.
             if (MenuBarModelingAndAnalysis.mousepick != null)
             {
-                CmdDynamicCut cmdDynamicCut = hk.PluginContainer.Commands["RalteTec.G3DAttrModeling.Plugin.CmdDynamicCut"] as CmdDynamicCut;
-                if (cmdDynamicCut.bstart)
-                    cmdDynamicCut.bstart = false;
-                CmdSinglePointQuery cmdPointQuery = hk.PluginContainer.Commands["RalteTec.G3DAttrModeling.Plugin.CmdSinglePointQuery"] as CmdSinglePointQuery;
-                if (cmdPointQuery.bStart)
-                    cmdPointQuery.bStart = false;
                 CmdModeling cmdModeling = hk.PluginContainer.Commands["RalteTec.G3DAttrModeling.Plugin.CmdModeling"] as CmdModeling;
                 cmdModeling.ClearModeling();
                 MenuBarModelingAndAnalysis.mousepick = null;
@@ -279,9 +273,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
                     break;
                 case RalteTec.G3DMappingBase.XtraEditTreeControl.VolumeOper.dotUnVisible:
                     Close();
-                    // mdl is always null at this point because this branch never looks it up, so
-                    // this block never runs; only the dictionary entry is dropped, without
-                    // disposing the model it held.
+                    dicMdl.TryGetValue(url, out mdl);
                     if (mdl != null)
                     {
                         mdl.Dispose();
@@ -302,11 +294,6 @@ namespace RalteTec.G3DAttrModeling.Plugin
                     if (dicMdl.TryGetValue(url, out mdl))
                         break;
                     mdl = new GeoVolumeMdl();
-                    // The model is registered before its layer and data are checked, so on every
-                    // early return below the URL stays in dicMdl with a model that never got
-                    // CreateModel, and later visible clicks for it are skipped by the TryGetValue
-                    // check above.
-                    dicMdl[url] = mdl;
 
                         GMSimpleLayer smpLayer =
                         GMRunTime.GetGMLayerByURL(hk, url) as GMSimpleLayer;
@@ -338,6 +325,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
                         }
                     if (mdl == null)
                         break;
+                    dicMdl[url] = mdl;
                     int id_Mdl = mdl.CreateModel();
                     mdl.SetVisible(true);
 

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows.Forms;
-using PluginHost;
 using RalteTec.PluginEngine;
 using Xunit;
 
@@ -12,27 +11,21 @@ namespace RalteTec.Tests
         [Fact]
         public void StartOpensEveryClassAndTheTreeChoosesTheActiveLayer()
         {
-            string root = TestKit.NewRoot();
-            string pnt = TestKit.WriteClass("g1/sfcls/holes", "Pnt\t2052", "code", "1 1\t\tZK1");
-            TestKit.WriteClass("g1/ds/d1/sfcls/lines", "Lin\t0", "", "0 0,1 1\t");
-            TestKit.WriteClass("g2/acls/texts", "Ann\t0", "Text", "0 0\t\tA");
             TestKit.OnUi(() =>
             {
-                HostApplication app = PartLoader.Start(root);
-                using (MainWindow win = new MainWindow(app))
-                {
-                    win.Show();
-                    Application.DoEvents();
-                    Assert.Equal(3, app.Map.LayerCount);
-                    Assert.Equal(3, app.LayerTree.Nodes.Count);
-                    int changes = 0;
-                    app.StateManager.StateChangedEvent += (s, e) => changes++;
-                    Assert.True(app.LayerTree.ChooseLayer(pnt));
-                    Assert.Equal(pnt, app.ActiveLayer.URL);
-                    Assert.Equal(2052, app.ActiveLayer.LayerType);
-                    Assert.Equal(1, changes);
-                    Assert.Contains(win.Controls.OfType<SplitContainer>().First().Panel1.Controls.Cast<Control>(), c => c == app.LayerTree);
-                }
+                HostApplication app = TestKit.App;
+                string[] urls = app.Map.Layers.Select(l => l.URL).ToArray();
+                Assert.Contains(TestKit.Url("t/ras/grade"), urls);
+                Assert.Contains(TestKit.Url("t/ds/d1/sfcls/lines"), urls);
+                Assert.Equal(app.Map.LayerCount, app.LayerTree.Nodes.Count);
+                int changes = 0;
+                StateChangedHandler count = (s, e) => changes++;
+                app.StateManager.StateChangedEvent += count;
+                TestKit.Choose(TestKit.Url("t/sfcls/samples"));
+                app.StateManager.StateChangedEvent -= count;
+                Assert.Equal(TestKit.Url("t/sfcls/samples"), app.ActiveLayer.URL);
+                Assert.Equal(1, changes);
+                Assert.Contains(TestKit.Window.Controls.OfType<SplitContainer>().First().Panel1.Controls.Cast<Control>(), c => c == app.LayerTree);
             });
         }
     }

@@ -1,24 +1,44 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using PluginHost;
 using RalteTec.GeoDataBase;
 using RalteTec.PluginEngine;
 
 namespace RalteTec.Tests
 {
-    /// <summary>Test helpers: a GDB root in a temporary folder, the started host, and driving an open dialog.</summary>
+    /// <summary>
+    /// Test helpers: one GDB root in a temporary folder and one started host for the whole run (the
+    /// parts keep the host in statics, as in the program), all run on one UI thread; and driving the
+    /// open dialogs as a user does.
+    /// </summary>
     public static class TestKit
     {
-        /// <summary>A new empty GDB root; the stand-in GDB store points at it.</summary>
-        public static string NewRoot()
+        private static Control marshal;
+        private static HostApplication app;
+        private static MainWindow window;
+
+        /// <summary>The GDB root of the run; the GDB "t" in it is made before the start.</summary>
+        public static readonly string Root = MakeRoot();
+
+        private static string MakeRoot()
         {
             string root = Path.Combine(Path.GetTempPath(), "rt-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(root);
             GdbStore.Root = root;
+            WriteClass("t/ras/grade", "Vol\t3111", "nx\tny\tnz\txmin\txmax\tymin\tymax\tzmin\tzmax\tinvalid",
+                "4\t2\t2\t0\t400\t0\t200\t0\t100\t-9999", "1 2 3 4", "2 3 4 5", "3 4 5 6", "4 5 6 -9999");
+            WriteClass("t/sfcls/samples", "Pnt\t0", "value", "50 50 10\t\t1.5", "350 150 90\t\t4.5", "200 100 50\t\t3");
+            WriteClass("t/sfcls/dem", "Surface\t0", "name", "0 0 100,400 0 100,400 200 100\t\tdem");
+            WriteClass("t/ds/d1/sfcls/lines", "Lin\t0", "", "0 0,1 1\t");
             return root;
         }
+
+        /// <summary>A new GDB name under the root.</summary>
+        public static string NewGdb() { return "g" + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
         /// <summary>Writes a class file under the root: the header, the field names and the records.</summary>
         public static string WriteClass(string relPath, string header, string fields, params string[] rows)
@@ -29,15 +49,74 @@ namespace RalteTec.Tests
             return GdbStore.UrlOf(path);
         }
 
-        /// <summary>Runs the code on an STA thread, as the host's UI thread is.</summary>
+        public static string Url(string relPath) { return GdbStore.Prefix + relPath; }
+
+        /// <summary>The host the start made on the root, with its main window shown (call on the UI thread).</summary>
+        public static HostApplication App
+        {
+            get
+            {
+                if (app == null)
+                {
+                    app = PartLoader.Start(Root);
+                    window = new MainWindow(app);
+                    window.Show();
+                    Application.DoEvents();
+                }
+                return app;
+            }
+        }
+
+        public static MainWindow Window { get { return window; } }
+
+        /// <summary>The loaded command of the type.</summary>
+        public static T Cmd<T>() where T : class, ICommand
+        {
+            return App.PluginContainer.Commands[typeof(T).FullName] as T;
+        }
+
+        /// <summary>Chooses the layer in the tree, as a click on it does.</summary>
+        public static void Choose(string url)
+        {
+            App.LayerTree.SelectedNode = null;
+            Assert(App.LayerTree.ChooseLayer(url), "no layer " + url);
+            Application.DoEvents();
+        }
+
+        private static void Assert(bool ok, string what) { if (!ok) throw new Exception(what); }
+
+        /// <summary>Runs the code on the run's UI thread and waits for it.</summary>
         public static void OnUi(Action act)
         {
+            if (marshal == null)
+            {
+                ManualResetEvent ready = new ManualResetEvent(false);
+                Thread t = new Thread(() =>
+                {
+                    marshal = new Control();
+                    marshal.CreateControl();
+                    ready.Set();
+                    Application.Run();
+                }) { IsBackground = true };
+                t.SetApartmentState(ApartmentState.STA);
+                t.Start();
+                ready.WaitOne();
+            }
             Exception error = null;
-            Thread t = new Thread(() => { try { act(); } catch (Exception e) { error = e; } });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
+            marshal.Invoke((Action)(() =>
+            {
+                try { act(); }
+                catch (Exception e) { error = e; }
+                finally { CloseForms(); }
+            }));
             if (error != null) throw new Exception("UI thread: " + error.Message, error);
+        }
+
+        /// <summary>Closes what a test left open, but the main window.</summary>
+        private static void CloseForms()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != window).ToList())
+                if (!f.IsDisposed) f.Close();
         }
 
         /// <summary>When a form of the type opens, runs the user's actions on it (from the UI loop).</summary>
@@ -46,13 +125,20 @@ namespace RalteTec.Tests
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
                 if (form == null) return;
                 timer.Stop();
                 timer.Dispose();
                 user(form);
             };
             timer.Start();
+        }
+
+        /// <summary>The open form of the type.</summary>
+        public static T Open<T>() where T : Form
+        {
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last(f => !f.IsDisposed);
         }
 
         /// <summary>The control of the form with the name (searched through every child).</summary>
@@ -65,6 +151,25 @@ namespace RalteTec.Tests
         public static void Press(Control parent, string name)
         {
             Find<Button>(parent, name).PerformClick();
+        }
+
+        /// <summary>Types a text into a box and leaves it.</summary>
+        public static void Type(Control parent, string name, string text)
+        {
+            Control c = parent.Controls.Find(name, true).First();
+            c.Text = text;
+            Raise(c, "OnLeave", EventArgs.Empty);
+        }
+
+        /// <summary>A mouse button pressed, moved or released at a pixel of a control.</summary>
+        public static void Mouse(Control c, string what, MouseButtons button, int x, int y)
+        {
+            Raise(c, "OnMouse" + what, new MouseEventArgs(button, 1, x, y, 0));
+        }
+
+        private static void Raise(Control c, string method, EventArgs e)
+        {
+            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
         }
     }
 }

@@ -248,6 +248,10 @@ namespace RalteTec.G3DAttrModeling.Plugin.RendersetDialog
             this.BUTTON_TRANCE.TabIndex = 1;
             this.BUTTON_TRANCE.Text = "确定";
             this.BUTTON_TRANCE.Click += new EventHandler(this.BUTTON_TRANCE_Click);
+            this.TEXTBOX_NUM.Leave += new EventHandler(this.TEXTBOX_NUM_Leave);
+            this.TEXTBOX_MINATT.Leave += new EventHandler(this.TEXTBOX_MINATT_Leave);
+            this.TEXTBOX_MAXATT.Leave += new EventHandler(this.TEXTBOX_MAXATT_Leave);
+            this.rangeTrackBarControl.ValueChanged += new EventHandler(this.rangeTrackBarControl_ValueChanged);
             this.BUTTON_CANCLE.DialogResult = DialogResult.Cancel;
             this.BUTTON_CANCLE.Location = new Point(0xbd, 0x8b);
             this.BUTTON_CANCLE.Name = "BUTTON_CANCLE";

@@ -37,9 +37,13 @@ namespace RalteTec.G3DMappingBase
             HideSelection = false;
         }
 
-        /// <summary>Lists the map's layers anew.</summary>
+        private bool listing;
+
+        /// <summary>Lists the map's layers anew; the chosen layer stays chosen.</summary>
         public void ShowLayers(Map map)
         {
+            MapLayer chosen = SelectedNode == null ? null : (MapLayer)SelectedNode.Tag;
+            listing = true;
             BeginUpdate();
             Nodes.Clear();
             foreach (MapLayer layer in map.Layers)
@@ -53,8 +57,10 @@ namespace RalteTec.G3DMappingBase
                 }
                 node.ContextMenuStrip = menu;
                 Nodes.Add(node);
+                if (layer == chosen) SelectedNode = node;
             }
             EndUpdate();
+            listing = false;
         }
 
         /// <summary>Chooses the layer with the URL, as a click on it does.</summary>
@@ -74,7 +80,7 @@ namespace RalteTec.G3DMappingBase
         protected override void OnAfterSelect(TreeViewEventArgs e)
         {
             base.OnAfterSelect(e);
-            if (e.Node != null) LayerChosen?.Invoke((MapLayer)e.Node.Tag);
+            if (e.Node != null && !listing) LayerChosen?.Invoke((MapLayer)e.Node.Tag);
         }
     }
 }

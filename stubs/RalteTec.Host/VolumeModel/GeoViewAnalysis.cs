@@ -137,7 +137,7 @@ namespace RalteTec.Geologic.Model.VolumeModel
         {
             VolumeFile v = Data;
             if (v == null || row < 1 || col < 1 || string.IsNullOrEmpty(rasPath)) return 0;
-            VolumeFile ras = new VolumeFile { Kind = "Ras", LayerType = 0, Nx = col, Ny = row, Nz = 1, Invalid = v.Invalid };
+            VolumeFile ras = new VolumeFile { Kind = "Ras", LayerType = 0, Nx = col, Ny = row, Nz = 1, Invalid = v.Invalid, Values = new double[row * col] };
             double min = getMinAttribute(), max = getMaxAttribute();
             Dots outline = new Dots();
             if (cut != null && cut.Count >= 2)

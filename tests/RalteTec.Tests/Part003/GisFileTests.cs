@@ -11,7 +11,7 @@ namespace RalteTec.Tests.Part003
     /// <summary>Saving the chart as GIS classes through GisFileOper: a 6x file set and a GDB class set.</summary>
     public class GisFileTests : IDisposable
     {
-        private readonly string root = TestKit.NewRoot();
+        private readonly string root = TestKit.Root;
 
         public GisFileTests() { HistgramAPI.HistInitialize(); }
         public void Dispose() { HistgramAPI.HistUnInitialize(); }
@@ -29,7 +29,8 @@ namespace RalteTec.Tests.Part003
         {
             TraceMdlLayer trace;
             HistgramObj hist = HistgramTests.NewChart(out trace);
-            DataBase gdb = DataBase.Create("hist");
+            string name = TestKit.NewGdb();
+            DataBase gdb = DataBase.Create(name);
             GisFileOper oper = new GisFileOper(gdb, 0);
             GisFileInfo info = oper.CreateGisFileInfo("ZK01", GisFileClsType.ClsTypeAll);
             Assert.NotNull(info);
@@ -47,7 +48,7 @@ namespace RalteTec.Tests.Part003
             Assert.True(ann.Open(url + "/acls/ZK01"));
             string[] texts = ann.Rows().Select(r => r.Value.Values[0]).ToArray();
             Assert.Equal(new[] { "地层", "第四系", "砂岩", "泥岩", "ZK01" }, texts);
-            Assert.False(File.Exists(Path.Combine(root, "hist", "sfcls", "ZK01.wt")));
+            Assert.False(File.Exists(Path.Combine(root, name, "sfcls", "ZK01.wt")));
             Assert.DoesNotContain(gdb.GetXclses(XClsType.SFCls, 0), id => gdb.GetXclsName(XClsType.SFCls, id) == "ZK01.wt");
         }
 
@@ -56,7 +57,7 @@ namespace RalteTec.Tests.Part003
         {
             TraceMdlLayer trace;
             HistgramObj hist = HistgramTests.NewChart(out trace);
-            string folder = Path.Combine(root, "6x");
+            string folder = Path.Combine(root, TestKit.NewGdb());
             Directory.CreateDirectory(folder);
             GisFileOper oper = new GisFileOper(folder);
             GisFileInfo info = oper.CreateGisFileInfo("ZK01",
@@ -74,7 +75,7 @@ namespace RalteTec.Tests.Part003
         [Fact]
         public void ClearEmptiesTheSetAndCloseDeletesWhatIsEmpty()
         {
-            string folder = Path.Combine(root, "6x");
+            string folder = Path.Combine(root, TestKit.NewGdb());
             Directory.CreateDirectory(folder);
             GisFileOper oper = new GisFileOper(folder);
             GisFileInfo keep = oper.CreateGisFileInfo("keep", GisFileClsType.ClsTypeLin, true);

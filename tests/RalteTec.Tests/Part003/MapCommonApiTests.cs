@@ -18,7 +18,8 @@ namespace RalteTec.Tests.Part003
         [Fact]
         public void PrimitivesAreWrittenOnlyIntoClassesOfTheirKind()
         {
-            string root = TestKit.NewRoot();
+            string root = Path.Combine(TestKit.Root, TestKit.NewGdb());
+            Directory.CreateDirectory(root);
             SFeatureCls lin = new SFeatureCls(), reg = new SFeatureCls(), pnt = new SFeatureCls();
             Assert.True(lin.Create(Path.Combine(root, "a.wl"), GeomType.Lin) > 0);
             Assert.True(reg.Create(Path.Combine(root, "a.wp"), GeomType.Reg) > 0);

@@ -1,0 +1,454 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using RalteTec.G3DAttrModeling.Plugin;
+using RalteTec.G3DAttrModeling.Plugin.ModelingDialog;
+using RalteTec.G3DAttrModeling.Plugin.RendersetDialog;
+using RalteTec.GeoDataBase;
+using RalteTec.Geologic.Model.VolumeModel;
+using RalteTec.PluginEngine;
+using RalteTec.Scene3D;
+using RalteTec.UI.Controls;
+using Xunit;
+using Oper = RalteTec.G3DMappingBase.XtraEditTreeControl.VolumeOper;
+
+namespace RalteTec.Tests.Part001
+{
+    /// <summary>
+    /// The attribute model analysis jobs, run from the started host on the volume model "grade"
+    /// (4 x 2 x 2 cells over X 0..400, Y 0..200, Z 0..100, values 1..6, one invalid) and the sample
+    /// points of the test GDB "t".
+    /// </summary>
+    public class AttrModelTests
+    {
+        internal static readonly string Grade = TestKit.Url("t/ras/grade");
+
+        /// <summary>The host with grade chosen and no model shown.</summary>
+        internal static HostApplication Fresh()
+        {
+            HostApplication app = TestKit.App;
+            TestKit.Choose(Grade);
+            app.LayerTree.RaiseItemClick(Grade, Oper.Close);
+            return app;
+        }
+
+        /// <summary>The shown model of grade.</summary>
+        private static GeoVolumeMdl Shown()
+        {
+            return SceneControl.Models.Single(m => m.Visible && m.URL == Grade.ToLower());
+        }
+
+        private static System.Drawing.Point Pixel(double x, double y)
+        {
+            double px = 0, py = 0;
+            SceneControl.Current.Transformation.LpToDp(x, y, ref px, ref py);
+            return new System.Drawing.Point((int)px, (int)py);
+        }
+
+        private static void Mouse(string what, MouseButtons button, double x, double y)
+        {
+            System.Drawing.Point p = Pixel(x, y);
+            TestKit.Mouse(SceneControl.Current, what, button, p.X, p.Y);
+        }
+
+        private static void LeftClick(double x, double y)
+        {
+            Mouse("Down", MouseButtons.Left, x, y);
+            Mouse("Up", MouseButtons.Left, x, y);
+        }
+
+        /// <summary>The parameters dialog: a model name and the grid size, then OK.</summary>
+        private static void WhenParameters(string name, int row, int col, int slice)
+        {
+            TestKit.WhenShown<ParameterSet>(p =>
+            {
+                TestKit.Find<TextEdit>(p, "TEXTBOX_NAME").Text = name;
+                TestKit.Find<SpinEdit>(p, "spinEditRow").Value = row;
+                TestKit.Find<SpinEdit>(p, "spinEditCol").Value = col;
+                TestKit.Find<SpinEdit>(p, "spinEditSlice").Value = slice;
+                TestKit.Press(p, "BUTTON_OK");
+            });
+        }
+
+        private static VolumeFile Model(string name)
+        {
+            return VolumeFile.Load(GdbStore.PathOf(TestKit.Url("t/ras/" + name)));
+        }
+
+        [Fact]
+        public void ModelingFromSamplePointsWritesTheModelAndAddsIt()
+        {
+            TestKit.OnUi(() =>
+            {
+                HostApplication app = Fresh();
+                TestKit.WhenShown<DlgXQModel>(d =>
+                {
+                    TestKit.Find<RadioGroup>(d, "radioGroupType").SelectedIndex = 0;
+                    TestKit.Find<ButtonEdit>(d, "BUTTONEDIT_URL").Text = TestKit.Url("t/sfcls/samples");
+                    TestKit.Press(d, "BUTTON_OK");
+                });
+                WhenParameters("fromSamples", 3, 1, 1);
+                TestKit.Cmd<CmdModeling>().OnClick();
+
+                VolumeFile v = Model("fromSamples");
+                Assert.Equal(new[] { 3, 1, 1 }, new[] { v.Nx, v.Ny, v.Nz });
+                // Cells take the nearest sample: left 1.5, middle 3, right 4.5.
+                Assert.Equal(new[] { 1.5, 3, 4.5 }, v.Values);
+                Assert.Contains(app.Map.Layers, l => l.URL == TestKit.Url("t/ras/fromSamples"));
+                Assert.True(app.PluginContainer.IsVisible(app.PluginContainer.ToolBars[typeof(AttModeToolBar).FullName]));
+            });
+        }
+
+        /// <summary>Starts the region pick on a preview (grade's by default), with the query window open.</summary>
+        private static void StartRegionPick(int type = 1, string source = null)
+        {
+            TestKit.Cmd<CmdModelInfoQuery>().OnClick();
+            TestKit.WhenShown<DlgXQModel>(d =>
+            {
+                TestKit.Find<RadioGroup>(d, "radioGroupType").SelectedIndex = type;
+                TestKit.Find<ButtonEdit>(d, "BUTTONEDIT_URL").Text = source ?? Grade;
+                TestKit.Find<RadioGroup>(d, "radioGroupMode").SelectedIndex = 1;
+                TestKit.Press(d, "BUTTON_OK");
+            });
+            TestKit.Cmd<CmdModeling>().OnClick();
+            Mouse("Down", MouseButtons.Left, 120, 20);
+            Mouse("Move", MouseButtons.Left, 120, 20);
+            Mouse("Move", MouseButtons.Left, 280, 180);
+            Mouse("Up", MouseButtons.Left, 280, 180);
+        }
+
+        /// <summary>Right-clicks the scene and chooses the item of CmdModeling's menu.</summary>
+        private static void ContextMenu(string item)
+        {
+            Mouse("Down", MouseButtons.Right, 200, 100);
+            ContextMenuStrip menu = (ContextMenuStrip)typeof(CmdModeling).GetField("menu", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(TestKit.Cmd<CmdModeling>());
+            typeof(ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(menu.Items.Cast<ToolStripItem>().Single(i => i.Text == item)) });
+            menu.Close();
+        }
+
+        [Fact]
+        public void ModelingOnADraggedRegionOfThePreview()
+        {
+            TestKit.OnUi(() =>
+            {
+                Fresh();
+                StartRegionPick();
+                GeoVolumeMdl preview = SceneControl.Models.Last();
+                // The query window gives the mouse to the region pick.
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is QueryInfo && f.Visible);
+                Assert.Single(preview.GetViewAnalysis().SimpleModels);
+                WhenParameters("fromRegion", 2, 2, 2);
+                ContextMenu("开始建模");
+
+                VolumeFile v = Model("fromRegion");
+                // The dragged corners, to a pixel.
+                Assert.Equal(new[] { 120.0, 280, 20, 180 }, new[] { v.XMin, v.XMax, v.YMin, v.YMax }.Select(d => System.Math.Round(d / 10) * 10));
+                Assert.Equal(2, v.Nx);
+                Assert.Null(MenuBarModelingAndAnalysis.mousepick);
+                Assert.DoesNotContain(preview, SceneControl.Models);
+            });
+        }
+
+        [Fact]
+        public void ModelingOnADraggedRegionOfScatteredSamples()
+        {
+            TestKit.OnUi(() =>
+            {
+                Fresh();
+                StartRegionPick(0, TestKit.Url("t/sfcls/samples"));
+                WhenParameters("fromSampleRegion", 2, 2, 2);
+                ContextMenu("开始建模");
+                VolumeFile v = Model("fromSampleRegion");
+                Assert.Equal(new[] { 120.0, 280, 20, 180 }, new[] { v.XMin, v.XMax, v.YMin, v.YMax }.Select(d => System.Math.Round(d / 10) * 10));
+            });
+        }
+
+        [Fact]
+        public void ANewRegionForgetsBothCornersAndCancelEndsThePick()
+        {
+            TestKit.OnUi(() =>
+            {
+                Fresh();
+                StartRegionPick();
+                GeoVolumeMdl preview = SceneControl.Models.Last();
+                ContextMenu("重新选区");
+                Assert.Empty(preview.GetViewAnalysis().SimpleModels);
+                // A new drag that reached only its first corner selects nothing yet.
+                Mouse("Down", MouseButtons.Left, 300, 150);
+                Mouse("Move", MouseButtons.Left, 300, 150);
+                Mouse("Up", MouseButtons.Left, 300, 150);
+                ShowMdlAndGetReg pick = (ShowMdlAndGetReg)typeof(CmdModeling).GetField("pickshow", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(TestKit.Cmd<CmdModeling>());
+                Assert.Null(pick.GetSelectedRect());
+                ContextMenu("取消建模");
+                Assert.Null(MenuBarModelingAndAnalysis.mousepick);
+                Assert.True(SceneControl.Current.InputToolEnabled);
+                Assert.DoesNotContain(preview, SceneControl.Models);
+            });
+        }
+
+        [Fact]
+        public void InfoQueryShowsThePickedModelsSixteenRows()
+        {
+            TestKit.OnUi(() =>
+            {
+                Fresh();
+                TestKit.Cmd<CmdModelInfoQuery>().OnClick();
+                QueryInfo info = TestKit.Open<QueryInfo>();
+                LeftClick(50, 50);
+                DataGridView grid = TestKit.Find<DataGridView>(info, "DataGridView");
+                Assert.Equal(16, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                string[] values = Enumerable.Range(0, 16).Select(i => System.Convert.ToString(grid.Rows[i].Cells[1].Value)).ToArray();
+                Assert.Equal(new[] { "grade", "0", "400", "0", "200", "0", "100" }, values.Where((v, i) => i == 0 || (i >= 2 && i <= 7)));
+                Assert.Equal(new[] { "2", "4", "2", "1", "6", "-9999" }, values.Skip(9).Take(6));
+            });
+        }
+
+        [Fact]
+        public void PointQueryReportsTheValueUnderTheClick()
+        {
+            TestKit.OnUi(() =>
+            {
+                Fresh();
+                TestKit.Cmd<CmdSinglePointQuery>().OnClick();
+                // The top of the model: the upper slice, cell (3, 0) holds 6.
+                LeftClick(350, 50);
+                Assert.Equal(6, GeoVolMdlPick.LastPointValue);
+                LeftClick(150, 150);
+                Assert.Equal(5, GeoVolMdlPick.LastPointValue);
+            });
+        }
+
+        [Fact]
+        public void AttributeFilterShowsTheChosenRangeUntilClosed()
+        {
+            TestKit.OnUi(() =>
+            {
+                Fresh();
+                TestKit.Cmd<CmdFilterAttr>().OnClick();
+                DlgAttributeAnalysis dlg = TestKit.Open<DlgAttributeAnalysis>();
+                GeoViewAnalysis view = Shown().GetViewAnalysis();
+                TestKit.Find<RangeTrackBarControl>(dlg, "rangeTrackBarControl").Value = new TrackBarRange(20, 80);
+                Assert.Equal(new[] { 2.0, 5.0 }, view.ValueFilter);
+                TestKit.Find<CheckEdit>(dlg, "checkBoxManual").Checked = true;
+                TestKit.Find<TrackBarControl>(dlg, "trackBarManualAlpha").Value = 50;
+                Assert.True(view.isEnabaleManualAlpha());
+                Assert.Equal(127, view.getManualAlpha());
+                TestKit.Press(dlg, "buttonOK");
+                Assert.Null(view.ValueFilter);
+            });
+        }
+
+        /// <summary>Presses the save button and takes DlgSaveModel's default raster path with attribute values; the saved raster.</summary>
+        private static VolumeFile Save(Form dlg, string button)
+        {
+            string saved = null;
+            TestKit.WhenShown<DlgSaveModel>(s =>
+            {
+                TestKit.Find<RadioGroup>(s, "radioGroupAtt").SelectedIndex = 1;
+                saved = TestKit.Find<ButtonEdit>(s, "TEXTBOX_PATH").Text;
+                TestKit.Press(s, "BUTTON_OK");
+            });
+            TestKit.Press(dlg, button);
+            return VolumeFile.Load(GdbStore.PathOf(saved));
+        }
+
+        [Fact]
+        public void AxisCutShowsARangeOrASliceAndSavesTheSlice()
+        {
+            TestKit.OnUi(() =>
+            {
+                Fresh();
+                TestKit.Cmd<CmdCut>().OnClick();
+                TestKit.Press(TestKit.Open<DlgCut>(), "buttonAxisCut");
+                DlgAxisCut axis = TestKit.Open<DlgAxisCut>();
+                GeoViewAnalysis view = Shown().GetViewAnalysis();
+                TestKit.Find<RangeTrackBarControl>(axis, "rangeTrackBarLon").Value = new TrackBarRange(0, 50);
+                Assert.Equal(200, view.getDisplayRange().MaxX, 6);
+                TestKit.Press(axis, "buttonReset");
+                Assert.Equal(400, view.getDisplayRange().MaxX, 6);
+
+                TestKit.Find<RadioGroup>(axis, "radioGroupMode").EditValue = false;
+                TestKit.Find<TrackBarControl>(axis, "trackBarHei").Value = 25;
+                Assert.Equal(VRenderMode.VRM_PLANE, view.getRenderMode());
+                Assert.Equal(25, view.getSliceHeight(), 6);
+                VolumeFile slice = Save(axis, "buttonSaveModel");
+                Assert.Equal("Ras", slice.Kind);
+                Assert.Equal(1, slice.ValueAt(50, 50, 25));
+            });
+        }
+
+        [Fact]
+        public void PlaneCutKeepsTheChosenSideAndSavesTheSection()
+        {
+            TestKit.OnUi(() =>
+            {
+                Fresh();
+                TestKit.Cmd<CmdCut>().OnClick();
+                TestKit.Press(TestKit.Open<DlgCut>(), "buttonXYCut");
+                DlgXYCut xy = TestKit.Open<DlgXYCut>();
+                GeoViewAnalysis view = Shown().GetViewAnalysis();
+                TestKit.Find<RadioGroup>(xy, "radioGroupDisMode").EditValue = true;
+                TestKit.Find<RadioGroup>(xy, "radioGroupModelSide").SelectedIndex = 1;
+                TestKit.Find<TrackBarControl>(xy, "trackBarX").Value = 50;
+                System.Collections.Generic.List<RalteTec.GeoObjects.Geometry.Dots> cuts = null;
+                int side = -1;
+                view.GetCutParam(ref cuts, ref side);
+                Assert.Single(cuts);
+                Assert.NotEqual(-1, side);
+                // The cut line lies inside the model's box.
+                for (int i = 0; i < cuts[0].Count; i++)
+                    Assert.InRange(cuts[0].GetItem(i).X, -1e-6, 400 + 1e-6);
+                TestKit.Find<RadioGroup>(xy, "radioGroupDisMode").EditValue = false;
+                Assert.Equal("Ras", Save(xy, "buttonSaveModel").Kind);
+            });
+        }
+
+        [Fact]
+        public void DynamicCutFollowsTheMouse()
+        {
+            TestKit.OnUi(() =>
+            {
+                Fresh();
+                TestKit.Cmd<CmdDynamicCut>().OnClick();
+                GeoViewAnalysis view = Shown().GetViewAnalysis();
+                Mouse("Down", MouseButtons.Left, 200, 100);
+                Assert.Equal(200, view.getDisplayRange().MaxX, 0);
+                Assert.False(SceneControl.Current.InputToolEnabled);
+                Mouse("Move", MouseButtons.Left, 300, 100);
+                Assert.Equal(300, view.getDisplayRange().MaxX, 0);
+                Mouse("Up", MouseButtons.Left, 300, 100);
+                Assert.True(SceneControl.Current.InputToolEnabled);
+            });
+        }
+
+        [Fact]
+        public void ConstraintClassesAreSetOnTheViewAndTheAxisCutHonoursThem()
+        {
+            TestKit.OnUi(() =>
+            {
+                Fresh();
+                TestKit.WhenShown<DlgDemPath>(d =>
+                {
+                    TestKit.WhenShown<GDBOpenFileDialog>(f =>
+                    {
+                        TestKit.Find<TextBox>(f, "txtUrl").Text = TestKit.Url("t/sfcls/dem");
+                        TestKit.Press(f, "btnOK");
+                    });
+                    TestKit.Find<CheckEdit>(d, "checkBoxDem").Checked = true;
+                    TestKit.Press(d, "buttonOK");
+                });
+                TestKit.Cmd<CmdDemPath>().OnClick();
+                GeoViewAnalysis view = Shown().GetViewAnalysis();
+                string dem = null;
+                view.GetDemUrl(ref dem);
+                Assert.Equal(TestKit.Url("t/sfcls/dem"), dem);
+
+                TestKit.Cmd<CmdCut>().OnClick();
+                TestKit.Press(TestKit.Open<DlgCut>(), "buttonAxisCut");
+                TestKit.Find<RangeTrackBarControl>(TestKit.Open<DlgAxisCut>(), "rangeTrackBarLon").Value = new TrackBarRange(0, 50);
+                Assert.Equal(400, view.getDisplayRange().MaxX, 6);
+            });
+        }
+
+        [Fact]
+        public void GridSettingsAreUsedByTheNextToggle()
+        {
+            TestKit.OnUi(() =>
+            {
+                Fresh();
+                TestKit.Cmd<CmdSetGridParam>().OnClick();
+                DlgGridParamSet dlg = TestKit.Open<DlgGridParamSet>();
+                TestKit.Find<ComboBox>(dlg, "comboBoxFont").Text = "黑体";
+                TestKit.Find<SpinEdit>(dlg, "spinEditColor").Value = 3;
+                TestKit.Find<SpinEdit>(dlg, "spinEditSize").Value = 8;
+                TestKit.Press(dlg, "buttonOK");
+                GeoViewAnalysis view = Shown().GetViewAnalysis();
+                TestKit.Cmd<CmdDisplayGrid>().OnClick();
+                Assert.True(view.isShowAxis());
+                Assert.Equal("黑体", view.AxisFont);
+                Assert.Equal(3u, view.AxisColor);
+                Assert.Equal(8f, view.AxisFontSize);
+                TestKit.Cmd<CmdDisplayGrid>().OnClick();
+                Assert.False(view.isShowAxis());
+            });
+        }
+
+        private static SFeatureCls OpenLayer(HostApplication app, string name)
+        {
+            SFeatureCls cls = new SFeatureCls();
+            Assert.True(cls.Open(app.Map.Layers.Last(l => l.URL.Contains("/" + name)).URL));
+            return cls;
+        }
+
+        [Fact]
+        public void IsoLinesOfTheCheckedSlicesAreWrittenAndAdded()
+        {
+            TestKit.OnUi(() =>
+            {
+                HostApplication app = Fresh();
+                TestKit.WhenShown<TraceIsoLine>(d =>
+                {
+                    TestKit.Find<DataGridView>(d, "DataGridView").Rows[1].Cells[0].Value = true;
+                    TestKit.Press(d, "BUTTON_TRACE_ISO_LINE");
+                });
+                TestKit.Cmd<CmdTraceIsoLine>().OnClick();
+                SFeatureCls cls = OpenLayer(app, "grade_IsoLine_1");
+                Assert.Equal(RalteTec.GeoObjects.GeomType.Lin, cls.GeomType);
+                Assert.True(cls.Count > 0);
+                Assert.DoesNotContain(app.Map.Layers, l => l.URL.Contains("grade_IsoLine_0"));
+            });
+        }
+
+        [Fact]
+        public void IsoSurfaceAndIsoVolumeAreTracedAtTheChosenValues()
+        {
+            TestKit.OnUi(() =>
+            {
+                HostApplication app = Fresh();
+                TestKit.WhenShown<TraceIsoSurface>(d =>
+                {
+                    TestKit.Type(d, "TEXTBOX_ATT", "4");
+                    TestKit.Press(d, "BUTTON_TRANCE");
+                });
+                TestKit.Cmd<CmdTraceIsoSurface>().OnClick();
+                SFeatureCls surface = OpenLayer(app, "grade_IsoSurface");
+                Assert.Equal(7, surface.Count);
+
+                TestKit.WhenShown<TraceIsoVolume>(d =>
+                {
+                    TestKit.Type(d, "TEXTBOX_MINATT", "2");
+                    TestKit.Type(d, "TEXTBOX_MAXATT", "5");
+                    TestKit.Type(d, "TEXTBOX_NUM", "1");
+                    TestKit.Press(d, "BUTTON_TRANCE");
+                });
+                TestKit.Cmd<CmdTraceIsoVolume>().OnClick();
+                VolumeFile v = VolumeFile.Load(GdbStore.PathOf(app.Map.Layers.Last(l => l.URL.Contains("grade_IsoVolume")).URL));
+                Assert.Equal(8, v.Nx);
+                Assert.Equal(v.Invalid, v.ValueAt(10, 10, 10));
+                Assert.Equal(2, v.ValueAt(150, 10, 10));
+                Assert.Equal(v.Invalid, v.ValueAt(350, 10, 90));
+            });
+        }
+
+        [Fact]
+        public void LevelSectionIsShownAtTheElevationAndSaved()
+        {
+            TestKit.OnUi(() =>
+            {
+                Fresh();
+                TestKit.Cmd<CmdCentralCfg>().OnClick();
+                DlgCentralCfg dlg = TestKit.Open<DlgCentralCfg>();
+                GeoViewAnalysis view = Shown().GetViewAnalysis();
+                TestKit.Type(dlg, "textBoxHeight", "75");
+                Assert.Equal(VRenderMode.VRM_PLANE, view.getRenderMode());
+                Assert.Equal(75, view.getSliceHeight(), 6);
+                VolumeFile slice = Save(dlg, "buttonSaveModel");
+                // The upper slice: 3 4 5 6 / 4 5 6 invalid.
+                Assert.Equal(new[] { 3.0, 5, -9999 }, new[] { slice.ValueAt(50, 50, 75), slice.ValueAt(150, 150, 75), slice.ValueAt(350, 150, 75) });
+            });
+        }
+    }
+}
