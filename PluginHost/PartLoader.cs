@@ -13,7 +13,7 @@ namespace PluginHost
     public static class PartLoader
     {
         /// <summary>The parts the start loads.</summary>
-        public static readonly string[] Parts = { "RalteTec.GeoMineralMap", "RalteTec.G3DAttrModeling.Plugin" };
+        public static readonly string[] Parts = { "RalteTec.GeoMineralMap", "RalteTec.G3DAttrModeling.Plugin", "RalteTec" };
 
         /// <summary>Makes the application, loads every part and opens the GDBs under the root.</summary>
         public static HostApplication Start(string gdbRoot)

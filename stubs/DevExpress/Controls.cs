@@ -1,11 +1,25 @@
-// Stand-in of DevExpress.XtraEditors.Controls (not the real library): editor buttons, radio items and the button event.
+// Stand-in of DevExpress.XtraEditors.Controls (not the real library): editor buttons, radio items, the button event
+// and the style enums the dialogs set.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public class EditorButton { }
+    public enum ButtonPredefines { Ellipsis, Combo }
+
+    /// <summary>Whether the text part of a ButtonEdit or ComboBoxEdit takes typing: only Standard does.</summary>
+    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+
+    public enum BorderStyles { Default, NoBorder }
+
+    /// <summary>Kind is stored only: a ButtonEdit shows "..." per button, a ComboBoxEdit its own arrow.</summary>
+    public class EditorButton
+    {
+        public EditorButton() : this(ButtonPredefines.Ellipsis) { }
+        public EditorButton(ButtonPredefines kind) { Kind = kind; }
+        public ButtonPredefines Kind { get; }
+    }
 
     public class EditorButtonCollection : Collection<EditorButton>
     {

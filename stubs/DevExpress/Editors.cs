@@ -1,6 +1,7 @@
-// Stand-in of DevExpress.XtraEditors SimpleButton, GroupControl, CheckEdit, SpinEdit and TrackBarControl (not the real
-// library): thin subclasses of Button, GroupBox, CheckBox, NumericUpDown and TrackBar, with only the members the dialogs
-// use. As in DevExpress, the change events fire on changes made in code too (the Windows Forms bases already do so).
+// Stand-in of DevExpress.XtraEditors SimpleButton, GroupControl, CheckEdit, SpinEdit, TrackBarControl, LabelControl and
+// ListBoxControl (not the real library): thin subclasses of Button, GroupBox, CheckBox, NumericUpDown, TrackBar, Label
+// and ListBox, with only the members the dialogs use. As in DevExpress, the change events fire on changes made in code
+// too (the Windows Forms bases already do so).
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -9,6 +10,18 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors
 {
     public class SimpleButton : Button { }
+
+    /// <summary>Sizes itself to its text, as a DevExpress label does by default.</summary>
+    public class LabelControl : Label
+    {
+        public LabelControl() { AutoSize = true; }
+    }
+
+    public class ListBoxControl : ListBox, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 
     public class GroupControl : GroupBox, ISupportInitialize
     {

@@ -1,6 +1,7 @@
 // Stand-in of DevExpress.XtraEditors RadioGroup (not the real library): a Panel holding one RadioButton per item of
 // Properties.Items, laid out in a row. EditValue is the selected item's Value; setting EditValue or SelectedIndex in code
 // selects the matching item and fires SelectedIndexChanged and EditValueChanged, as DevExpress does.
+// Properties.BorderStyle and Properties.Appearance.BackColor apply to the Panel.
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
@@ -18,7 +19,7 @@ namespace DevExpress.XtraEditors
             BorderStyle = BorderStyle.FixedSingle;
             var items = new RadioGroupItemCollection();
             items.Changed += Rebuild;
-            Properties = new RepositoryItemRadioGroup(items);
+            Properties = new RepositoryItemRadioGroup(this, items);
         }
 
         public RepositoryItemRadioGroup Properties { get; }
@@ -91,6 +92,12 @@ namespace DevExpress.XtraEditors
             if (n == 0) return;
             int w = ClientSize.Width / n;
             for (int i = 0; i < n; i++) Controls[i].SetBounds(i * w, 0, w, ClientSize.Height);
+        }
+
+        protected override void OnCreateControl()
+        {
+            if (Properties.Appearance.Options.UseBackColor) BackColor = Properties.Appearance.BackColor;
+            base.OnCreateControl();
         }
 
         protected override void OnResize(EventArgs e)

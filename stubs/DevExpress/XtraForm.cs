@@ -22,5 +22,8 @@ namespace DevExpress.XtraEditors
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) =>
             MessageBox.Show(text, caption, buttons);
+
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) =>
+            MessageBox.Show(text, caption, buttons, icon);
     }
 }

@@ -60,7 +60,7 @@ namespace G3DMappingStripMenu
             App = hook;
             // All menu actions go through this control, so it must be the 3D view control before
             // any menu is built.
-            control = GMRunTime.GetMapControl(App, CtrlType.CTL_G3D);
+            control = (MapControl)GMRunTime.GetMapControl(App, CtrlType.CTL_G3D);
 
             // The menus are built once here and reused; OnContextMenu only swaps which one is
             // attached to the control.

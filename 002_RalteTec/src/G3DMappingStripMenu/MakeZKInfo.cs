@@ -1,11 +1,8 @@
 using RalteTec.PluginEngine;
 using System.Drawing;
-using RalteTecPluginModelingFun.Control;
 using RalteTec.Geologic.Map;
 using RalteTecPluginModelingFun.Properties;
 using RalteTecPluginModelingFun;
-using RalteTec.Geologic.ZKModeling;
-using RalteTec.Geologic.ZKEdit;
 using RalteTec.G3DMappingBase;
 
 namespace G3DMappingStripMenu
@@ -59,6 +56,21 @@ namespace G3DMappingStripMenu
         public string Tooltip
         {
             get { return "钻孔查询"; }
+        }
+
+        /// <summary>
+        /// Starts the tool on the map view (钻孔查询: drag a rectangle to see its holes), as the map's right-click menu does.
+        /// </summary>
+        public void OnClick()
+        {
+            if (makeObj == null)
+            {
+                makeObj = new MakeZk3DMode(app);
+            }
+            makeObj.Activelayer = Activelayer;
+            makeObj.MakeType = 3;
+            makeObj.control.SetBasTool(null);
+            makeObj.control.SetBasTool(makeObj);
         }
 
         public void OnCreate(IApplication hook)

@@ -1,18 +1,8 @@
 using RalteTec.PluginEngine;
 using System.Drawing;
-using RalteTecPluginModelingFun.Control;
 using RalteTec.Geologic.Map;
-using RalteTec.GeologicWin.Controls;
-using RalteTec.Geologic.ZKModeling;
-using RalteTec.GeologicWin.Utility;
 using RalteTec.G3DMappingBase;
-using RalteTec.G3DScene;
-using RalteTec.G3DModelDef;
-using RalteTec.G3DModelLoad;
-using RalteTec.G3DControl;
 using RalteTecPluginModelingFun.Properties;
-using RalteTec.Geologic.Utility;
-using RalteTec.Geologic.Helper;
 
 namespace G3DMappingStripMenu
 {
@@ -68,6 +58,21 @@ namespace G3DMappingStripMenu
         public string Tooltip
         {
             get { return "钻孔三维展示"; }
+        }
+
+        /// <summary>
+        /// Starts the tool on the map view (钻孔建模: drag a rectangle to model its holes), as the map's right-click menu does.
+        /// </summary>
+        public void OnClick()
+        {
+            if (makeObj == null)
+            {
+                makeObj = new MakeZk3DMode(app);
+            }
+            makeObj.Activelayer = Activelayer;
+            makeObj.MakeType = 0;
+            makeObj.control.SetBasTool(null);
+            makeObj.control.SetBasTool(makeObj);
         }
 
         public void OnCreate(IApplication hook)

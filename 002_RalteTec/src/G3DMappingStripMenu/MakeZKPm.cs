@@ -1,18 +1,8 @@
 using RalteTec.PluginEngine;
 using System.Drawing;
-using RalteTecPluginModelingFun.Control;
 using RalteTec.Geologic.Map;
-using RalteTec.GeologicWin.Controls;
-using RalteTec.Geologic.ZKModeling;
-using RalteTec.GeologicWin.Utility;
 using RalteTec.G3DMappingBase;
-using RalteTec.G3DScene;
-using RalteTec.G3DModelDef;
-using RalteTec.G3DModelLoad;
-using RalteTec.G3DControl;
 using RalteTecPluginModelingFun.Properties;
-using RalteTec.Geologic.Utility;
-using RalteTec.Geologic.Helper;
 
 namespace G3DMappingStripMenu
 {
@@ -67,6 +57,20 @@ namespace G3DMappingStripMenu
         public string Tooltip
         {
             get { return "生成剖面图"; }
+        }
+
+        /// <summary>
+        /// Starts the tool on the map view (剖面图: click a line (right click ends it) for the section along it), as the map's right-click menu does.
+        /// </summary>
+        public void OnClick()
+        {
+            if (makePmObj == null)
+            {
+                makePmObj = new MakeZkSectMode(app);
+            }
+            makePmObj.Activelayer = Activelayer;
+            makePmObj.control.SetBasTool(null);
+            makePmObj.control.SetBasTool(makePmObj);
         }
 
         public void OnCreate(IApplication hook)

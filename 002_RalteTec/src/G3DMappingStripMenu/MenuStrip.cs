@@ -3,20 +3,11 @@ using System.Drawing;
 using RalteTec.UI;
 using RalteTecPluginModelingFun.Properties;
 using RalteTecPluginModelingFun;
-using RalteTec.Geometry;
-using RalteTec.ShapeFile;
-using RalteTec.GeoSet;
-using RalteTecPluginModelingFun.Utility;
-using RalteTec.GeoGlobeControl;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using RalteTec.G3DMappingBase;
-using RalteTec.G3DScene;
-using RalteTec.G3DModelDef;
-using RalteTec.G3DModelLoad;
 using System.Drawing.Drawing2D;
-using RalteTec.G3DControl;
 
 namespace G3DMappingStripMenu
 {
@@ -74,7 +65,7 @@ namespace G3DMappingStripMenu
 
         public void OnClick()
         {
-
+            SetMenuTool();
         }
 
         public void OnCreate(IApplication hook)
@@ -89,6 +80,17 @@ namespace G3DMappingStripMenu
 
         void app_ApplicationLoadedEvent()
         {
+            SetMenuTool();
+        }
+
+        /// <summary>
+        /// Puts the right-click menu tool on the map view.
+        /// </summary>
+        private void SetMenuTool()
+        {
+            CustomToolStripMenu menuTool = new CustomToolStripMenu(app);
+            menuTool.control.SetBasTool(null);
+            menuTool.control.SetBasTool(menuTool);
         }
 
 

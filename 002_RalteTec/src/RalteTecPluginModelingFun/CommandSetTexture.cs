@@ -51,6 +51,9 @@ namespace RalteTecPluginModelingFun
 
         public void OnClick()
         {
+            Set_TEXTURE_Data dlg = new Set_TEXTURE_Data();
+            dlg.ShowDialog();
+            dlg.Dispose();
         }
 
         public void OnCreate(RalteTec.PluginEngine.IApplication hook)

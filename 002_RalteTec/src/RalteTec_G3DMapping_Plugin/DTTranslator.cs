@@ -2,13 +2,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using RalteTec.GeoObjects;
 using RalteTec.PluginEngine;
-using RalteTec.GeoObjects.G3DModeling;
-using RalteTec.G3DEdit.Plugin;
-using RalteTec.G3DMappingBase.Plugin;
 using RalteTec.UI.Controls;
 using RalteTec.Geologic.Model;
 using RalteTec.Geologic.Map;
-using RalteTec.GeoObjects.SpatialQuery;
 using RalteTec.MapEditor.Plugin;
 using DevExpress.XtraTreeList.Nodes;
 

@@ -8,11 +8,13 @@ using RalteTec.PluginEngine;
 
 namespace RalteTec.G3DMappingBase
 {
-    /// <summary>The host's views; the parts spell the scene view several ways, and those share one value.</summary>
+    /// <summary>The host's views; the parts spell the scene view and the map view several ways, and those share one value.</summary>
     public enum CtrlType
     {
         SCENE = 1, SceneControl = 1, ctScene = 1, G3DMapControl = 1,
-        TREE = 2
+        TREE = 2,
+        CTL_MAP = 3, CTL_G3D = 3,
+        CtrlType_RectSelect = 4
     }
 
     public static class GMRunTime
@@ -27,6 +29,7 @@ namespace RalteTec.G3DMappingBase
             {
                 case CtrlType.SCENE: return host.SceneView;
                 case CtrlType.TREE: return host.LayerTree;
+                case CtrlType.CTL_MAP: return host.MapView;
                 default: return null;
             }
         }
@@ -60,6 +63,23 @@ namespace RalteTec.G3DMappingBase
             if (host == null || string.IsNullOrEmpty(url)) return false;
             host.AddLayer(url);
             return true;
+        }
+
+        /// <summary>Opens every class of the data set with the ID in the GDB as layers.</summary>
+        public static bool AddDSMode(IApplication app, string gdbUrl, int dsID, bool fit)
+        {
+            HostApplication host = Host(app);
+            GeoDataBase.DataBase db = host == null ? null : GeoDataBase.DataBase.OpenByURL(gdbUrl);
+            if (db == null || dsID < 1) return false;
+            foreach (GeoDataBase.XClsType t in new[] { GeoDataBase.XClsType.SFCls, GeoDataBase.XClsType.ACls })
+                foreach (int id in db.GetXclses(t, dsID)) host.AddLayer(db.GetXclsURL(id));
+            return true;
+        }
+
+        /// <summary>Shows or hides a view; the stand-in keeps its views shown and notes the request.</summary>
+        public static void SetViewShow(IApplication app, CtrlType type, bool show)
+        {
+            HostApplication.Log("SetViewShow " + type + " " + show);
         }
 
         /// <summary>Opens the class with the ID in the current GDB as a layer.</summary>

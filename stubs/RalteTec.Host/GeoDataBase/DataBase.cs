@@ -45,6 +45,7 @@ namespace RalteTec.GeoDataBase
             {
                 case XClsType.SFCls: return new SFeatureCls(this);
                 case XClsType.ACls: return new AnnotationCls(this);
+                case XClsType.OCls: return new ObjectCls(this);
                 default: return null;
             }
         }

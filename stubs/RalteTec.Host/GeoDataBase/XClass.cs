@@ -12,7 +12,7 @@ using RalteTec.GeoObjects.Info;
 namespace RalteTec.GeoDataBase
 {
     /// <summary>What the feature, annotation and object classes share: the file, its data and its GDB.</summary>
-    public abstract class XClass : IDisposable
+    public abstract partial class XClass : IDisposable
     {
         protected DataBase db;
         protected string path;
@@ -161,6 +161,46 @@ namespace RalteTec.GeoDataBase
         {
             if (geom == null) return -1;
             return AppendRow(ClassFile.GeomCell(geom.Parts()), InfoCell(info), rcd);
+        }
+
+        public List<AttIndexInfo> AttIndexList { get; } = new List<AttIndexInfo>();
+
+        /// <summary>The record's geometry: points, a line or a polygon by the class's type.</summary>
+        public Geometry GetGeometry(long id)
+        {
+            ClassRow row = RowOf(id);
+            if (row == null) return null;
+            List<List<Dot3D>> parts = ClassFile.ParseGeom(row.Geometry);
+            switch (GeomType)
+            {
+                case GeomType.Lin:
+                    GeoVarLine line = new GeoVarLine();
+                    foreach (List<Dot3D> part in parts) foreach (Dot3D d in part) line.Append(d);
+                    return line;
+                case GeomType.Reg:
+                    return new GeoPolygon { Dots = parts.ConvertAll(p => { Dots3D r = new Dots3D(); p.ForEach(r.Append); return r; }).ToArray() };
+                default:
+                    GeoPoints pnts = new GeoPoints();
+                    foreach (List<Dot3D> part in parts) part.ForEach(pnts.Append);
+                    return pnts;
+            }
+        }
+
+        /// <summary>The record's display info, rebuilt from what was stored for it.</summary>
+        public GeomInfo GetInfo(long id)
+        {
+            ClassRow row = RowOf(id);
+            if (row == null) return null;
+            string c = row.Info;
+            switch (GeomType)
+            {
+                case GeomType.Lin:
+                    return new LinInfo { OutClr = new[] { (int)InfoValue(c, "color", 1), 0, 0 }, OutPenW = new[] { (float)InfoValue(c, "width", 0.1), 0f, 0f } };
+                case GeomType.Reg:
+                    return new RegInfo { FillClr = (int)InfoValue(c, "fill", 1), PatID = (int)InfoValue(c, "pattern", 0) };
+                default:
+                    return new PntInfo { OutClr = new[] { (int)InfoValue(c, "color", 1), 0, 0 }, Height = InfoValue(c, "size", 1), Width = InfoValue(c, "size", 1) };
+            }
         }
     }
 

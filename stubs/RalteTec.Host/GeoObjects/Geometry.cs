@@ -34,12 +34,14 @@ namespace RalteTec.GeoObjects.Geometry
         public void Dispose() { }
     }
 
-    public class Dot
+    public class Dot : IDisposable
     {
         public double X { get; set; }
         public double Y { get; set; }
         public Dot() { }
         public Dot(double x, double y) { X = x; Y = y; }
+        public Dot Clone() { return new Dot(X, Y); }
+        public void Dispose() { }
     }
 
     public class Dot3D : IDisposable
@@ -99,6 +101,20 @@ namespace RalteTec.GeoObjects.Geometry
     public class GeoPolygon : Geometry
     {
         public Dots3D[] Dots { get; set; }
+
+        /// <summary>The envelope of the rings.</summary>
+        public Rect CalRect()
+        {
+            Rect rc = null;
+            foreach (List<Dot> ring in Parts())
+                foreach (Dot d in ring)
+                {
+                    if (rc == null) rc = new Rect(d.X, d.Y, d.X, d.Y);
+                    rc.XMin = Math.Min(rc.XMin, d.X); rc.XMax = Math.Max(rc.XMax, d.X);
+                    rc.YMin = Math.Min(rc.YMin, d.Y); rc.YMax = Math.Max(rc.YMax, d.Y);
+                }
+            return rc ?? new Rect();
+        }
         internal override List<List<Dot>> Parts()
         {
             List<List<Dot>> parts = new List<List<Dot>>();

@@ -54,10 +54,50 @@ namespace RalteTec.GeoObjects.Info
 
 namespace RalteTec.GeoObjects.Att
 {
-    /// <summary>An attribute record: field values by field name.</summary>
-    public class Record
+    /// <summary>An attribute record: field values by field name, kept as text.</summary>
+    public class Record : System.IDisposable
     {
         internal readonly System.Collections.Generic.Dictionary<string, string> values =
             new System.Collections.Generic.Dictionary<string, string>();
+
+        /// <summary>The field's text, or null when the record has no such field.</summary>
+        public object GetValue(string field)
+        {
+            string v;
+            return values.TryGetValue(field, out v) ? v : null;
+        }
+
+        /// <summary>The field's value typed by its text: an int, else a double, else the text.</summary>
+        public object get_FldVal(string field)
+        {
+            string v;
+            if (!values.TryGetValue(field, out v)) return null;
+            int i;
+            double d;
+            if (int.TryParse(v, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out i)) return i;
+            if (double.TryParse(v, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d)) return d;
+            return v;
+        }
+
+        public void SetValue(string field, object value)
+        {
+            values[field] = value == null ? "" : System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public void Dispose() { }
+    }
+
+    public class Field
+    {
+        public string FieldName { get; set; }
+    }
+
+    /// <summary>A class's fields.</summary>
+    public class Fields
+    {
+        private readonly System.Collections.Generic.List<Field> items = new System.Collections.Generic.List<Field>();
+        public int Count { get { return items.Count; } }
+        public Field this[int i] { get { return items[i]; } }
+        public void Append(Field field) { items.Add(field); }
     }
 }

@@ -35,6 +35,12 @@ namespace RalteTec.PlugUtility
             return wd;
         }
 
+        public static void CloseWaitDialog(ref WaitDialog wd)
+        {
+            if (wd != null) wd.close();
+            wd = null;
+        }
+
         public static void SetProgress(WaitDialog wd, string title, string message, int pos, int max, bool cancel)
         {
             if (wd == null || wd.IsDisposed) return;

@@ -6,7 +6,7 @@ using RalteTec.GeoMap;
 using RalteTec.GeoDataBase;
 using RalteTec.G3DMappingBase;
 using RalteTec.GeoObjects;
-using RalteTec.G3DGeoModeling.Plugin;
+using RalteTec_G3DMapping_Plugin;
 using RalteTec.UI.Controls;
 using RalteTec.PlugUtility;
 
@@ -62,6 +62,21 @@ namespace RalteTec.G3DStratRegModel
         public string Tooltip
         {
             get { return "约束分区自动建模"; }
+        }
+
+        /// <summary>
+        /// Opens the modelling dialog on the map view and the active borehole layer. It is shown
+        /// modeless, because picking the area on the map hides it.
+        /// </summary>
+        public void OnClick()
+        {
+            if (Activelayer == null || Activelayer.m_mapLayer == null)
+            {
+                return;
+            }
+            Dlg3DGModelParaSet dlg = new Dlg3DGModelParaSet(hk);
+            dlg.SetMapControlAndActiveLayer((RalteTec.GISControl.MapControl)GMRunTime.GetMapControl(hk, CtrlType.CTL_MAP), Activelayer);
+            dlg.Show(new Win32Window(XHelp.GetMainWindowHandle()));
         }
 
         public void OnCreate(IApplication hook)

@@ -11,8 +11,6 @@ using RalteTec.Geologic.Map;
 using RalteTec.PluginEngine;
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Registrator;
-using DevExpress.XtraTreeList.Registrator;
 using RalteTec.UI.Controls;
 using SectChrtFunDeposit;
 using DevExpress.XtraEditors;

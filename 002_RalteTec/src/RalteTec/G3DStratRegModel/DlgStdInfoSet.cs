@@ -4,16 +4,9 @@ using System.Windows.Forms;
 
 using RalteTec.PluginEngine;
 using RalteTec.GeoObjects;
-using RalteTec.GeoObjects.BasicGeoObjects;
 using RalteTec.GeoDataBase;
-using RalteTec.GeoObjects.Symbol;
-using RalteTec.GeoObjects.SpatialQuery;
-using RalteTec.GeoObjects.BasicGeometry;
-using RalteTec.GeoObjects.Service;
-using RalteTec.GeoObjects.Interfaces;
 
 using RalteTec.UI.Controls;
-using RalteTec.UI.Controls.GeoWindow;
 
 namespace RalteTec.G3DStratRegModel
 {
