@@ -34,6 +34,19 @@ namespace RalteTec.Tests
             WriteClass("t/sfcls/samples", "Pnt\t0", "value", "50 50 10\t\t1.5", "350 150 90\t\t4.5", "200 100 50\t\t3");
             WriteClass("t/sfcls/dem", "Surface\t0", "name", "0 0 100,400 0 100,400 200 100\t\tdem");
             WriteClass("t/ds/d1/sfcls/lines", "Lin\t0", "", "0 0,1 1\t");
+            // Boreholes: ZK1 and ZK2 have Q over N, ZK3 has N over Q (off the standard order).
+            WriteClass("t/sfcls/holes", "Pnt\t2052", "code\tX\tY\tZ\tdepth",
+                "100 100\t\tZK1\t100\t100\t50\t40", "200 160\t\tZK2\t200\t160\t52\t45", "300 120\t\tZK3\t300\t120\t48\t38");
+            WriteClass("t/sfcls/holes.Lay", "Table\t0", "code\ttop\tbottom\tlayer\tlevel\tname\tcolor\tpattern",
+                "ZK1\t0\t10\tQ\t01\t第四系\t5\t1", "ZK1\t10\t40\tN\t02\t砂岩\t11\t2",
+                "ZK2\t0\t12\tQ\t01\t第四系\t5\t1", "ZK2\t12\t45\tN\t02\t砂岩\t11\t2",
+                "ZK3\t0\t20\tN\t02\t砂岩\t11\t2", "ZK3\t20\t38\tQ\t01\t第四系\t5\t1");
+            WriteClass("t/sfcls/zone", "Reg\t0", "name", "50 50,250 50,250 200,50 200,50 50\t\tz1");
+            WriteClass("t/sfcls/ctrlpts", "Pnt\t0", "z", "150 90\t\t45");
+            WriteClass("t/sfcls/ctrllines", "Lin\t0", "z", "100 100,300 120\t\t50");
+            WriteClass("t/sfcls/Geopoly.wp_3D", "Reg\t0", "name", "60 60,340 60,340 190,60 60\t\tp");
+            WriteClass("t/sfcls/GEOLINE_IN_WL_3D", "Lin\t0", "name", "80 120,320 130\t\tm");
+            WriteClass("t/sfcls/ATTITUDE.WT", "Pnt\t0", "dip\tstrike", "120 125\t\t30\t90", "280 128\t\t35\t95");
             return root;
         }
 
@@ -130,6 +143,24 @@ namespace RalteTec.Tests
                 timer.Stop();
                 timer.Dispose();
                 user(form);
+            };
+            timer.Start();
+        }
+
+        /// <summary>When a message box opens, closes it and hands its text on (from the UI loop).</summary>
+        public static void WhenMessage(Action<string> seen)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                if (box == null) return;
+                timer.Stop();
+                timer.Dispose();
+                string text = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text))
+                    + " " + (box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) ?? "");
+                box.Close();
+                seen(text);
             };
             timer.Start();
         }

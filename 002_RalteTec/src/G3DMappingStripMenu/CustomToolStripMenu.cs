@@ -281,6 +281,7 @@ namespace G3DMappingStripMenu
             // The layer is copied on every call because the shared tool may have been created
             // while a different layer was active.
             makeObj.Activelayer = Activelayer;
+            makeObj.MakeType = 0;
             control.SetBasTool(null);
             control.SetBasTool(makeObj);
         }
@@ -294,8 +295,7 @@ namespace G3DMappingStripMenu
             }
             makeObj.Activelayer = Activelayer;
             // MakeType is set on every call because the instance is shared and would otherwise
-            // keep the last value. onZKMode does not set it, so it inherits whatever the previous
-            // action left.
+            // keep the last value.
             makeObj.MakeType = 1;
             control.SetBasTool(null);
             control.SetBasTool(makeObj);
@@ -400,12 +400,15 @@ namespace G3DMappingStripMenu
             }
             else
             {
-                // Only layers with geometry type 2052 get the borehole menu. Any other active
-                // layer leaves the attached menu as it was, so the menu from the previous click
-                // stays.
+                // Only layers with geometry type 2052 get the borehole menu; any other active
+                // layer gets the plain one.
                 if (Activelayer.m_geoType == 2052)
                 {
                     control.ContextMenuStrip = menuStripCustom;
+                }
+                else
+                {
+                    control.ContextMenuStrip = menuStripOrig;
                 }
             }
 

@@ -110,7 +110,6 @@ namespace G3DMappingStripMenu
             {
                 app.PluginContainer.PluginEnable(this, false);
             }
-            app.PluginContainer.PluginEnable(this, true);
         }
         #endregion
     }

@@ -341,7 +341,7 @@ namespace G3DMappingStripMenu
 
                 }
 
-                return base.OnMouseUp(sender, e);
+                return base.OnMouseMove(sender, e);
             }
 
             // Polygon preview: the fixed edges, plus lines from the last and the first vertex to

@@ -102,12 +102,12 @@ namespace RalteTecPluginModelingFun
             GDBOpenFileDialog openfileDlg = new GDBOpenFileDialog();
             openfileDlg.Title = "选择数据";
             openfileDlg.Filter = "RalteTec K9工程文件(*.map)|*.map|" +
-                "|RalteTec 6x线文件(*.wl)|*.wl|" +
-                "|RalteTec 6x点文件(*.wt)|*.wt|" +
-                "|RalteTec 6x区文件(*.wp)|*.wp|" +
-                "|RalteTec 67色表文件(*.ctf)|*.ctf|" +
-                "|RalteTec 67影像数据文件(*.msi)|*.msi|" +
-                "|RalteTec 67工程文件(*.mpj)|*.mpj|";
+                "RalteTec 6x线文件(*.wl)|*.wl|" +
+                "RalteTec 6x点文件(*.wt)|*.wt|" +
+                "RalteTec 6x区文件(*.wp)|*.wp|" +
+                "RalteTec 67色表文件(*.ctf)|*.ctf|" +
+                "RalteTec 67影像数据文件(*.msi)|*.msi|" +
+                "RalteTec 67工程文件(*.mpj)|*.mpj";
             openfileDlg.Multiselect = false;
             if (DialogResult.OK == openfileDlg.ShowDialog())
             {

@@ -225,7 +225,6 @@ namespace RalteTec_G3DMapping_Plugin
             this.textBoxfAvail.Size = new System.Drawing.Size(77, 21);
             this.textBoxfAvail.TabIndex = 12;
             this.textBoxfAvail.DoubleClick += new System.EventHandler(this.textBoxfAvail_DoubleClick);
-            this.textBoxfAvail.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.textBoxfAvail_MouseDoubleClick);
             // 
             // textBoxY
             // 

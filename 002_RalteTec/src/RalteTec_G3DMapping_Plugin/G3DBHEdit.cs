@@ -567,6 +567,7 @@ namespace RalteTec_G3DMapping_Plugin
             int index = dataGridView.Rows.Count;
             if (index <= 0)
             {
+                hasUpDate = true;
                 return;
             }
             BHLayData[] data = new BHLayData[index];
@@ -687,11 +688,11 @@ namespace RalteTec_G3DMapping_Plugin
                 bHole.DelBoreHole(ZKCode);
                 bHole.AddData(holeData, AllPntInfo);
                 bHole.UpdateHoleData(holeData, AllPntInfo);
-                // With an empty grid the method returns before DelHoleLayData, so the hole's
-                // previously stored layers stay in place even when the grid was cleared.
+                // With an empty grid the hole's stored layers are deleted and nothing is added.
                 int index = dataGridView.Rows.Count;
                 if (index <= 0)
                 {
+                    bHoleLay.DelHoleLayData(ZKCode);
                     return;
                 }
                 BHLayData[] data = new BHLayData[index];
@@ -821,11 +822,13 @@ namespace RalteTec_G3DMapping_Plugin
             BHData[] zkData = null;
 
             // Fills hCodeList with the codes of holes intersecting editRect and rebuilds the combo
-            // box from it. Returns false, leaving the list and combo untouched, when no hole is
-            // found.
+            // box from it. Returns false, with the list and combo emptied, when no hole is found.
             int num=bHole.GetDataByRect(editRect, ref zkData,0);
             if (num <= 0)
             {
+                hCodeList = new List<string>();
+                InitComBox();
+                nHoleCount = 0;
                 return false;
             }
             // Same two-pass pattern as the layer query: the first GetDataByRect call only returns

@@ -377,10 +377,10 @@ namespace RalteTec_G3DMapping_Plugin
                     {
                         RalteTec.G3DMappingBase.GMRunTime.AddDSMode(this.App, _gdbPath, id, false);
                     }
+                    // DialogResult is set before the form is disposed, so the caller can still read
+                    // OK.
+                    this.DialogResult = DialogResult.OK;
                 }
-                // DialogResult is set before the form is disposed, so the caller can still read
-                // OK.
-                this.DialogResult = DialogResult.OK;
                 Dispose(true);
             }
             catch (System.AccessViolationException)

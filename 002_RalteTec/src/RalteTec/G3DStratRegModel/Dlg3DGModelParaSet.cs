@@ -285,7 +285,7 @@ namespace RalteTec.G3DStratRegModel
             this.vecDot.Add(pDot.Clone());
 
             pDot.X = dr.XMin;
-            pDot.Y = dr.YMax;
+            pDot.Y = dr.YMin;
             this.vecDot.Add(pDot.Clone());
 
             pDot.X = dr.XMin;
@@ -731,7 +731,7 @@ namespace RalteTec.G3DStratRegModel
                 if (idixpre > -1 && idixpos > -1)	// 该层的前后层都有效
                 {
                     if (idixpre > idixpos)
-                        swapLayAtt(ref idixpre, ref idixpre, ref BaseLayerOrderVec);
+                        swapLayAtt(ref idixpre, ref idixpos, ref BaseLayerOrderVec);
                     if (idixlat > idixpre && idixlat < idixpos)
                         return;
                     // 前和后不对，那么就将该层索引和前或后交换
@@ -772,12 +772,12 @@ namespace RalteTec.G3DStratRegModel
                 if (idixpre > -1 && idixpos > -1)	// 该层的前后层都有效
                 {
                     if (idixpre > idixpos)
-                        swapLayAtt(ref idixpre, ref idixpre, ref BaseLayerOrderVec);
+                        swapLayAtt(ref idixpre, ref idixpos, ref BaseLayerOrderVec);
                     InsertLayAtt(latt, idixpre + 1, ref BaseLayerOrderVec);
                 }
                 else
                 {
-                    if (idixpre > 1)
+                    if (idixpre > -1)
                     {
                         if (idixpre == BaseLayerOrderVec.Count - 1)
                             BaseLayerOrderVec.Add(latt);
@@ -786,12 +786,12 @@ namespace RalteTec.G3DStratRegModel
                     }
                     else
                     {
-                        if (idixpos > 1)
+                        if (idixpos > -1)
                         {
                             if (idixpos == 0)
                                 InsertLayAtt(latt, 0, ref BaseLayerOrderVec);
                             else
-                                InsertLayAtt(latt, idixpre - 1, ref BaseLayerOrderVec);
+                                InsertLayAtt(latt, idixpos, ref BaseLayerOrderVec);
                         }
                         else
                             InsertLayAtt(latt, 0, ref BaseLayerOrderVec);
@@ -823,11 +823,12 @@ namespace RalteTec.G3DStratRegModel
         }
         private void swapLayAtt(ref int ipre, ref int ipos, ref List<GeoCBaseLayAttStru> BaseLayerOrderVec)
         {
-            String stemp = BaseLayerOrderVec[ipre].szLayCode;
-            BaseLayerOrderVec[ipre].szLayCode = BaseLayerOrderVec[ipos].szLayCode;
+            GeoCBaseLayAttStru temp = BaseLayerOrderVec[ipre];
+            BaseLayerOrderVec[ipre] = BaseLayerOrderVec[ipos];
+            BaseLayerOrderVec[ipos] = temp;
+            int itemp = ipre;
             ipre = ipos;
-            BaseLayerOrderVec[ipos].szLayCode = stemp;
-            ipos = ipre;
+            ipos = itemp;
         }
 
         /// <summary>
@@ -864,9 +865,9 @@ namespace RalteTec.G3DStratRegModel
                 for (int j = 0; j < vecBHData[i].LayerVectorSize(); j++)
                 {
                     vecBHData[i].GetBHLayer(j, ref objBHLay);
-                    // Every hole layer's code must be a key here, because the Dictionary indexer
-                    // throws KeyNotFoundException for a missing code.
-                    objBHLay.strStratLevel = keyval[objBHLay.strStratCode];
+                    // A code that is not in the order (an empty one, or one left out) gets no level.
+                    string level;
+                    objBHLay.strStratLevel = keyval.TryGetValue(objBHLay.strStratCode ?? "", out level) ? level : "";
                     vecBHData[i].SetBHLayer(j, objBHLay);
                 }
             }
@@ -911,6 +912,7 @@ namespace RalteTec.G3DStratRegModel
                     record = SrcCls.GetAtt(recordSet.CurrentID);
                     if (record == null)
                     {
+                        recordSet.MoveNext();
                         continue;
                     }
                     // The field names must match the standard layer class schema exactly.
@@ -925,7 +927,8 @@ namespace RalteTec.G3DStratRegModel
                 SrcCls.Close();
                 recordSet.Dispose();
                 querydef.Dispose();
-                record.Dispose();
+                if (record != null)
+                    record.Dispose();
             }
             for (int i = 0; i < vecLay.Count; i++)
             {
@@ -1535,15 +1538,15 @@ namespace RalteTec.G3DStratRegModel
             GeoMappingCfg mapCfg = new GeoMappingCfg();
             mapCfg.GetGMGC(ref pgmgi);
 
-            // Only codes 0 and 1 are recognised on show. Every other code, including the 4 and 3
-            // set by the radio handler, falls to the third option.
+            // The codes are those the radio handler writes: 0 B-spline, 4 inverse distance, any
+            // other natural neighbour.
             switch (this.InterpMethod.InterpMethod)//文本描述插值方法，放在这里处理
             {
                 case 0:
                     this.iSurfImplType = 0;				//滤波拟合
-                    this.radioGroupImpl.SelectedIndex = 1;
+                    this.radioGroupImpl.SelectedIndex = 0;
                     break;
-                case 1:
+                case 4:
                     this.iSurfImplType = 1;			//距离反比
                     this.radioGroupImpl.SelectedIndex = 1;
                     break;

@@ -99,6 +99,7 @@ namespace RalteTec.G3DStratRegModel
             this.comboLIN.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
             this.comboLIN.Size = new System.Drawing.Size(100, 21);
             this.comboLIN.TabIndex = 7;
+            this.comboLIN.SelectedIndexChanged += new System.EventHandler(this.comboLIN_SelectedIndexChanged);
             // 
             // comboPNT
             // 
@@ -109,6 +110,7 @@ namespace RalteTec.G3DStratRegModel
             this.comboPNT.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
             this.comboPNT.Size = new System.Drawing.Size(100, 21);
             this.comboPNT.TabIndex = 6;
+            this.comboPNT.SelectedIndexChanged += new System.EventHandler(this.comboPNT_SelectedIndexChanged);
             // 
             // textREG
             // 

@@ -18,7 +18,7 @@ namespace RalteTec.G3DStratRegModel
         /// <summary>
         /// ListBox的当前值
         /// </summary>
-        public int lCurNo;
+        public int lCurNo = -1;
         /// <summary>
         /// 保存数据的URL
         /// </summary>
@@ -222,14 +222,16 @@ namespace RalteTec.G3DStratRegModel
 
         private void listSTD_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            // Only the index is stored; the paths and combos shown are not refreshed here.
-            lCurNo = listSTD.SelectedIndex;            
+            // The paths and combos of the chosen row are shown.
+            lCurNo = listSTD.SelectedIndex;
+            if (lCurNo >= 0)
+                UpdateComBox();
         }
 
         private void comboPNT_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // Any change to a loaded entry moves cType from 1 (existing) to 2 (new input).
-            stdMapList[lCurNo].strPntFld = comboPNT.SelectedText;
+            stdMapList[lCurNo].strPntFld = comboPNT.SelectedItem as string;
             if (stdMapList[lCurNo].cType == 1)
             {
                 stdMapList[lCurNo].cType = 2;
@@ -238,7 +240,7 @@ namespace RalteTec.G3DStratRegModel
 
         private void comboLIN_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            stdMapList[lCurNo].strLinFld = comboLIN.SelectedText;
+            stdMapList[lCurNo].strLinFld = comboLIN.SelectedItem as string;
             if (stdMapList[lCurNo].cType == 1)
             {
                 stdMapList[lCurNo].cType = 2;
@@ -312,9 +314,9 @@ namespace RalteTec.G3DStratRegModel
                     }
                     
                 }
-                // Combo and path are refreshed, but strPntUrl is not stored in the list here.
                 WriteComBox(ref comboPNT, strList, stdMapList[lCurNo].strPntFld);
                 textPNT.Text = frm.FileName;
+                stdMapList[lCurNo].strPntUrl = frm.FileName;
             }
             frm.Close();
         }
@@ -364,9 +366,9 @@ namespace RalteTec.G3DStratRegModel
                     }
                     
                 }
-                // Combo and path are refreshed, but strLinUrl is not stored in the list here.
                 WriteComBox(ref comboLIN, strList, stdMapList[lCurNo].strLinFld);
                 textLIN.Text = frm.FileName;
+                stdMapList[lCurNo].strLinUrl = frm.FileName;
             }
             frm.Close();
         }
@@ -385,7 +387,7 @@ namespace RalteTec.G3DStratRegModel
                 stdMapList[lCurNo].cType = 2;
             }
 
-            frm.Title = "约束线数据";
+            frm.Title = "分区图数据";
 
             frm.Filter = "简单要素类;RalteTec 6x区文件(*.wp)|sfclsr;*.wp";
             frm.Multiselect = false;

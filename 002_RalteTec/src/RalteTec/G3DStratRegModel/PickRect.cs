@@ -33,10 +33,10 @@ namespace RalteTec.G3DStratRegModel
         {
             if (e.Button == MouseButtons.Left)
             {
-                // Width and height stay from the previous drag until the first move; a click
-                // without moving reports that stale size.
+                // A new drag starts with no size, so a click without moving reports an empty area.
                 rect.X = e.X;
                 rect.Y = e.Y;
+                rect.Width = rect.Height = 0;
                 startPoint = new Point(e.X, e.Y);
             }
             return base.OnMouseDown(sender, e);
