@@ -34,20 +34,28 @@ namespace RalteTec.Tests
             WriteClass("t/sfcls/samples", "Pnt\t0", "value", "50 50 10\t\t1.5", "350 150 90\t\t4.5", "200 100 50\t\t3");
             WriteClass("t/sfcls/dem", "Surface\t0", "name", "0 0 100,400 0 100,400 200 100\t\tdem");
             WriteClass("t/ds/d1/sfcls/lines", "Lin\t0", "", "0 0,1 1\t");
-            // Boreholes: ZK1 and ZK2 have Q over N, ZK3 has N over Q (off the standard order).
-            WriteClass("t/sfcls/holes", "Pnt\t2052", "code\tX\tY\tZ\tdepth",
-                "100 100\t\tZK1\t100\t100\t50\t40", "200 160\t\tZK2\t200\t160\t52\t45", "300 120\t\tZK3\t300\t120\t48\t38");
-            WriteClass("t/sfcls/holes.Lay", "Table\t0", "code\ttop\tbottom\tlayer\tlevel\tname\tcolor\tpattern",
-                "ZK1\t0\t10\tQ\t01\t第四系\t5\t1", "ZK1\t10\t40\tN\t02\t砂岩\t11\t2",
-                "ZK2\t0\t12\tQ\t01\t第四系\t5\t1", "ZK2\t12\t45\tN\t02\t砂岩\t11\t2",
-                "ZK3\t0\t20\tN\t02\t砂岩\t11\t2", "ZK3\t20\t38\tQ\t01\t第四系\t5\t1");
-            WriteClass("t/sfcls/zone", "Reg\t0", "name", "50 50,250 50,250 200,50 200,50 50\t\tz1");
-            WriteClass("t/sfcls/ctrlpts", "Pnt\t0", "z", "150 90\t\t45");
+            WriteHoles();
+            WriteClass("t/sfcls/zone", "Reg\t0", "name", "30 30,390 30,390 200,30 200,30 30\t\tz1");
+            WriteClass("t/sfcls/ctrlpts", "Pnt\t0", "z\th", "150 90\t\t45\t44");
             WriteClass("t/sfcls/ctrllines", "Lin\t0", "z", "100 100,300 120\t\t50");
             WriteClass("t/sfcls/Geopoly.wp_3D", "Reg\t0", "name", "60 60,340 60,340 190,60 60\t\tp");
             WriteClass("t/sfcls/GEOLINE_IN_WL_3D", "Lin\t0", "name", "80 120,320 130\t\tm");
             WriteClass("t/sfcls/ATTITUDE.WT", "Pnt\t0", "dip\tstrike", "120 125\t\t30\t90", "280 128\t\t35\t95");
             return root;
+        }
+
+        /// <summary>Writes the borehole class "holes" and its layers as the tests begin with them.</summary>
+        public static void WriteHoles()
+        {
+            // Boreholes: ZK1 and ZK2 have Q over N, ZK3 has N over Q, ZK4 a layer with no code.
+            WriteClass("t/sfcls/holes", "Pnt\t2052", "code\tX\tY\tZ\tdepth",
+                "100 100\t\tZK1\t100\t100\t50\t40", "200 160\t\tZK2\t200\t160\t52\t45", "300 120\t\tZK3\t300\t120\t48\t38",
+                "380 40\t\tZK4\t380\t40\t49\t10");
+            WriteClass("t/sfcls/holes.Lay", "Table\t0", "code\ttop\tbottom\tlayer\tlevel\tname\tcolor\tpattern",
+                "ZK1\t0\t10\tQ\t01\t第四系\t5\t1", "ZK1\t10\t40\tN\t02\t砂岩\t11\t2",
+                "ZK2\t0\t12\tQ\t01\t第四系\t5\t1", "ZK2\t12\t45\tN\t02\t砂岩\t11\t2",
+                "ZK3\t0\t20\tN\t02\t砂岩\t11\t2", "ZK3\t20\t38\tQ\t01\t第四系\t5\t1",
+                "ZK4\t0\t5\t\t\t\t0\t0", "ZK4\t5\t10\tQ\t01\t第四系\t5\t1");
         }
 
         /// <summary>A new GDB name under the root.</summary>
@@ -178,10 +186,13 @@ namespace RalteTec.Tests
             return parent.Controls.Find(name, true).OfType<T>().First();
         }
 
-        /// <summary>Presses a button as a user does.</summary>
+        /// <summary>Presses a button as a user does, turning to its tab page first.</summary>
         public static void Press(Control parent, string name)
         {
-            Find<Button>(parent, name).PerformClick();
+            Button button = Find<Button>(parent, name);
+            for (Control c = button; c != null; c = c.Parent)
+                if (c is TabPage && c.Parent is TabControl) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            button.PerformClick();
         }
 
         /// <summary>Types a text into a box and leaves it.</summary>

@@ -83,12 +83,17 @@ namespace G3DMappingStripMenu
             SetMenuTool();
         }
 
+        private CustomToolStripMenu menuTool = null;
+
         /// <summary>
-        /// Puts the right-click menu tool on the map view.
+        /// Puts the right-click menu tool, made on first use, on the map view.
         /// </summary>
         private void SetMenuTool()
         {
-            CustomToolStripMenu menuTool = new CustomToolStripMenu(app);
+            if (menuTool == null)
+            {
+                menuTool = new CustomToolStripMenu(app);
+            }
             menuTool.control.SetBasTool(null);
             menuTool.control.SetBasTool(menuTool);
         }

@@ -86,7 +86,8 @@ namespace RalteTec.Geologic.Model.ArealModel
             GeoInterpParamStru interp, long stratLevel, string savePath, int iBDY, int iHEI, string bdyPath, int iFlag,
             double dXtex, double dYtex, IntPtr progress)
         {
-            Progress report = progress == IntPtr.Zero ? null : Marshal.GetDelegateForFunctionPointer<Progress>(progress);
+            // Mono hands back the caller's own delegate for a pointer made from one, so it is called dynamically.
+            Delegate report = progress == IntPtr.Zero ? null : Marshal.GetDelegateForFunctionPointer(progress, typeof(Progress));
             SFeatureCls cls = NewClass(savePath, GeomType.Surface);
             if (cls == null || holes == null) return 0;
             for (int h = 0; h < holes.Count; h++)
@@ -103,7 +104,7 @@ namespace RalteTec.Geologic.Model.ArealModel
                     r.SetValue("bottom", lay.dBtmDepth);
                     cls.Append(top, r, null);
                 }
-                if (report != null) report(holes.Count, h + 1, hole.strCode);
+                if (report != null) report.DynamicInvoke(holes.Count, h + 1, hole.strCode);
             }
             HostApplication.Log("GMdlingCreateModel " + savePath + " " + cls.Count);
             cls.Close();

@@ -11,8 +11,11 @@ using static RalteTec.Tests.Part002.BoreholeTests;
 namespace RalteTec.Tests.Part002
 {
     /// <summary>Editing boreholes with G3DBHEdit, opened by dragging a rectangle with 钻孔编辑.</summary>
-    public class EditTests
+    public class EditTests : System.IDisposable
     {
+        /// <summary>The edits change the borehole class the other tests read: it is written anew after each.</summary>
+        public void Dispose() { TestKit.WriteHoles(); }
+
         private static G3DBHEdit OpenEditor(double x0, double y0, double x1, double y1)
         {
             Fresh();
