@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -128,7 +129,7 @@ namespace RalteTec.Tests
             {
                 try { act(); }
                 catch (Exception e) { error = e; }
-                finally { CloseForms(); }
+                finally { CloseForms(); foreach (System.Windows.Forms.Timer t in watches) t.Dispose(); watches.Clear(); }
             }));
             if (error != null) throw new Exception("UI thread: " + error.Message, error);
         }
@@ -140,10 +141,14 @@ namespace RalteTec.Tests
                 if (!f.IsDisposed) f.Close();
         }
 
+        /// <summary>The watches for forms and messages; what a test left waiting ends with it.</summary>
+        private static readonly List<System.Windows.Forms.Timer> watches = new List<System.Windows.Forms.Timer>();
+
         /// <summary>When a form of the type opens, runs the user's actions on it (from the UI loop).</summary>
         public static void WhenShown<T>(Action<T> user) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            watches.Add(timer);
             timer.Tick += (s, e) =>
             {
                 T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
@@ -159,6 +164,7 @@ namespace RalteTec.Tests
         public static void WhenMessage(Action<string> seen)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            watches.Add(timer);
             timer.Tick += (s, e) =>
             {
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
