@@ -67,7 +67,19 @@ namespace RalteTec.Tests.Part002
             });
         }
 
-        private static string[] LayersAdded(HostApplication app, int before)
+        /// <summary>Draws a line from near ZK1 to ZK3 with the section tool and ends it with a right click; the message shown, if any.</summary>
+        internal static string DrawSectionLine()
+        {
+            string message = null;
+            TestKit.WhenMessage(m => message = m);
+            Click(MouseButtons.Left, 90, 100);
+            Click(MouseButtons.Left, 310, 125);
+            Click(MouseButtons.Right, 310, 125);
+            Application.DoEvents();
+            return message;
+        }
+
+        internal static string[] LayersAdded(HostApplication app, int before)
         {
             return app.Map.Layers.Skip(before).Select(l => l.URL).ToArray();
         }
@@ -89,12 +101,7 @@ namespace RalteTec.Tests.Part002
                     TestKit.Find<TextEdit>(f, "edit_Title").Text = "剖面T";
                     TestKit.Press(f, "btn_Ok");
                 });
-                string message = null;
-                TestKit.WhenMessage(m => message = m);
-                Click(MouseButtons.Left, 90, 100);
-                Click(MouseButtons.Left, 310, 125);
-                Click(MouseButtons.Right, 310, 125);
-                Application.DoEvents();
+                string message = DrawSectionLine();
                 Assert.Equal(2, listed);
                 Assert.Contains("生成剖面完成", message);
                 Assert.Contains(LayersAdded(app, before), u => u.Contains("/ds/剖面T/"));

@@ -18,11 +18,6 @@ namespace RalteTec.Tests.Part002
     /// <summary>The map's right-click menu, borehole modelling by area, and the modelling commands of part 002.</summary>
     public class CommandTests
     {
-        private static string[] LayersAdded(HostApplication app, int before)
-        {
-            return app.Map.Layers.Skip(before).Select(l => l.URL).ToArray();
-        }
-
         /// <summary>Right-clicks the map and chooses the entry of the menu shown; null chooses none. The entries shown.</summary>
         private static string[] Menu(string entry)
         {
@@ -122,13 +117,7 @@ namespace RalteTec.Tests.Part002
                     TestKit.Press(f, "btn_Ok");
                     f.Close();
                 });
-                string message = null;
-                TestKit.WhenMessage(m => message = m);
-                Click(MouseButtons.Left, 90, 100);
-                Click(MouseButtons.Left, 310, 125);
-                Click(MouseButtons.Right, 310, 125);
-                Application.DoEvents();
-                Assert.Null(message);
+                Assert.Null(DrawSectionLine());
             });
         }
 
