@@ -232,14 +232,7 @@ namespace RalteTec.G3DAttrModeling.Plugin.ModelingDialog
 
         private static bool IsPointClass(string url)
         {
-            SFeatureCls featureCls = new SFeatureCls();
-            if (featureCls.Open(url) != true)
-            {
-                return false;
-            }
-            bool bPnt = featureCls.GeomType == GeomType.Pnt;
-            featureCls.Close();
-            return bPnt;
+            return ParameterSet.IsSFClsOf(url, GeomType.Pnt, GeomType.Pnt);
         }
 
         private string SourceKey()
@@ -248,13 +241,12 @@ namespace RalteTec.G3DAttrModeling.Plugin.ModelingDialog
         }
 
         /// <summary>
-        /// Forgets the source set before; if the range is being edited, the new source's range is
-        /// shown (or the boxes cleared when it cannot be set).
+        /// After a change of type, class or field: if the range is being edited, the source is set
+        /// anew and its range shown (or the boxes cleared when it cannot be set). LoadSource sets
+        /// it again whenever the choice differs from the one set.
         /// </summary>
         private void InvalidateSource()
         {
-            m_GVbaseinfo = null;
-            m_strLoaded = null;
             if (CHECKBOX_RANGE.Checked && !LoadSource(false))
             {
                 TEXTBOX_XMIN.Text = "";

@@ -252,7 +252,7 @@ namespace RalteTec.G3DAttrModeling.Plugin.ModelingDialog
             return IsSFClsOf(url, GeomType.Reg, GeomType.Surface);
         }
 
-        private static bool IsSFClsOf(string url, GeomType type1, GeomType type2)
+        internal static bool IsSFClsOf(string url, GeomType type1, GeomType type2)
         {
             SFeatureCls featureCls = new SFeatureCls();
             if (featureCls.Open(url) != true)
