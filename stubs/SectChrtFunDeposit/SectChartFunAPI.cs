@@ -4,6 +4,7 @@
 // classes (RalteTec.Geologic.Model.TraitModel.BHole / BHoleLay).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using RalteTec.GeoMineralMap.Histgram;
 using RalteTec.GeoObjects.Geometry;
 using RalteTec.Geologic.Model.TraitModel;
@@ -152,10 +153,7 @@ namespace SectChrtFunDeposit
                 lay.Close();
             }
             // A stable sort by top depth: equal tops keep the table's order.
-            List<KeyValuePair<int, BHLayData>> keyed = new List<KeyValuePair<int, BHLayData>>();
-            for (int i = 0; i < layers.Count; i++) keyed.Add(new KeyValuePair<int, BHLayData>(i, layers[i]));
-            keyed.Sort((a, b) => a.Value.dTopDepth != b.Value.dTopDepth ? a.Value.dTopDepth.CompareTo(b.Value.dTopDepth) : a.Key.CompareTo(b.Key));
-            return keyed.ConvertAll(k => k.Value);
+            return layers.OrderBy(l => l.dTopDepth).ToList();
         }
 
         private static BHoleInfo ToInfo(BHData d)

@@ -106,11 +106,16 @@ namespace RalteTec.GISControl
         public void Restore()
         {
             if (fitted) Remember();
+            FitAll();
+            Refresh();
+        }
+
+        private void FitAll()
+        {
             Rect rc = GetMapRange() ?? new Rect(0, 0, 100, 100);
             double mx = Math.Max((rc.XMax - rc.XMin) * 0.05, 1), my = Math.Max((rc.YMax - rc.YMin) * 0.05, 1);
             trans.Fit(new Rect(rc.XMin - mx, rc.YMin - my, rc.XMax + mx, rc.YMax + my), ClientSize.Width, ClientSize.Height);
             fitted = true;
-            Refresh();
         }
 
         public void ZoomIn() { Remember(); trans.Zoom(2, ClientSize.Width / 2.0, ClientSize.Height / 2.0); Refresh(); }
@@ -158,7 +163,7 @@ namespace RalteTec.GISControl
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            if (!fitted) Restore();
+            if (!fitted) FitAll();
             Size size = new Size(Math.Max(1, ClientSize.Width), Math.Max(1, ClientSize.Height));
             if (buffer == null || buffer.Size != size)
             {

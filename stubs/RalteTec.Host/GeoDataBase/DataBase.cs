@@ -115,6 +115,14 @@ namespace RalteTec.GeoDataBase
             return owner == null ? null : Path.Combine(owner, FolderOf(type), name);
         }
 
+        /// <summary>The file of a new class of the kind in the GDB under the name, or the first free name_1, name_2 ...</summary>
+        internal string FreeClassPath(XClsType type, string name)
+        {
+            string path = NewClassPath(type, name, 0);
+            for (int i = 1; File.Exists(path); i++) path = NewClassPath(type, name + "_" + i, 0);
+            return path;
+        }
+
         internal string PathOfId(int id)
         {
             string p;

@@ -18,7 +18,6 @@ namespace RalteTec.GeoMap
         private int width = 1, height = 1;
 
         public double Scale { get { return scale; } }
-        public Size DeviceSize { get { return new Size(width, height); } }
 
         /// <summary>Shows the logical rectangle whole and centred in a device of the given size.</summary>
         public void Fit(Rect rc, int w, int h)
@@ -78,8 +77,6 @@ namespace RalteTec.GeoMap
             Color.Gray, Color.White, Color.LightYellow, Color.Orange, Color.SaddleBrown, Color.LightGreen,
             Color.LightBlue, Color.Pink
         };
-
-        public static int Count { get { return colors.Length; } }
 
         public static Color Get(int n)
         {

@@ -148,12 +148,12 @@ namespace RalteTec.Geologic.Model.ArealModel
     public class GeoCntMdlApp : IDisposable
     {
         private DataBase db;
-        private string poly, midline, attitude, result;
+        private string midline, attitude, result;
 
         public int CalLinCntAtt(DataBase db, string polyUrl, string midlineUrl, string attitudeUrl, string midlineName, string text1, string text2)
         {
             this.db = db;
-            poly = polyUrl; midline = midlineUrl; attitude = attitudeUrl; result = midlineName;
+            midline = midlineUrl; attitude = attitudeUrl; result = midlineName;
             return db != null && new SFeatureCls().Open(midlineUrl) && new SFeatureCls().Open(attitudeUrl) ? 1 : 0;
         }
 
@@ -164,19 +164,21 @@ namespace RalteTec.Geologic.Model.ArealModel
             if (db == null || !lines.Open(midline) || !atts.Open(attitude)) return 0;
             SFeatureCls cls = GeoSubregionMdlApp.NewClass(db.URL + "/sfcls/" + result, GeomType.Lin);
             if (cls == null) return 0;
+            List<KeyValuePair<long, Dot3D>> points = new List<KeyValuePair<long, Dot3D>>();
+            foreach (KeyValuePair<long, ClassRow> a in atts.Rows())
+                foreach (List<Dot3D> p in ClassFile.ParseGeom(a.Value.Geometry))
+                    foreach (Dot3D d in p) points.Add(new KeyValuePair<long, Dot3D>(a.Key, d));
             foreach (KeyValuePair<long, ClassRow> row in lines.Rows())
             {
                 List<List<Dot3D>> parts = ClassFile.ParseGeom(row.Value.Geometry);
                 Dot3D mid = parts.Count > 0 && parts[0].Count > 0 ? parts[0][parts[0].Count / 2] : new Dot3D();
                 long nearest = 0;
                 double best = double.MaxValue;
-                foreach (KeyValuePair<long, ClassRow> a in atts.Rows())
-                    foreach (List<Dot3D> p in ClassFile.ParseGeom(a.Value.Geometry))
-                        foreach (Dot3D d in p)
-                        {
-                            double dist = (d.X - mid.X) * (d.X - mid.X) + (d.Y - mid.Y) * (d.Y - mid.Y);
-                            if (dist < best) { best = dist; nearest = a.Key; }
-                        }
+                foreach (KeyValuePair<long, Dot3D> p in points)
+                {
+                    double dist = (p.Value.X - mid.X) * (p.Value.X - mid.X) + (p.Value.Y - mid.Y) * (p.Value.Y - mid.Y);
+                    if (dist < best) { best = dist; nearest = p.Key; }
+                }
                 cls.Append(lines.GetGeometry(row.Key), nearest > 0 ? atts.GetAtt(nearest) : null, null);
             }
             HostApplication.Log("BuildMdl " + cls.URL + " " + cls.Count);

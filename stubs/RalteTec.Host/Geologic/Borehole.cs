@@ -174,11 +174,9 @@ namespace RalteTec.Geologic.Model.TraitModel
         {
             BHole holes = new BHole();
             BHoleLay lays = new BHoleLay();
-            string path = GdbStore.PathOf(modelUrl);
-            if (holes.Open(holeUrl) < 1 || lays.Open(layUrl) < 1 || path == null) return 0;
-            if (System.IO.File.Exists(path)) System.IO.File.Delete(path);
-            SFeatureCls model = new SFeatureCls(DataBase.OpenByURL(modelUrl));
-            if (model.Create(path, GeoObjects.GeomType.Surface) <= 0) return 0;
+            if (holes.Open(holeUrl) < 1 || lays.Open(layUrl) < 1) return 0;
+            SFeatureCls model = Geologic.Model.ArealModel.GeoSubregionMdlApp.NewClass(modelUrl, GeoObjects.GeomType.Surface);
+            if (model == null) return 0;
             foreach (string code in holeCodes)
             {
                 BHData hole = null;

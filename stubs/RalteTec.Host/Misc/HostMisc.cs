@@ -51,9 +51,8 @@ namespace RalteTec.UI.Controls
         public FolderType FolderType { get; set; }
         public string SelectedPath { get { return FileName; } }
 
-        protected override void OnLoad(EventArgs e)
+        protected override void ListClasses()
         {
-            base.OnLoad(e);
             list.Items.Clear();
             foreach (string dir in System.IO.Directory.GetDirectories(GdbStore.Root)) list.Items.Add(GdbStore.Prefix + System.IO.Path.GetFileName(dir));
         }

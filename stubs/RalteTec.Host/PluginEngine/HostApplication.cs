@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using RalteTec.G3DMapping.Com;
 using RalteTec.G3DMappingBase;
 using RalteTec.GeoDataBase;
 using RalteTec.GeoMap;
@@ -51,7 +52,8 @@ namespace RalteTec.PluginEngine
             set
             {
                 activeLayer = value;
-                if (value != null && DataBase.OpenByURL(value.URL) != null) CurrentGdbUrl = DataBase.OpenByURL(value.URL).URL;
+                string gdb = value == null ? null : ComFunClass.GetGDBPath(value.URL);
+                if (gdb != null) CurrentGdbUrl = gdb;
                 GMSimpleLayer gm = value == null ? null : LayerOf(value);
                 SceneView.GetScene(0).ActiveLayer = gm == null ? null : gm.m_g3dLayer;
                 Log("ActiveLayer " + (value == null ? "" : value.URL));
@@ -79,14 +81,25 @@ namespace RalteTec.PluginEngine
         /// <summary>Opens a layer over the class at the URL.</summary>
         public MapLayer AddLayer(string url)
         {
+            MapLayer layer = OpenLayer(url);
+            ShowLayers();
+            return layer;
+        }
+
+        private MapLayer OpenLayer(string url)
+        {
             MapLayer layer = new MapLayer(url);
             Map.Layers.Add(layer);
             LayerOf(layer);
-            if (CurrentGdbUrl == null && DataBase.OpenByURL(url) != null) CurrentGdbUrl = DataBase.OpenByURL(url).URL;
-            LayerTree.ShowLayers(Map);
-            MapView.Invalidate();
+            if (CurrentGdbUrl == null) CurrentGdbUrl = ComFunClass.GetGDBPath(url);
             Log("AddLayer " + url);
             return layer;
+        }
+
+        private void ShowLayers()
+        {
+            LayerTree.ShowLayers(Map);
+            MapView.Invalidate();
         }
 
         /// <summary>Opens every class of every GDB under the root as a layer.</summary>
@@ -101,8 +114,9 @@ namespace RalteTec.PluginEngine
                 foreach (int d in ds)
                     foreach (XClsType t in new[] { XClsType.SFCls, XClsType.ACls, XClsType.OCls, XClsType.XCLS_SIMPLE_RAS_CLASS })
                         foreach (int id in db.GetXclses(t, d))
-                            AddLayer(db.GetXclsURL(id));
+                            OpenLayer(db.GetXclsURL(id));
             }
+            ShowLayers();
         }
 
         public void RaiseLoaded()

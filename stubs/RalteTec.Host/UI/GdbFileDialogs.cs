@@ -40,14 +40,14 @@ namespace RalteTec.UI.Controls
         public virtual string FileName { get { return url.Text.Trim(); } set { url.Text = value; } }
 
         /// <summary>Lists the current GDB's classes whose kind the filter names.</summary>
-        private void ListClasses()
+        protected virtual void ListClasses()
         {
             list.Items.Clear();
             string cur = HostApplication.Current == null ? null : HostApplication.Current.CurrentGdbUrl;
             DataBase db = cur == null ? null : DataBase.OpenByURL(cur);
             if (db == null) return;
             List<string> kinds = new List<string>();
-            string[] parts = (Filter ?? "sfcls").Split('|');
+            string[] parts = FilterParts();
             for (int i = parts.Length > 1 ? 1 : 0; i < parts.Length; i += 2)
                 kinds.AddRange(parts[i].Split(';'));
             foreach (XClsType t in new[] { XClsType.SFCls, XClsType.ACls, XClsType.OCls, XClsType.XCLS_SIMPLE_RAS_CLASS })
@@ -57,6 +57,9 @@ namespace RalteTec.UI.Controls
                     if (kinds.Exists(k => Matches(k.Trim(), t, u))) list.Items.Add(u);
                 }
         }
+
+        /// <summary>The filter's "description|kinds" parts.</summary>
+        protected string[] FilterParts() { return (Filter ?? "sfcls").Split('|'); }
 
         private static bool Matches(string kind, XClsType type, string url)
         {
@@ -91,7 +94,7 @@ namespace RalteTec.UI.Controls
                 string name = url.Text.Trim();
                 if (name.Length == 0 || name.Contains("://")) return name;
                 string cur = HostApplication.Current == null ? null : HostApplication.Current.CurrentGdbUrl;
-                string[] parts = (Filter ?? "sfcls").Split('|');
+                string[] parts = FilterParts();
                 string kind = parts[parts.Length > 1 ? 1 : 0].Split(';')[0];
                 foreach (string folder in new[] { "sfcls", "acls", "ocls", "ras" })
                     if (kind.StartsWith(folder)) return cur + "/" + folder + "/" + name;

@@ -130,8 +130,7 @@ namespace RalteTec.Geologic.Model.VolumeModel
         {
             DataBase db = DataBase.OpenByURL(gdbUrl);
             if (db == null || string.IsNullOrEmpty(name)) return "";
-            string path = db.NewClassPath(XClsType.XCLS_SIMPLE_RAS_CLASS, name, 0);
-            for (int i = 1; File.Exists(path); i++) path = db.NewClassPath(XClsType.XCLS_SIMPLE_RAS_CLASS, name + "_" + i, 0);
+            string path = db.FreeClassPath(XClsType.XCLS_SIMPLE_RAS_CLASS, name);
             grid.Save(path);
             db.IdOf(path);
             string url = GdbStore.UrlOf(path);

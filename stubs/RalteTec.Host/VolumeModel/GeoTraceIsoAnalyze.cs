@@ -93,8 +93,7 @@ namespace RalteTec.Geologic.Model.VolumeModel
                         double value = v.Values[v.Index(x / f, y / f, z / f)];
                         o.Values[o.Index(x, y, z)] = value >= min && value <= max ? value : v.Invalid;
                     }
-            string path = db.NewClassPath(XClsType.XCLS_SIMPLE_RAS_CLASS, view.Model.Name + "_IsoVolume", 0);
-            for (int i = 1; System.IO.File.Exists(path); i++) path = db.NewClassPath(XClsType.XCLS_SIMPLE_RAS_CLASS, view.Model.Name + "_IsoVolume_" + i, 0);
+            string path = db.FreeClassPath(XClsType.XCLS_SIMPLE_RAS_CLASS, view.Model.Name + "_IsoVolume");
             o.Save(path);
             HostApplication.Log("TraceIsoVolume " + GdbStore.UrlOf(path));
             return db.IdOf(path);

@@ -37,8 +37,6 @@ namespace RalteTec.Geologic.Model.VolumeModel
 
         /// <summary>The value filter in force, or null.</summary>
         public double[] ValueFilter { get; private set; }
-        public int AlphaRejectMode { get; private set; }
-        public byte AlphaRejectValue { get; private set; }
         public string AxisFont { get; private set; }
         public uint AxisColor { get; private set; }
         public float AxisFontSize { get; private set; }
@@ -76,7 +74,8 @@ namespace RalteTec.Geologic.Model.VolumeModel
         public bool isEnabaleManualAlpha() { return manualAlpha; }
         public void setManualAlpha(byte alpha) { manualAlphaValue = alpha; Changed(); }
         public byte getManualAlpha() { return manualAlphaValue; }
-        public void setAlphaRejectSettings(int mode, byte value) { AlphaRejectMode = mode; AlphaRejectValue = value; }
+        /// <summary>The stand-in scene draws no transparency, so the setting changes nothing here.</summary>
+        public void setAlphaRejectSettings(int mode, byte value) { }
 
         public void SetDemUrl(string url) { demUrl = url ?? ""; }
         public void GetDemUrl(ref string url) { url = demUrl; }
