@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using PluginHost;
 using RalteTec.GeoDataBase;
 using RalteTec.PluginEngine;
+using RalteTec.UI.Controls;
 
 namespace RalteTec.Tests
 {
@@ -207,6 +208,22 @@ namespace RalteTec.Tests
             Control c = parent.Controls.Find(name, true).First();
             c.Text = text;
             Raise(c, "OnLeave", EventArgs.Empty);
+        }
+
+        /// <summary>Presses the button of a button edit.</summary>
+        public static void PressButtonOf(Control parent, string editName)
+        {
+            Find<Control>(parent, editName).Controls.OfType<Button>().First().PerformClick();
+        }
+
+        /// <summary>When a GDB file dialog opens, types the URL and presses OK.</summary>
+        public static void WhenFile(string url)
+        {
+            WhenShown<GDBOpenFileDialog>(f =>
+            {
+                Find<TextBox>(f, "txtUrl").Text = url;
+                Press(f, "btnOK");
+            });
         }
 
         /// <summary>A mouse button pressed, moved or released at a pixel of a control.</summary>

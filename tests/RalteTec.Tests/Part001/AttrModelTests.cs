@@ -332,11 +332,7 @@ namespace RalteTec.Tests.Part001
                 Fresh();
                 TestKit.WhenShown<DlgDemPath>(d =>
                 {
-                    TestKit.WhenShown<GDBOpenFileDialog>(f =>
-                    {
-                        TestKit.Find<TextBox>(f, "txtUrl").Text = TestKit.Url("t/sfcls/dem");
-                        TestKit.Press(f, "btnOK");
-                    });
+                    TestKit.WhenFile(TestKit.Url("t/sfcls/dem"));
                     TestKit.Find<CheckEdit>(d, "checkBoxDem").Checked = true;
                     TestKit.Press(d, "buttonOK");
                 });

@@ -52,21 +52,6 @@ namespace RalteTec.Tests.Part002
             Map("Up", MouseButtons.Left, x1, y1);
         }
 
-        internal static void PressButtonOf(Control parent, string editName)
-        {
-            TestKit.Find<Control>(parent, editName).Controls.OfType<Button>().First().PerformClick();
-        }
-
-        /// <summary>When a GDB file dialog opens, types the URL and presses OK.</summary>
-        internal static void WhenFile(string url)
-        {
-            TestKit.WhenShown<GDBOpenFileDialog>(f =>
-            {
-                TestKit.Find<TextBox>(f, "txtUrl").Text = url;
-                TestKit.Press(f, "btnOK");
-            });
-        }
-
         /// <summary>Draws a line from near ZK1 to ZK3 with the section tool and ends it with a right click; the message shown, if any.</summary>
         internal static string DrawSectionLine()
         {

@@ -176,11 +176,11 @@ namespace RalteTec.Tests.Part002
                 DialogResult result = DialogResult.None;
                 TestKit.WhenShown<Set_TEXTURE_Data>(d =>
                 {
-                    WhenFile(TestKit.Url("t/sfcls/holes"));
-                    PressButtonOf(d, "TEXT_PATH");
+                    TestKit.WhenFile(TestKit.Url("t/sfcls/holes"));
+                    TestKit.PressButtonOf(d, "TEXT_PATH");
                     name = TestKit.Find<TextEdit>(d, "TEXT_NAME").Text;
-                    WhenFile(TestKit.Url("t/sfcls/colors.ctf"));
-                    PressButtonOf(d, "TEXT_PATH");
+                    TestKit.WhenFile(TestKit.Url("t/sfcls/colors.ctf"));
+                    TestKit.PressButtonOf(d, "TEXT_PATH");
                     heightAfterTable = TestKit.Find<TextEdit>(d, "TEXT_AVG_HEIGHT").Enabled;
                     TestKit.Press(d, "BUTTON_OK");
                     result = d.DialogResult;

@@ -30,7 +30,7 @@ namespace RalteTec.Tests.Part002
         }
 
         /// <summary>Makes the standard layer table anew with 创建标准层表; the message it shows.</summary>
-        private static string CreateStd()
+        internal static string CreateStd()
         {
             string path = GdbStore.PathOf(Std);
             if (File.Exists(path)) File.Delete(path);
@@ -72,15 +72,15 @@ namespace RalteTec.Tests.Part002
                 TestKit.WhenShown<DlgStdInfoSet>(d =>
                 {
                     TestKit.WhenShown<GDBOpenFileDialog>(f => { regTitle = f.Title; TestKit.Find<TextBox>(f, "txtUrl").Text = TestKit.Url("t/sfcls/zone"); TestKit.Press(f, "btnOK"); });
-                    PressButtonOf(d, "textREG");
-                    WhenFile(TestKit.Url("t/sfcls/ctrlpts"));
-                    PressButtonOf(d, "textPNT");
+                    TestKit.PressButtonOf(d, "textREG");
+                    TestKit.WhenFile(TestKit.Url("t/sfcls/ctrlpts"));
+                    TestKit.PressButtonOf(d, "textPNT");
                     TestKit.Find<ComboBoxEdit>(d, "comboPNT").SelectedItem = "h";
-                    WhenFile(TestKit.Url("t/sfcls/ctrllines"));
-                    PressButtonOf(d, "textLIN");
+                    TestKit.WhenFile(TestKit.Url("t/sfcls/ctrllines"));
+                    TestKit.PressButtonOf(d, "textLIN");
                     TestKit.Find<ListBox>(d, "listSTD").SelectedIndex = 1;
-                    WhenFile(TestKit.Url("t/sfcls/zone"));
-                    PressButtonOf(d, "textREG");
+                    TestKit.WhenFile(TestKit.Url("t/sfcls/zone"));
+                    TestKit.PressButtonOf(d, "textREG");
                     TestKit.Press(d, "buttonOK");
                 });
                 TestKit.Cmd<CmdSetStdLayReg>().OnClick();
@@ -119,7 +119,7 @@ namespace RalteTec.Tests.Part002
                     dlg.Show();
                     string message = null;
                     TestKit.WhenMessage(m => message = m);
-                    PressButtonOf(dlg, "textPNT");
+                    TestKit.PressButtonOf(dlg, "textPNT");
                     Application.DoEvents();
                     Assert.Contains("选择编辑行", message);
                 }

@@ -18,12 +18,7 @@ namespace RalteTec.Tests.Part002
         private static Dlg3DGModelParaSet Open()
         {
             Fresh();
-            if (!System.IO.File.Exists(GdbStore.PathOf(TestKit.Url("t/ocls/holes.Std"))))
-            {
-                TestKit.WhenMessage(m => { });
-                TestKit.Cmd<CmdCreateStdLayer>().OnClick();
-                Application.DoEvents();
-            }
+            if (!System.IO.File.Exists(GdbStore.PathOf(TestKit.Url("t/ocls/holes.Std")))) StratModelTests.CreateStd();
             TestKit.Cmd<CmdStratRegAutoModel>().OnClick();
             return TestKit.Open<Dlg3DGModelParaSet>();
         }
@@ -37,7 +32,7 @@ namespace RalteTec.Tests.Part002
                 Dlg3DGModelParaSet dlg = Open();
                 // On show the B-spline method is the one chosen.
                 Assert.Equal(0, TestKit.Find<RadioGroup>(dlg, "radioGroupImpl").SelectedIndex);
-                WhenFile(TestKit.Url("t/sfcls/zone"));
+                TestKit.WhenFile(TestKit.Url("t/sfcls/zone"));
                 TestKit.Find<RadioGroup>(dlg, "radioGroupSelRange").SelectedIndex = 1;
                 Assert.Equal(4, TestKit.Find<ListView>(dlg, "listLCHoleInfo").Items.Count);
                 // Layer names stay with their codes however the order was worked out.
