@@ -141,13 +141,6 @@ namespace RalteTec.GeoDataBase
             return id;
         }
 
-        internal void Forget(int id)
-        {
-            Dictionary<int, string> cat = Catalog();
-            cat.Remove(id);
-            WriteCatalog(cat);
-        }
-
         private string CatalogPath { get { return Path.Combine(dir, "catalog"); } }
 
         /// <summary>ID to full path of every class and data set that exists; new ones get IDs.</summary>

@@ -153,7 +153,6 @@ namespace RalteTec.GeoDataBase
             string p = gdb == null ? null : gdb.PathOfId(id);
             if (p == null || !File.Exists(p)) return false;
             File.Delete(p);
-            gdb.Forget(id);
             return true;
         }
 
