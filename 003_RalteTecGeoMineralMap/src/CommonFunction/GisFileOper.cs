@@ -98,7 +98,7 @@ namespace RalteTec.GeoMineralMap.CommonFunction
                         if (filePath.Substring(filePath.Length - 1) == "\\")
                             fstr += filePath + name;
                         else
-                            fstr += filePath + "\\" + name;
+                            fstr += Path.Combine(filePath, name);
                         fileInfo = Create6xGisFile(fstr, clsType, bKeepEmpty);
                     }
                     break;

@@ -476,13 +476,13 @@ namespace RalteTec.GeoMineralMap.Histgram
                 // not depth, rounded up to a multiple of 10. E.g. a range of 500 on 1000 with no
                 // extra height: 500 / 1000 / 10 = 0.05, ceiling 1, times 10 gives 1:10.
                 hist = new HistYScale(0, 0, 100);
-                hist.SetAnchorPoint(this.startDepth, traceRect.YMax - GetUnionHeight());
+                hist.SetAnchorPoint(startDepth, traceRect.YMax - GetUnionHeight());
                 hist.DefaultScale = (uint)Math.Ceiling((endDepth - startDepth) / (paperHeight - GetHistExMinHeight()) / 10) * 10;
                 scale = hist;
             }
             else if (scale != null)
             {
-                scale.SetAnchorPoint(this.startDepth, traceRect.YMax - GetUnionHeight());
+                scale.SetAnchorPoint(startDepth, traceRect.YMax - GetUnionHeight());
             }
 
             // The anchor is left out of the comparison; with the same range and scale nothing is
@@ -540,7 +540,9 @@ namespace RalteTec.GeoMineralMap.Histgram
         /// <returns>父类中函数的返回值</returns>
         public override CellGridBase RemoveChild(bool lastChild)
         {
-            return base.RemoveChild(lastChild);
+            CellGridBase cell = base.RemoveChild(lastChild);
+            UpdateHistRect();
+            return cell;
         }
 
         /// <summary>
@@ -550,7 +552,16 @@ namespace RalteTec.GeoMineralMap.Histgram
         /// <returns>父类中函数的返回值</returns>
         public override CellGridBase RemoveChild(int index)
         {
-            return base.RemoveChild(index);
+            CellGridBase cell = base.RemoveChild(index);
+            UpdateHistRect();
+            return cell;
+        }
+
+        // 子道宽度改变后更新 Hist 矩形范围
+        protected override void OnChildWidthChange(int childIdx, double changeWidth)
+        {
+            base.OnChildWidthChange(childIdx, changeWidth);
+            UpdateHistRect();
         }
 
         /// <summary>

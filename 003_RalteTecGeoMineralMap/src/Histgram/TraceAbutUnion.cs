@@ -388,6 +388,8 @@ namespace RalteTec.GeoMineralMap.Histgram
         // 子道或联合体宽度改变事件,changeWidth表示对宽度的改变值 
         protected virtual void OnChildWidthChange(int childIdx, double changeWidth)
         {
+            // 其后的子道或联合体随宽度的改变而移动
+            this.AdjustChildPos(childIdx + 1, new Dot(changeWidth, 0));
         }
 
         // 子道或联合体头度改变事件

@@ -18,6 +18,8 @@ namespace RalteTec.GeoDataBase
         protected string path;
         protected ClassFile data;
         private bool gdbpUrl;
+        /// <summary>The file classes ("6x") open now: a point and an annotation class open on one ".wt" share its records.</summary>
+        private static readonly List<XClass> open6x = new List<XClass>();
 
         protected XClass() { }
         protected XClass(DataBase db) { this.db = db; }
@@ -37,12 +39,14 @@ namespace RalteTec.GeoDataBase
             if (p == null || !File.Exists(p)) return false;
             path = p;
             gdbpUrl = url.StartsWith(GdbStore.Prefix, StringComparison.OrdinalIgnoreCase);
-            data = ClassFile.Load(p);
+            XClass same = gdbpUrl ? null : open6x.Find(c => c.path == p && c.GetType() != GetType() && c.data != null);
+            data = same != null ? same.data : ClassFile.Load(p);
+            if (!gdbpUrl && !open6x.Contains(this)) open6x.Add(this);
             if (db == null) db = DataBase.OpenByURL(url);
             return true;
         }
 
-        public void Close() { data = null; }
+        public void Close() { data = null; open6x.Remove(this); }
         public void Dispose() { Close(); }
 
         public void Clear()
@@ -59,6 +63,7 @@ namespace RalteTec.GeoDataBase
             data = new ClassFile { Kind = kind };
             path = p;
             gdbpUrl = db != null;
+            if (!gdbpUrl && !open6x.Contains(this)) open6x.Add(this);
             Save();
             return db != null ? db.IdOf(p) : 1;
         }

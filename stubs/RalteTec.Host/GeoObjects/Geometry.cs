@@ -135,9 +135,11 @@ namespace RalteTec.GeoObjects.Geometry
             center = new Dot(c.X, c.Y); radius = rad; begAng = beg; endAng = end; dots = null;
             return true;
         }
-        public bool DisperseToDots(int n)
+        /// <summary>Breaks the arc into 2D points (read by Get2Dots), one at least every 5 degrees.</summary>
+        public bool DisperseToDots(int dim)
         {
-            if (center == null || n < 2) return false;
+            if (center == null || dim < 2) return false;
+            int n = Math.Max(1, (int)Math.Ceiling(Math.Abs(endAng - begAng) / 5));
             dots = new Dots();
             for (int i = 0; i <= n; i++)
             {

@@ -60,16 +60,19 @@ namespace RalteTec.Tests.Part003
             string folder = Path.Combine(root, TestKit.NewGdb());
             Directory.CreateDirectory(folder);
             GisFileOper oper = new GisFileOper(folder);
-            GisFileInfo info = oper.CreateGisFileInfo("ZK01",
-                GisFileClsType.ClsTypeLin | GisFileClsType.ClsTypeReg | GisFileClsType.ClsTypeAnn);
+            GisFileInfo info = oper.CreateGisFileInfo("ZK01", GisFileClsType.ClsTypeAll);
             Assert.NotNull(info);
             Assert.Same(info, oper.GetGisFileInfoByName("ZK01"));
             Assert.True(hist.SaveGisFile(info));
+            Assert.True(GisFileOper.AppendPnt(info, new RalteTec.GeoObjects.Geometry.Dot(1, 2)) > 0);
             oper.CloseGisFile();
 
             Assert.Equal(10, Records(new SFeatureCls(), Path.Combine(folder, "ZK01.wl")));
             Assert.Equal(3, Records(new SFeatureCls(), Path.Combine(folder, "ZK01.wp")));
-            Assert.Equal(5, Records(new AnnotationCls(), Path.Combine(folder, "ZK01.wt")));
+            AnnotationCls ann = new AnnotationCls();
+            Assert.True(ann.Open("FILE:///" + Path.Combine(folder, "ZK01.wt")));
+            string[] texts = ann.Rows().Select(r => r.Value.Values[ann.FieldNames.IndexOf("Text")]).ToArray();
+            Assert.Equal(new[] { "地层", "第四系", "砂岩", "泥岩", "ZK01", "" }, texts);
         }
 
         [Fact]

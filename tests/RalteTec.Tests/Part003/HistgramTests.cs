@@ -120,19 +120,43 @@ namespace RalteTec.Tests.Part003
         }
 
         [Fact]
-        public void TracksChangeWidthAndHeadHeightAndAreRemoved()
+        public void ADepthRangeSetBetweenTracksPlacesTheLaterTracksAlike()
+        {
+            HistgramObj hist = new HistgramObj();
+            hist.SetPageParam(0, 40000, new HistYScale(0, 0, 500));
+            TraceBase first = hist.CreateTrace(LayerTrace, 30, "地层");
+            Assert.True(hist.SetPageParam(10000, 40000, new HistYScale(0, 0, 500)));
+            TraceBase second = hist.CreateTrace(LayerTrace, 20, "岩性");
+            Assert.Equal(first.DepthToY(20000), second.DepthToY(20000), 6);
+            Assert.Equal(first.GetRectOrNull().YMin, second.GetRectOrNull().YMin, 6);
+        }
+
+        [Fact]
+        public void WideningATrackMovesTheTracksAfterItAndWidensTheChart()
         {
             TraceMdlLayer trace;
             HistgramObj hist = NewChart(out trace);
             TraceBase second = hist.CreateTrace(LayerTrace, 20, "岩性");
-            Assert.Equal(2, hist.GetChildCount());
-            Assert.True(hist.SetChildWidth(1, 40));
-            Assert.Equal(40, hist.GetChildWidth(1), 6);
+            Assert.True(hist.SetChildWidth(0, 40));
+            Assert.Equal(40, hist.GetChildWidth(0), 6);
+            Assert.Equal(40, second.GetRectOrNull().XMin, 6);
+            Assert.Equal(60, hist.GetWidth(), 6);
             Assert.True(hist.SetChildHeadHeight(25));
             Assert.Equal(25, second.GetTraceHeadHeight(), 6);
+        }
+
+        [Fact]
+        public void RemovingATrackNarrowsTheChart()
+        {
+            TraceMdlLayer trace;
+            HistgramObj hist = NewChart(out trace);
+            TraceBase second = hist.CreateTrace(LayerTrace, 20, "岩性");
             Assert.Same(trace, hist.RemoveChild(0));
             Assert.Equal(1, hist.GetChildCount());
             Assert.Equal(0, second.GetRectOrNull().XMin, 6);
+            Assert.Equal(20, hist.GetWidth(), 6);
+            Assert.Same(second, hist.RemoveChild(true));
+            Assert.Equal(0, hist.GetWidth(), 6);
         }
 
         [Fact]

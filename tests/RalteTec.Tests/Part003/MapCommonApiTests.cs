@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using RalteTec.GeoDataBase;
 using RalteTec.GeoMap;
 using RalteTec.GeoMineralMap.CommonFunction;
@@ -36,6 +38,37 @@ namespace RalteTec.Tests.Part003
             Assert.Equal(3, lin.Count);
             Assert.Equal(2, reg.Count);
             Assert.Equal(1, pnt.Count);
+        }
+
+        [Fact]
+        public void CirclesAreRoundClosedAndArcsFollowTheirAngles()
+        {
+            string root = Path.Combine(TestKit.Root, TestKit.NewGdb());
+            Directory.CreateDirectory(root);
+            SFeatureCls lin = new SFeatureCls(), reg = new SFeatureCls();
+            Assert.True(lin.Create(Path.Combine(root, "c.wl"), GeomType.Lin) > 0);
+            Assert.True(reg.Create(Path.Combine(root, "c.wp"), GeomType.Reg) > 0);
+            MapCommonAPI.AppendCircle(lin, new Dot(50, 50), 5);
+            MapCommonAPI.AppendArc(lin, new Dot(0, 0), 5, 0, 90);
+            MapCommonAPI.AppendCircleFill(reg, new Dot(0, 0), 3);
+
+            List<Dot3D> circle = Dots(lin, 1), arc = Dots(lin, 2), ring = Dots(reg, 1);
+            Assert.True(circle.Count > 16);
+            Assert.All(circle, d => Assert.Equal(5, Math.Sqrt((d.X - 50) * (d.X - 50) + (d.Y - 50) * (d.Y - 50)), 6));
+            Assert.Equal(circle[0].X, circle[circle.Count - 1].X, 6);
+            Assert.Equal(circle[0].Y, circle[circle.Count - 1].Y, 6);
+            Assert.True(arc.Count > 4);
+            Assert.All(arc, d => Assert.True(d.X > -1e-9 && d.Y > -1e-9));
+            Assert.Equal(5, arc[0].X, 6);
+            Assert.Equal(5, arc[arc.Count - 1].Y, 6);
+            double area = 0;
+            for (int i = 1; i < ring.Count; i++) area += ring[i - 1].X * ring[i].Y - ring[i].X * ring[i - 1].Y;
+            Assert.Equal(Math.PI * 9, area / 2, 0);
+        }
+
+        private static List<Dot3D> Dots(SFeatureCls cls, long id)
+        {
+            return ClassFile.ParseGeom(cls.Rows().First(r => r.Key == id).Value.Geometry)[0];
         }
 
         [Fact]
