@@ -13,7 +13,8 @@ namespace PluginHost
     public class MainWindow : Form
     {
         private readonly HostApplication app;
-        private readonly Dictionary<ICommand, ToolStripMenuItem> items = new Dictionary<ICommand, ToolStripMenuItem>();
+        /// <summary>Each menu's items: an item has one owner, so a command listed by two bars has an item in each.</summary>
+        private readonly List<KeyValuePair<ICommand, ToolStripMenuItem>> items = new List<KeyValuePair<ICommand, ToolStripMenuItem>>();
         private readonly Dictionary<IBar, ToolStripMenuItem> bars = new Dictionary<IBar, ToolStripMenuItem>();
 
         public MainWindow(HostApplication app)
@@ -68,12 +69,8 @@ namespace PluginHost
 
         private ToolStripMenuItem ItemOf(ICommand cmd)
         {
-            ToolStripMenuItem item;
-            if (!items.TryGetValue(cmd, out item))
-            {
-                item = new ToolStripMenuItem(cmd.Caption, cmd.Bitmap, (s, e) => cmd.OnClick()) { ToolTipText = cmd.Tooltip };
-                items[cmd] = item;
-            }
+            ToolStripMenuItem item = new ToolStripMenuItem(cmd.Caption, cmd.Bitmap, (s, e) => cmd.OnClick()) { ToolTipText = cmd.Tooltip };
+            items.Add(new KeyValuePair<ICommand, ToolStripMenuItem>(cmd, item));
             return item;
         }
 

@@ -55,9 +55,9 @@ namespace RalteTec.G3DAttrModeling.Plugin
                 strName = "CNTModel_" + (num++).ToString();
             }
 
-            // The default raster target is the current database URL plus "/sfcls/" plus the chosen
+            // The default raster target is the current database URL plus "/ras/" plus the chosen
             // name.
-            TEXTBOX_PATH.Text = gmgi.szCurGDBURL + "/sfcls/" + strName;
+            TEXTBOX_PATH.Text = gmgi.szCurGDBURL + "/ras/" + strName;
 
             m_strPath = TEXTBOX_PATH.Text;
         }

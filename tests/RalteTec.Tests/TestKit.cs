@@ -98,6 +98,16 @@ namespace RalteTec.Tests
             return App.PluginContainer.Commands[typeof(T).FullName] as T;
         }
 
+        /// <summary>Opens the main window's menu of the bar and clicks the command's item shown there.</summary>
+        public static void ClickMenu(string bar, string caption)
+        {
+            ToolStripMenuItem menu = window.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == bar);
+            menu.ShowDropDown();
+            ToolStripItem item = menu.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == caption && i.Owner == menu.DropDown);
+            menu.HideDropDown();
+            item.PerformClick();
+        }
+
         /// <summary>Chooses the layer in the tree, as a click on it does.</summary>
         public static void Choose(string url)
         {

@@ -75,6 +75,7 @@ namespace RalteTec.G3DAttrModeling.Plugin.RendersetDialog
             DataGridView.Rows[13].Cells[1].Value = Convert.ToString(baseInfo.MaxValue);
             DataGridView.Rows[14].Cells[1].Value = Convert.ToString(baseInfo.InvalidateValue);
             DataGridView.Rows[15].Cells[1].Value = baseInfo.Describtion;
+            DataGridView.AutoResizeColumn(1);
         }
 
         public void MousePickStart(RalteTec.Scene3D.SceneControl ctrl)

@@ -1,9 +1,11 @@
 // Stand-in of the host's layer tree (RalteTec.G3DMappingBase.XtraEditTreeControl): lists the open
-// layers; choosing one makes it the active layer; a layer's right-click menu raises ItemClickEvent
-// with the operation chosen.
+// layers; choosing one makes it the active layer; a volume model layer's right-click menu raises
+// ItemClickEvent with the operation chosen.
 using System;
 using System.Windows.Forms;
+using RalteTec.GeoDataBase;
 using RalteTec.GeoMap;
+using RalteTec.Geologic.Model.VolumeModel;
 
 namespace RalteTec.G3DMappingBase
 {
@@ -49,13 +51,16 @@ namespace RalteTec.G3DMappingBase
             foreach (MapLayer layer in map.Layers)
             {
                 TreeNode node = new TreeNode(layer.Name) { Tag = layer, ToolTipText = layer.URL };
-                ContextMenuStrip menu = new ContextMenuStrip();
-                foreach (VolumeOper op in Enum.GetValues(typeof(VolumeOper)))
+                if (VolumeFile.IsVolumeFile(GdbStore.PathOf(layer.URL)))
                 {
-                    VolumeOper o = op;
-                    menu.Items.Add(op.ToString(), null, (s, e) => RaiseItemClick(layer.URL, o));
+                    ContextMenuStrip menu = new ContextMenuStrip();
+                    foreach (VolumeOper op in Enum.GetValues(typeof(VolumeOper)))
+                    {
+                        VolumeOper o = op;
+                        menu.Items.Add(op.ToString(), null, (s, e) => RaiseItemClick(layer.URL, o));
+                    }
+                    node.ContextMenuStrip = menu;
                 }
-                node.ContextMenuStrip = menu;
                 Nodes.Add(node);
                 if (layer == chosen) SelectedNode = node;
             }

@@ -152,13 +152,14 @@ namespace RalteTec.GeoDataBase
             return Fields.Count - 1;
         }
 
-        public static string GeomCell(List<List<Dot>> parts)
+        /// <summary>The geometry cell of the parts; a point's Z is written when it is not 0 (a missing Z reads as 0).</summary>
+        public static string GeomCell(List<List<Dot3D>> parts)
         {
             List<string> ps = new List<string>();
-            foreach (List<Dot> part in parts)
+            foreach (List<Dot3D> part in parts)
             {
                 List<string> ds = new List<string>();
-                foreach (Dot d in part) ds.Add(GdbStore.Num(d.X) + " " + GdbStore.Num(d.Y));
+                foreach (Dot3D d in part) ds.Add(GdbStore.Num(d.X) + " " + GdbStore.Num(d.Y) + (d.Z != 0 ? " " + GdbStore.Num(d.Z) : ""));
                 ps.Add(string.Join(",", ds));
             }
             return string.Join(";", ps);

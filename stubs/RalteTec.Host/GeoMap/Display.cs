@@ -150,8 +150,8 @@ namespace RalteTec.GeoMap
             int c = color > 0 ? color : info != null ? info.FillClr : 1;
             using (System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath())
             {
-                foreach (List<Dot> ring in reg.Parts())
-                    if (ring.Count > 2) path.AddPolygon(Points(ring));
+                foreach (List<Dot3D> ring in reg.Parts())
+                    if (ring.Count > 2) path.AddPolygon(Points(ring.ConvertAll(d => new Dot(d.X, d.Y))));
                 using (Brush b = new SolidBrush(Palette.Get(c))) g.FillPath(b, path);
             }
             return true;

@@ -78,15 +78,15 @@ namespace RalteTec.GeoObjects.Geometry
     /// <summary>Base of the geometries a feature class stores.</summary>
     public abstract class Geometry
     {
-        /// <summary>The geometry's rings or parts as 2D point lists.</summary>
-        internal abstract List<List<Dot>> Parts();
+        /// <summary>The geometry's rings or parts as point lists (Z 0 for a 2D geometry).</summary>
+        internal abstract List<List<Dot3D>> Parts();
     }
 
     public class GeoPoints : Geometry
     {
         internal readonly List<Dot3D> items = new List<Dot3D>();
         public void Append(Dot3D d) { items.Add(new Dot3D(d.X, d.Y, d.Z)); }
-        internal override List<List<Dot>> Parts() { return new List<List<Dot>> { items.ConvertAll(d => new Dot(d.X, d.Y)) }; }
+        internal override List<List<Dot3D>> Parts() { return new List<List<Dot3D>> { items }; }
     }
 
     public class GeoVarLine : Geometry
@@ -95,7 +95,7 @@ namespace RalteTec.GeoObjects.Geometry
         public GeoVarLine() { }
         public GeoVarLine(Dots dots) { foreach (Dot d in dots.items) items.Add(new Dot(d.X, d.Y)); }
         public void Append(Dot3D d) { items.Add(new Dot(d.X, d.Y)); }
-        internal override List<List<Dot>> Parts() { return new List<List<Dot>> { items }; }
+        internal override List<List<Dot3D>> Parts() { return new List<List<Dot3D>> { items.ConvertAll(d => new Dot3D(d.X, d.Y, 0)) }; }
     }
 
     public class GeoPolygon : Geometry
@@ -106,8 +106,8 @@ namespace RalteTec.GeoObjects.Geometry
         public Rect CalRect()
         {
             Rect rc = null;
-            foreach (List<Dot> ring in Parts())
-                foreach (Dot d in ring)
+            foreach (List<Dot3D> ring in Parts())
+                foreach (Dot3D d in ring)
                 {
                     if (rc == null) rc = new Rect(d.X, d.Y, d.X, d.Y);
                     rc.XMin = Math.Min(rc.XMin, d.X); rc.XMax = Math.Max(rc.XMax, d.X);
@@ -115,11 +115,11 @@ namespace RalteTec.GeoObjects.Geometry
                 }
             return rc ?? new Rect();
         }
-        internal override List<List<Dot>> Parts()
+        internal override List<List<Dot3D>> Parts()
         {
-            List<List<Dot>> parts = new List<List<Dot>>();
+            List<List<Dot3D>> parts = new List<List<Dot3D>>();
             if (Dots != null)
-                foreach (Dots3D ring in Dots) parts.Add(ring.items.ConvertAll(d => new Dot(d.X, d.Y)));
+                foreach (Dots3D ring in Dots) parts.Add(ring.items);
             return parts;
         }
     }
@@ -149,7 +149,7 @@ namespace RalteTec.GeoObjects.Geometry
             return true;
         }
         public Dots Get2Dots() { return dots; }
-        internal override List<List<Dot>> Parts() { return new List<List<Dot>> { dots == null ? new List<Dot>() : dots.items }; }
+        internal override List<List<Dot3D>> Parts() { return new List<List<Dot3D>> { dots == null ? new List<Dot3D>() : dots.items.ConvertAll(d => new Dot3D(d.X, d.Y, 0)) }; }
     }
 
     public class GeoCir : GeoArc
@@ -163,6 +163,6 @@ namespace RalteTec.GeoObjects.Geometry
         public string Text { get; set; }
         public TextAnnInfo Info { get; private set; }
         public void SetAnnInfo(TextAnnInfo info) { Info = info; }
-        internal override List<List<Dot>> Parts() { return new List<List<Dot>> { new List<Dot> { AnchorDot } }; }
+        internal override List<List<Dot3D>> Parts() { return new List<List<Dot3D>> { new List<Dot3D> { new Dot3D(AnchorDot.X, AnchorDot.Y, 0) } }; }
     }
 }

@@ -76,7 +76,7 @@ namespace RalteTec.Geologic.Model.VolumeModel
         internal VolumeFile PreviewGrid()
         {
             if (volume != null) return volume;
-            return Grid(baseInfo.Range, baseInfo.Col, baseInfo.Row, baseInfo.Slice);
+            return Grid(baseInfo.Range, baseInfo.Row, baseInfo.Col, baseInfo.Slice);
         }
 
         private VolumeFile Grid(GeoRangeInfo r, int nx, int ny, int nz)
@@ -119,8 +119,8 @@ namespace RalteTec.Geologic.Model.VolumeModel
         public string volumeNoInterModeling(string name, GeoRangeInfo range, string gdbUrl, string demUrl, string boxUrl, int lod)
         {
             if (baseInfo == null || range == null) return "";
-            int nx = volume != null ? Math.Max(1, (int)Math.Round((range.MaxX - range.MinX) / volume.Dx)) : baseInfo.Col;
-            int ny = volume != null ? Math.Max(1, (int)Math.Round((range.MaxY - range.MinY) / volume.Dy)) : baseInfo.Row;
+            int nx = volume != null ? Math.Max(1, (int)Math.Round((range.MaxX - range.MinX) / volume.Dx)) : baseInfo.Row;
+            int ny = volume != null ? Math.Max(1, (int)Math.Round((range.MaxY - range.MinY) / volume.Dy)) : baseInfo.Col;
             int nz = volume != null ? Math.Max(1, (int)Math.Round((range.MaxZ - range.MinZ) / volume.Dz)) : baseInfo.Slice;
             return Write(name, gdbUrl, Grid(range, nx, ny, nz));
         }

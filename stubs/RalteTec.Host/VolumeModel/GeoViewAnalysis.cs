@@ -180,9 +180,9 @@ namespace RalteTec.Geologic.Model.VolumeModel
             return 1;
         }
 
-        private static double Cell(double value, int rasType, double min, double max)
+        private double Cell(double value, int rasType, double min, double max)
         {
-            if (rasType != 0 || max <= min) return value;
+            if (rasType != 0 || max <= min || value == Data.Invalid) return value;
             return 1 + Math.Round(Math.Max(0, Math.Min(1, (value - min) / (max - min))) * 14);
         }
 

@@ -63,7 +63,7 @@ namespace RalteTec.Geologic.Model.VolumeModel
                 MldName = name,
                 CreateTime = path != null && File.Exists(path) ? File.GetLastWriteTime(path).ToString("yyyy-MM-dd HH:mm:ss") : "",
                 Range = new GeoRangeInfo { MinX = v.XMin, MaxX = v.XMax, MinY = v.YMin, MaxY = v.YMax, MinZ = v.ZMin, MaxZ = v.ZMax },
-                Row = v.Ny, Col = v.Nx, Slice = v.Nz, IsRegular = 1, Totol = v.Values.Length,
+                Row = v.Nx, Col = v.Ny, Slice = v.Nz, IsRegular = 1, Totol = v.Values.Length,
                 MinValue = min, MaxValue = max, InvalidateValue = v.Invalid, Describtion = "属性体模型"
             };
         }

@@ -86,9 +86,9 @@ namespace RalteTec.Geologic.Model.VolumeModel
         {
             int ix = (int)Math.Floor((x - XMin) / Dx), iy = (int)Math.Floor((y - YMin) / Dy);
             int iz = Nz == 1 ? 0 : (int)Math.Floor((z - ZMin) / Dz);
-            if (ix == Nx) ix--;
-            if (iy == Ny) iy--;
-            if (iz == Nz) iz--;
+            if (ix == Nx && x <= XMax) ix--;
+            if (iy == Ny && y <= YMax) iy--;
+            if (iz == Nz && z <= ZMax) iz--;
             if (ix < 0 || iy < 0 || iz < 0 || ix >= Nx || iy >= Ny || iz >= Nz) return Invalid;
             return Values[Index(ix, iy, iz)];
         }

@@ -90,7 +90,7 @@ namespace RalteTec.Tests.Part001
                     TestKit.Press(d, "BUTTON_OK");
                 });
                 WhenParameters("fromSamples", 3, 1, 1);
-                TestKit.Cmd<CmdModeling>().OnClick();
+                TestKit.ClickMenu("属性体分析", TestKit.Cmd<CmdModeling>().Caption);
 
                 VolumeFile v = Model("fromSamples");
                 Assert.Equal(new[] { 3, 1, 1 }, new[] { v.Nx, v.Ny, v.Nz });
@@ -98,6 +98,32 @@ namespace RalteTec.Tests.Part001
                 Assert.Equal(new[] { 1.5, 3, 4.5 }, v.Values);
                 Assert.Contains(app.Map.Layers, l => l.URL == TestKit.Url("t/ras/fromSamples"));
                 Assert.True(app.PluginContainer.IsVisible(app.PluginContainer.ToolBars[typeof(AttModeToolBar).FullName]));
+            });
+        }
+
+        [Fact]
+        public void ReGriddingARegularModelOnTheProposedGridKeepsItsCells()
+        {
+            TestKit.OnUi(() =>
+            {
+                Fresh();
+                TestKit.WhenShown<DlgXQModel>(d =>
+                {
+                    TestKit.Find<RadioGroup>(d, "radioGroupType").SelectedIndex = 1;
+                    TestKit.Find<ButtonEdit>(d, "BUTTONEDIT_URL").Text = Grade;
+                    TestKit.Press(d, "BUTTON_OK");
+                });
+                TestKit.WhenShown<ParameterSet>(p =>
+                {
+                    TestKit.Find<TextEdit>(p, "TEXTBOX_NAME").Text = "regridded";
+                    TestKit.Find<CheckEdit>(p, "CHECKBOX_INTER").Checked = true;
+                    TestKit.Find<ComboBox>(p, "comboBoxIntpType").SelectedIndex = 0;
+                    TestKit.Press(p, "BUTTON_OK");
+                });
+                TestKit.Cmd<CmdModeling>().OnClick();
+                VolumeFile v = Model("regridded");
+                Assert.Equal(new[] { 4, 2, 2 }, new[] { v.Nx, v.Ny, v.Nz });
+                Assert.Equal(Model("grade").Values, v.Values);
             });
         }
 
@@ -195,14 +221,16 @@ namespace RalteTec.Tests.Part001
             TestKit.OnUi(() =>
             {
                 Fresh();
-                TestKit.Cmd<CmdModelInfoQuery>().OnClick();
+                TestKit.ClickMenu("属性体分析工具条", TestKit.Cmd<CmdModelInfoQuery>().Caption);
                 QueryInfo info = TestKit.Open<QueryInfo>();
                 LeftClick(50, 50);
                 DataGridView grid = TestKit.Find<DataGridView>(info, "DataGridView");
                 Assert.Equal(16, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 string[] values = Enumerable.Range(0, 16).Select(i => System.Convert.ToString(grid.Rows[i].Cells[1].Value)).ToArray();
                 Assert.Equal(new[] { "grade", "0", "400", "0", "200", "0", "100" }, values.Where((v, i) => i == 0 || (i >= 2 && i <= 7)));
-                Assert.Equal(new[] { "2", "4", "2", "1", "6", "-9999" }, values.Skip(9).Take(6));
+                Assert.Equal(new[] { "4", "2", "2", "1", "6", "-9999" }, values.Skip(9).Take(6));
+                // The values column is as wide as its longest value (the creation time).
+                Assert.True(grid.Columns[1].Width >= TextRenderer.MeasureText(values[1], grid.Font).Width);
             });
         }
 
@@ -241,13 +269,16 @@ namespace RalteTec.Tests.Part001
             });
         }
 
-        /// <summary>Presses the save button and takes DlgSaveModel's default raster path with attribute values; the saved raster.</summary>
-        private static VolumeFile Save(Form dlg, string button)
+        /// <summary>The URL of the last save.</summary>
+        private static string saved;
+
+        /// <summary>Presses the save button and takes DlgSaveModel's default raster path with attribute values (or colour numbers); the saved raster.</summary>
+
+        private static VolumeFile Save(Form dlg, string button, int values = 1)
         {
-            string saved = null;
             TestKit.WhenShown<DlgSaveModel>(s =>
             {
-                TestKit.Find<RadioGroup>(s, "radioGroupAtt").SelectedIndex = 1;
+                TestKit.Find<RadioGroup>(s, "radioGroupAtt").SelectedIndex = values;
                 saved = TestKit.Find<ButtonEdit>(s, "TEXTBOX_PATH").Text;
                 TestKit.Press(s, "BUTTON_OK");
             });
@@ -302,7 +333,12 @@ namespace RalteTec.Tests.Part001
                 for (int i = 0; i < cuts[0].Count; i++)
                     Assert.InRange(cuts[0].GetItem(i).X, -1e-6, 400 + 1e-6);
                 TestKit.Find<RadioGroup>(xy, "radioGroupDisMode").EditValue = false;
-                Assert.Equal("Ras", Save(xy, "buttonSaveModel").Kind);
+                VolumeFile section = Save(xy, "buttonSaveModel");
+                Assert.Equal("Ras", section.Kind);
+                // The line runs from (370.7, 270.7) down to the lower left: 30 along it lies within
+                // a cell of the model's top edge, outside the model; 200 along it lies inside.
+                Assert.Equal(section.Invalid, section.ValueAt(30, 25, 0));
+                Assert.NotEqual(section.Invalid, section.ValueAt(200, 25, 0));
             });
         }
 
@@ -412,6 +448,9 @@ namespace RalteTec.Tests.Part001
                 TestKit.Cmd<CmdTraceIsoSurface>().OnClick();
                 SFeatureCls surface = OpenLayer(app, "grade_IsoSurface");
                 Assert.Equal(7, surface.Count);
+                // Each point lies at the height of the cell centre where the value reaches 4.
+                Assert.Equal(new double[] { 75, 75, 25, 75, 75, 25, 25 },
+                    surface.Rows().Select(r => ClassFile.ParseGeom(r.Value.Geometry)[0][0].Z));
 
                 TestKit.WhenShown<TraceIsoVolume>(d =>
                 {
@@ -444,6 +483,13 @@ namespace RalteTec.Tests.Part001
                 VolumeFile slice = Save(dlg, "buttonSaveModel");
                 // The upper slice: 3 4 5 6 / 4 5 6 invalid.
                 Assert.Equal(new[] { 3.0, 5, -9999 }, new[] { slice.ValueAt(50, 50, 75), slice.ValueAt(150, 150, 75), slice.ValueAt(350, 150, 75) });
+                // Colour numbers 1..15 over the values 1..6: 3 gets 7, 6 gets 15; an invalid cell stays invalid.
+                string first = saved;
+                VolumeFile colours = Save(dlg, "buttonSaveModel", 0);
+                Assert.Equal(new[] { 7.0, 15, -9999 }, new[] { colours.ValueAt(50, 50, 75), colours.ValueAt(350, 50, 75), colours.ValueAt(350, 150, 75) });
+                // The second default save goes into a class of its own.
+                Assert.NotEqual(first, saved);
+                Assert.Equal(slice.Values, VolumeFile.Load(GdbStore.PathOf(first)).Values);
             });
         }
     }

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using RalteTec.G3DAttrModeling.Plugin;
 using RalteTec.G3DAttrModeling.Plugin.RendersetDialog;
@@ -67,7 +68,10 @@ namespace RalteTec.Tests.Part001
             TestKit.OnUi(() =>
             {
                 HostApplication app = Fresh();
-                app.LayerTree.RaiseItemClick(Grade, Oper.visible);
+                // The model menu is offered on model layers only.
+                TreeNode[] nodes = app.LayerTree.Nodes.Cast<TreeNode>().ToArray();
+                Assert.Null(nodes.Single(n => n.ToolTipText == TestKit.Url("t/sfcls/holes")).ContextMenuStrip);
+                nodes.Single(n => n.ToolTipText == Grade).ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "visible").PerformClick();
                 GeoVolumeMdl first = Shown(Grade).Single();
                 app.LayerTree.RaiseItemClick(Grade, Oper.dotUnVisible);
                 Assert.DoesNotContain(first, SceneControl.Models);
@@ -141,11 +145,13 @@ namespace RalteTec.Tests.Part001
         {
             TestKit.OnUi(() =>
             {
-                TestKit.App.CurrentGdbUrl = TestKit.Url("t");
-                TestKit.WriteClass("t/ras/CNTModel", "Ras\t0", "nx\tny", "1\t1", "0");
-                TestKit.WriteClass("t/ras/CNTModel_1", "Ras\t0", "nx\tny", "1\t1", "0");
+                string gdb = TestKit.NewGdb();
+                TestKit.WriteClass(gdb + "/ras/CNTModel", "Ras\t0", "nx\tny", "1\t1", "0");
+                TestKit.WriteClass(gdb + "/ras/CNTModel_1", "Ras\t0", "nx\tny", "1\t1", "0");
+                TestKit.App.CurrentGdbUrl = TestKit.Url(gdb);
                 using (DlgSaveModel dlg = new DlgSaveModel())
-                    Assert.EndsWith("/CNTModel_2", TestKit.Find<ButtonEdit>(dlg, "TEXTBOX_PATH").Text);
+                    Assert.EndsWith("/ras/CNTModel_2", TestKit.Find<ButtonEdit>(dlg, "TEXTBOX_PATH").Text);
+                TestKit.App.CurrentGdbUrl = TestKit.Url("t");
             });
         }
     }
