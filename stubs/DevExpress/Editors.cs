@@ -39,7 +39,8 @@ namespace DevExpress.XtraEditors
         public object EditValue { get => Checked; set => Checked = value != null && Convert.ToBoolean(value); }
     }
 
-    /// <summary>Value and EditValue are decimal; a value past the limits is clamped, as DevExpress does.</summary>
+    /// <summary>Value and EditValue are decimal; a value past the limits is clamped, as DevExpress does. Typed text is
+    /// taken before the value is read (Mono's NumericUpDown takes it late).</summary>
     public class SpinEdit : NumericUpDown
     {
         public SpinEdit()
@@ -52,7 +53,7 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler EditValueChanged;
 
-        public new decimal Value { get => base.Value; set => base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
+        public new decimal Value { get { ValidateEditText(); return base.Value; } set => base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
 
         public object EditValue { get => Value; set => Value = value == null ? 0m : Convert.ToDecimal(value); }
     }

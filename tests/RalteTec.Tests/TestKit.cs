@@ -41,7 +41,7 @@ namespace RalteTec.Tests
             WriteClass("t/sfcls/ctrlpts", "Pnt\t0", "z\th", "150 90\t\t45\t44");
             WriteClass("t/sfcls/ctrllines", "Lin\t0", "z", "100 100,300 120\t\t50");
             WriteClass("t/sfcls/Geopoly.wp_3D", "Reg\t0", "name", "60 60,340 60,340 190,60 60\t\tp");
-            WriteClass("t/sfcls/GEOLINE_IN_WL_3D", "Lin\t0", "name", "80 120,320 130\t\tm");
+            WriteClass("t/sfcls/GEOLINE_IN_WL_3D", "Lin\t0", "name", "80 120,320 130\t\tm", "10 10,50 20\t\tout");
             WriteClass("t/sfcls/ATTITUDE.WT", "Pnt\t0", "dip\tstrike", "120 125\t\t30\t90", "280 128\t\t35\t95");
             return root;
         }

@@ -471,9 +471,13 @@ namespace RalteTec_G3DMapping_Plugin
                 return ;
 
            
-            // Flashing always uses layer 0 of the active map, with the OID that matches the hole
-            // code. EndFlash first stops any hole that is still flashing.
-            RalteTec.GeoMap.MapLayer layer = map.get_Layer(0);
+            // Flashing uses the map's layer of the borehole class being edited, with the OID that
+            // matches the hole code. EndFlash first stops any hole that is still flashing.
+            RalteTec.GeoMap.MapLayer layer = null;
+            for (int i = 0; i < map.LayerCount; i++)
+                if (string.Compare(map.get_Layer(i).URL, holeStr, true) == 0) layer = map.get_Layer(i);
+            if (layer == null)
+                return;
             Int64 id =(long) bHole.GetOID(holeCode);
 
             control.EndFlash();

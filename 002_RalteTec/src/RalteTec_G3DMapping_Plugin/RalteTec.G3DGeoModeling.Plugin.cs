@@ -381,6 +381,12 @@ namespace RalteTec_G3DMapping_Plugin
                     // OK.
                     this.DialogResult = DialogResult.OK;
                 }
+                else
+                {
+                    // A section that is not made ends the dialog as cancelling it does.
+                    XtraMessageBox.Show("抱歉，生成剖面图失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.DialogResult = DialogResult.Cancel;
+                }
                 Dispose(true);
             }
             catch (System.AccessViolationException)

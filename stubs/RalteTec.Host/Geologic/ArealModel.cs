@@ -9,6 +9,7 @@ using RalteTec.GeoDataBase;
 using RalteTec.GeoObjects;
 using RalteTec.GeoObjects.Att;
 using RalteTec.GeoObjects.Geometry;
+using RalteTec.Geologic.Model.TraitModel;
 using RalteTec.PluginEngine;
 
 namespace RalteTec.Geologic.Model.ArealModel
@@ -97,6 +98,7 @@ namespace RalteTec.Geologic.Model.ArealModel
                 {
                     GeoBoreHoleLayer lay = null;
                     hole.GetBHLayer(i, ref lay);
+                    if (LevelOf(lay.strStratLevel) != stratLevel) continue;
                     GeoPoints top = new GeoPoints();
                     top.Append(new Dot3D(hole.dX, hole.dY, lay.dTopDepth));
                     Record r = new Record();
@@ -109,6 +111,14 @@ namespace RalteTec.Geologic.Model.ArealModel
             HostApplication.Log("GMdlingCreateModel " + savePath + " " + cls.Count);
             cls.Close();
             return 1;
+        }
+
+        /// <summary>The level of a level code: its two-digit groups, trailing "00" groups left out ("01" 1, "010200" 2).</summary>
+        private static long LevelOf(string code)
+        {
+            string c = code ?? "";
+            while (c.EndsWith("00")) c = c.Substring(0, c.Length - 2);
+            return c.Length / 2;
         }
 
         /// <summary>A new class at the URL, replacing one of the same name.</summary>
@@ -148,22 +158,24 @@ namespace RalteTec.Geologic.Model.ArealModel
     public class GeoCntMdlApp : IDisposable
     {
         private DataBase db;
-        private string midline, attitude, result;
+        private string poly, midline, attitude;
 
         public int CalLinCntAtt(DataBase db, string polyUrl, string midlineUrl, string attitudeUrl, string midlineName, string text1, string text2)
         {
             this.db = db;
-            midline = midlineUrl; attitude = attitudeUrl; result = midlineName;
+            poly = polyUrl; midline = midlineUrl; attitude = attitudeUrl;
             return db != null && new SFeatureCls().Open(midlineUrl) && new SFeatureCls().Open(attitudeUrl) ? 1 : 0;
         }
 
-        /// <summary>Writes the midline with each part's nearest attitude (its fields) as the class named by CalLinCntAtt.</summary>
+        /// <summary>Gives each midline whose middle lies inside a polygon the attitude (its fields) of the nearest attitude point, in the midline class.</summary>
         public int BuildMdl()
         {
-            SFeatureCls lines = new SFeatureCls(), atts = new SFeatureCls();
-            if (db == null || !lines.Open(midline) || !atts.Open(attitude)) return 0;
-            SFeatureCls cls = GeoSubregionMdlApp.NewClass(db.URL + "/sfcls/" + result, GeomType.Lin);
-            if (cls == null) return 0;
+            SFeatureCls lines = new SFeatureCls(), atts = new SFeatureCls(), polys = new SFeatureCls();
+            if (db == null || !lines.Open(midline) || !atts.Open(attitude) || !polys.Open(poly)) return 0;
+            List<Dot[]> rings = new List<Dot[]>();
+            foreach (KeyValuePair<long, ClassRow> p in polys.Rows())
+                foreach (List<Dot3D> ring in ClassFile.ParseGeom(p.Value.Geometry)) rings.Add(ring.ConvertAll(d => new Dot(d.X, d.Y)).ToArray());
+            int inferred = 0;
             List<KeyValuePair<long, Dot3D>> points = new List<KeyValuePair<long, Dot3D>>();
             foreach (KeyValuePair<long, ClassRow> a in atts.Rows())
                 foreach (List<Dot3D> p in ClassFile.ParseGeom(a.Value.Geometry))
@@ -172,6 +184,7 @@ namespace RalteTec.Geologic.Model.ArealModel
             {
                 List<List<Dot3D>> parts = ClassFile.ParseGeom(row.Value.Geometry);
                 Dot3D mid = parts.Count > 0 && parts[0].Count > 0 ? parts[0][parts[0].Count / 2] : new Dot3D();
+                if (!rings.Exists(r => BHole.Inside(r, r.Length, mid.X, mid.Y))) continue;
                 long nearest = 0;
                 double best = double.MaxValue;
                 foreach (KeyValuePair<long, Dot3D> p in points)
@@ -179,10 +192,10 @@ namespace RalteTec.Geologic.Model.ArealModel
                     double dist = (p.Value.X - mid.X) * (p.Value.X - mid.X) + (p.Value.Y - mid.Y) * (p.Value.Y - mid.Y);
                     if (dist < best) { best = dist; nearest = p.Key; }
                 }
-                cls.Append(lines.GetGeometry(row.Key), nearest > 0 ? atts.GetAtt(nearest) : null, null);
+                if (nearest > 0 && lines.UpdateAtt(row.Key, atts.GetAtt(nearest))) inferred++;
             }
-            HostApplication.Log("BuildMdl " + cls.URL + " " + cls.Count);
-            cls.Close();
+            HostApplication.Log("BuildMdl " + lines.URL + " " + inferred);
+            lines.Close(); atts.Close(); polys.Close();
             return 1;
         }
 

@@ -86,7 +86,7 @@ namespace RalteTec.Geologic.Model.TraitModel
             {
                 nHoleID = (int)id, strHoleCode = Text(r, "code"),
                 d3dBBHCoord = new Dot3D(Num(r, "X"), Num(r, "Y"), Num(r, "Z")), dDepth = Num(r, "depth"),
-                sHoleType = (short)Num(r, "type"), fAvail = r.GetValue("avail") == null ? 1 : (float)Num(r, "avail"), strRemark = Text(r, "remark")
+                sHoleType = (short)Num(r, "type"), fAvail = Text(r, "avail") == "" ? 1 : (float)Num(r, "avail"), strRemark = Text(r, "remark")
             };
         }
 
@@ -121,7 +121,7 @@ namespace RalteTec.Geologic.Model.TraitModel
             return Fill(Find(d => Inside(ring, n, d.d3dBBHCoord.X, d.d3dBBHCoord.Y)), ref data, count);
         }
 
-        private static bool Inside(Dot[] ring, int n, double x, double y)
+        internal static bool Inside(Dot[] ring, int n, double x, double y)
         {
             bool inside = false;
             for (int i = 0, j = n - 1; i < n; j = i++)

@@ -106,18 +106,24 @@ namespace RalteTec.Tests.Part002
         {
             TestKit.OnUi(() =>
             {
-                Fresh();
+                HostApplication app = Fresh();
+                int before = app.Map.LayerCount;
                 TestKit.Cmd<MakeZKPm>().OnClick();
                 // The data set d1 exists, so no section of that name is made.
+                bool shown = false;
                 TestKit.WhenShown<SectPropertyForm>(f =>
                 {
+                    shown = true;
                     TestKit.Type(f, "edit_Radius", "30");
                     TestKit.Press(f, "btn_Buffer");
                     TestKit.Find<TextEdit>(f, "edit_Title").Text = "d1";
                     TestKit.Press(f, "btn_Ok");
-                    f.Close();
                 });
-                Assert.Null(DrawSectionLine());
+                string message = DrawSectionLine();
+                Assert.True(shown);
+                Assert.Contains("抱歉，生成剖面图失败！", message);
+                Assert.DoesNotContain(LayersAdded(app, before), u => u.Contains("/ds/d1/"));
+                Assert.True(TestKit.Window.Enabled);
             });
         }
 
@@ -131,9 +137,11 @@ namespace RalteTec.Tests.Part002
                 int before = app.Map.LayerCount;
                 TestKit.Cmd<Command_new_CNT_MDL>().OnClick();
                 Assert.Equal(new[] { "Geopoly.wp_3D", "GEOLINE_IN_WL_3D", "ATTITUDE.WT" }.Select(n => TestKit.Url("t/sfcls/" + n)), LayersAdded(app, before));
+                // The midline inside the polygon takes the attitude of the nearest point; the one outside none.
                 SFeatureCls midline = new SFeatureCls();
-                Assert.True(midline.Open(TestKit.Url("t/sfcls/临时中间线")));
-                Assert.Equal(1, midline.Count);
+                Assert.True(midline.Open(TestKit.Url("t/sfcls/GEOLINE_IN_WL_3D")));
+                Assert.Equal(new object[] { "35", "95" }, new[] { midline.GetAtt(1).GetValue("dip"), midline.GetAtt(1).GetValue("strike") });
+                Assert.Equal("", midline.GetAtt(2).GetValue("dip"));
             });
         }
 

@@ -57,6 +57,9 @@ namespace RalteTec.Tests.Part002
             {
                 G3DBHEdit edit = OpenEditor(150, 150, 250, 170);
                 Choose(edit, "ZK2");
+                // The chosen hole flashes on the borehole class's layer.
+                Assert.Equal(Holes, TestKit.App.MapView.FlashLayer.URL);
+                Assert.Equal(2, TestKit.App.MapView.FlashID);
                 DataGridView grid = TestKit.Find<DataGridView>(edit, "dataGridView");
                 Assert.Equal(2, grid.Rows.Count);
                 TestKit.Find<TextEdit>(edit, "textBoxDepth").Text = "46.0";
@@ -66,6 +69,8 @@ namespace RalteTec.Tests.Part002
                 grid.Rows[2].Cells[5].Value = "46.0";
                 TestKit.Press(edit, "simpleButtonUpdate");
                 Assert.Equal(46, Hole("ZK2").dDepth, 6);
+                // A hole never saved keeps its reliability of 1.
+                Assert.Equal(1, Hole("ZK1").fAvail);
                 Assert.Equal(new[] { "Q", "N", "E" }, Layers("ZK2").Select(l => l.strStratCode));
 
                 TestKit.Press(edit, "buttonClearLayer");

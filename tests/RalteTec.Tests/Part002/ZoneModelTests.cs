@@ -43,16 +43,22 @@ namespace RalteTec.Tests.Part002
                 TestKit.Press(dlg, "buttonCheckLayOrder");
                 Assert.Equal(new[] { "ZK4" }, offOrder);
 
-                TestKit.WhenShown<DlgBSplParaSet>(b => { TestKit.Find<SpinEdit>(b, "spinXCtrlNum").Value = 12; TestKit.Press(b, "buttonOK"); });
+                // A number typed into a box is kept, and shown when the dialog opens again.
+                TestKit.WhenShown<DlgBSplParaSet>(b => { TestKit.Type(b, "spinXCtrlNum", "12"); TestKit.Press(b, "buttonOK"); });
                 TestKit.Press(dlg, "btnSetImplPara");
                 Assert.Equal(12, dlg.InterpMethod.iXCtrlNum);
+                decimal shown = 0;
+                TestKit.WhenShown<DlgBSplParaSet>(b => { shown = TestKit.Find<SpinEdit>(b, "spinXCtrlNum").Value; TestKit.Press(b, "buttonOK"); });
+                TestKit.Press(dlg, "btnSetImplPara");
+                Assert.Equal(12, shown);
 
                 string model = TestKit.Url("t/sfcls/zoneModel");
                 TestKit.Find<ButtonEdit>(dlg, "textSavePath").Text = model;
                 TestKit.Press(dlg, "buttonOK");
                 SFeatureCls cls = new SFeatureCls();
                 Assert.True(cls.Open(model));
-                Assert.Equal(8, cls.Count);
+                // The layers of level 1: ZK4's layer with no code has no level and is left out.
+                Assert.Equal(7, cls.Count);
                 Assert.Contains(app.Map.Layers, l => l.URL == model);
             });
         }
