@@ -113,7 +113,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
             //到此得到数据源信息和IRes
             IRes = dlgXQmodel.IRes;
             // The base info is cloned because the dialog is disposed below; the clone is disposed
-            // at the end of this method.
+            // at the end of this method, or kept for "开始建模" when a region is picked.
             GVbaseinfo = dlgXQmodel.GVbaseinfo.Clone();
 
             //没有约束条件，则需要弹出参数配置对话框

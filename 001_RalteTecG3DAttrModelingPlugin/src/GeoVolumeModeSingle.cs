@@ -176,11 +176,17 @@ namespace RalteTec.G3DAttrModeling.Plugin
             #region
             // An open query window is reused; opening a second one is skipped.
             if (m_QueryInfo != null && !m_QueryInfo.IsDisposed) return;
-            // The full query takes over the mouse from the modeling pick (the dispatcher's Close()
-            // has already stopped the point query and the dynamic cut), which assumes the command
-            // is registered under this name.
+            // The full query takes over the mouse from the menu-bar tools: it clears their start
+            // flags and modeling state, which assumes all three commands are registered under
+            // these names.
             if (MenuBarModelingAndAnalysis.mousepick != null)
             {
+                CmdDynamicCut cmdDynamicCut = hk.PluginContainer.Commands["RalteTec.G3DAttrModeling.Plugin.CmdDynamicCut"] as CmdDynamicCut;
+                if (cmdDynamicCut.bstart)
+                    cmdDynamicCut.bstart = false;
+                CmdSinglePointQuery cmdPointQuery = hk.PluginContainer.Commands["RalteTec.G3DAttrModeling.Plugin.CmdSinglePointQuery"] as CmdSinglePointQuery;
+                if (cmdPointQuery.bStart)
+                    cmdPointQuery.bStart = false;
                 CmdModeling cmdModeling = hk.PluginContainer.Commands["RalteTec.G3DAttrModeling.Plugin.CmdModeling"] as CmdModeling;
                 cmdModeling.ClearModeling();
                 MenuBarModelingAndAnalysis.mousepick = null;

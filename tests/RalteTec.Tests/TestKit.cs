@@ -112,11 +112,20 @@ namespace RalteTec.Tests
         public static void Choose(string url)
         {
             App.LayerTree.SelectedNode = null;
-            Assert(App.LayerTree.ChooseLayer(url), "no layer " + url);
+            App.LayerTree.SelectedNode = App.LayerTree.Nodes.Cast<TreeNode>().First(n => n.ToolTipText == url);
             Application.DoEvents();
         }
 
-        private static void Assert(bool ok, string what) { if (!ok) throw new Exception(what); }
+        /// <summary>The [host] lines the host prints while the action runs.</summary>
+        public static string[] HostLines(Action act)
+        {
+            TextWriter console = Console.Out;
+            StringWriter lines = new StringWriter();
+            Console.SetOut(lines);
+            try { act(); }
+            finally { Console.SetOut(console); }
+            return lines.ToString().Split('\n').Where(l => l.StartsWith("[host] ")).Select(l => l.Substring(7).TrimEnd('\r')).ToArray();
+        }
 
         /// <summary>Runs the code on the run's UI thread and waits for it.</summary>
         public static void OnUi(Action act)

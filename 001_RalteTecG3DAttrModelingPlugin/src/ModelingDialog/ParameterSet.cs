@@ -314,11 +314,6 @@ namespace RalteTec.G3DAttrModeling.Plugin.ModelingDialog
                 XtraMessageBox.Show("请输入模型名称！", "提示", MessageBoxButtons.OK);
                 return;
             }
-            if (name.IndexOfAny(new char[] { '/', '\\', ':', '*', '?', '"', '<', '>', '|' }) >= 0)
-            {
-                XtraMessageBox.Show("模型名称不能包含 / \\ : * ? \" < > | 等字符！", "提示", MessageBoxButtons.OK);
-                return;
-            }
             string gdbUrl = TEXTBOX_GDB.Text.Trim();
             if (gdbUrl.Length < 1 || DataBase.OpenByURL(gdbUrl) == null)
             {

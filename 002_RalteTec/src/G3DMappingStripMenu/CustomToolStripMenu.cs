@@ -412,8 +412,8 @@ namespace G3DMappingStripMenu
                 }
             }
 
-            // This covers the first click on a non-borehole layer, when no menu has been attached
-            // yet.
+            // The branches above attach a menu to every layer; this only matters while the plain
+            // menu is null.
             if (control.ContextMenuStrip == null)
             {
                 control.ContextMenuStrip = menuStripOrig;

@@ -122,11 +122,6 @@ namespace RalteTecPluginModelingFun
                 ShowTip("请输入模型名称！");
                 return;
             }
-            if (name.IndexOfAny(new char[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|', '\t' }) >= 0)
-            {
-                ShowTip("模型名称不能包含字符 \\ / : * ? \" < > | ！");
-                return;
-            }
             // The model is saved as a class of the current GDB, named by the user.
             Geo_MapGlobeInfo info = new Geo_MapGlobeInfo();
             GeoMappingCfg cfg = new GeoMappingCfg();

@@ -17,8 +17,6 @@ namespace RalteTec_G3DMapping_Plugin
         {
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
             this.labelCount = new System.Windows.Forms.Label();
-            this.buttonSelNone = new DevExpress.XtraEditors.SimpleButton();
-            this.buttonSelAll = new DevExpress.XtraEditors.SimpleButton();
             this.dataGridView = new System.Windows.Forms.DataGridView();
             this.colCheck = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.colCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -28,9 +26,7 @@ namespace RalteTec_G3DMapping_Plugin
             this.colDepth = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.groupControl2 = new DevExpress.XtraEditors.GroupControl();
             this.textSavePath = new DevExpress.XtraEditors.ButtonEdit();
-            this.textRadius = new DevExpress.XtraEditors.TextEdit();
             this.label2 = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
             this.buttonOK = new DevExpress.XtraEditors.SimpleButton();
             this.buttonCancel = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
@@ -39,14 +35,11 @@ namespace RalteTec_G3DMapping_Plugin
             ((System.ComponentModel.ISupportInitialize)(this.groupControl2)).BeginInit();
             this.groupControl2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textSavePath.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textRadius.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // groupControl1
             // 
             this.groupControl1.Controls.Add(this.labelCount);
-            this.groupControl1.Controls.Add(this.buttonSelNone);
-            this.groupControl1.Controls.Add(this.buttonSelAll);
             this.groupControl1.Controls.Add(this.dataGridView);
             this.groupControl1.Location = new System.Drawing.Point(7, 7);
             this.groupControl1.Name = "groupControl1";
@@ -62,24 +55,6 @@ namespace RalteTec_G3DMapping_Plugin
             this.labelCount.Size = new System.Drawing.Size(67, 14);
             this.labelCount.TabIndex = 3;
             this.labelCount.Text = "共0个钻孔";
-            // 
-            // buttonSelNone
-            // 
-            this.buttonSelNone.Location = new System.Drawing.Point(385, 23);
-            this.buttonSelNone.Name = "buttonSelNone";
-            this.buttonSelNone.Size = new System.Drawing.Size(75, 23);
-            this.buttonSelNone.TabIndex = 2;
-            this.buttonSelNone.Text = "全不选";
-            this.buttonSelNone.Click += new System.EventHandler(this.buttonSelNone_Click);
-            // 
-            // buttonSelAll
-            // 
-            this.buttonSelAll.Location = new System.Drawing.Point(304, 23);
-            this.buttonSelAll.Name = "buttonSelAll";
-            this.buttonSelAll.Size = new System.Drawing.Size(75, 23);
-            this.buttonSelAll.TabIndex = 1;
-            this.buttonSelAll.Text = "全选";
-            this.buttonSelAll.Click += new System.EventHandler(this.buttonSelAll_Click);
             // 
             // dataGridView
             // 
@@ -145,9 +120,7 @@ namespace RalteTec_G3DMapping_Plugin
             // groupControl2
             // 
             this.groupControl2.Controls.Add(this.textSavePath);
-            this.groupControl2.Controls.Add(this.textRadius);
             this.groupControl2.Controls.Add(this.label2);
-            this.groupControl2.Controls.Add(this.label1);
             this.groupControl2.Location = new System.Drawing.Point(7, 275);
             this.groupControl2.Name = "groupControl2";
             this.groupControl2.Size = new System.Drawing.Size(466, 84);
@@ -165,14 +138,6 @@ namespace RalteTec_G3DMapping_Plugin
             this.textSavePath.TabIndex = 3;
             this.textSavePath.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.textSavePath_ButtonClick);
             // 
-            // textRadius
-            // 
-            this.textRadius.EditValue = "5";
-            this.textRadius.Location = new System.Drawing.Point(76, 26);
-            this.textRadius.Name = "textRadius";
-            this.textRadius.Size = new System.Drawing.Size(100, 21);
-            this.textRadius.TabIndex = 1;
-            // 
             // label2
             // 
             this.label2.AutoSize = true;
@@ -181,15 +146,6 @@ namespace RalteTec_G3DMapping_Plugin
             this.label2.Size = new System.Drawing.Size(67, 14);
             this.label2.TabIndex = 2;
             this.label2.Text = "保存路径：";
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(8, 29);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(67, 14);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "模型半径：";
             // 
             // buttonOK
             // 
@@ -234,7 +190,6 @@ namespace RalteTec_G3DMapping_Plugin
             this.groupControl2.ResumeLayout(false);
             this.groupControl2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textSavePath.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textRadius.Properties)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -242,8 +197,6 @@ namespace RalteTec_G3DMapping_Plugin
         private DevExpress.XtraEditors.GroupControl groupControl1;
         private DevExpress.XtraEditors.GroupControl groupControl2;
         private System.Windows.Forms.Label labelCount;
-        private DevExpress.XtraEditors.SimpleButton buttonSelAll;
-        private DevExpress.XtraEditors.SimpleButton buttonSelNone;
         private System.Windows.Forms.DataGridView dataGridView;
         private System.Windows.Forms.DataGridViewCheckBoxColumn colCheck;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCode;
@@ -251,9 +204,7 @@ namespace RalteTec_G3DMapping_Plugin
         private System.Windows.Forms.DataGridViewTextBoxColumn colY;
         private System.Windows.Forms.DataGridViewTextBoxColumn colZ;
         private System.Windows.Forms.DataGridViewTextBoxColumn colDepth;
-        private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
-        private DevExpress.XtraEditors.TextEdit textRadius;
         private DevExpress.XtraEditors.ButtonEdit textSavePath;
         private DevExpress.XtraEditors.SimpleButton buttonOK;
         private DevExpress.XtraEditors.SimpleButton buttonCancel;

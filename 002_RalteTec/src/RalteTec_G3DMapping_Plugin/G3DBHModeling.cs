@@ -161,28 +161,6 @@ namespace RalteTec_G3DMapping_Plugin
         }
 
         /// <summary>
-        /// 设置全部钻孔的勾选状态
-        /// </summary>
-        private void SetAllChecked(bool bCheck)
-        {
-            dataGridView.EndEdit();
-            foreach (DataGridViewRow row in dataGridView.Rows)
-            {
-                row.Cells[0].Value = bCheck;
-            }
-        }
-
-        private void buttonSelAll_Click(object sender, EventArgs e)
-        {
-            SetAllChecked(true);
-        }
-
-        private void buttonSelNone_Click(object sender, EventArgs e)
-        {
-            SetAllChecked(false);
-        }
-
-        /// <summary>
         /// 选择模型保存路径
         /// </summary>
         private void textSavePath_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
@@ -211,12 +189,6 @@ namespace RalteTec_G3DMapping_Plugin
                 XtraMessageBox.Show("请至少勾选一个钻孔！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            double radius = 0;
-            if (!double.TryParse(textRadius.Text.Trim(), out radius) || radius <= 0)
-            {
-                XtraMessageBox.Show("模型半径必须是大于0的数值！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
             string saveUrl = textSavePath.Text.Trim();
             if (saveUrl.Length == 0)
             {
@@ -225,7 +197,7 @@ namespace RalteTec_G3DMapping_Plugin
             }
 
             // The host writes one record per layer of each chosen hole; 0 means nothing was written.
-            int n = RalteTec.Geologic.Model.TraitModel.BHoleModeling.CreateHoleModel(holeStr, holeLayStr, codes, radius, saveUrl);
+            int n = RalteTec.Geologic.Model.TraitModel.BHoleModeling.CreateHoleModel(holeStr, holeLayStr, codes, saveUrl);
             if (n < 1)
             {
                 XtraMessageBox.Show("生成钻孔模型失败，请检查钻孔分层数据和保存路径！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -63,7 +63,6 @@ namespace RalteTec.Scene3D
         /// <summary>The models put in the scene, shown or not.</summary>
         public static IList<GeoVolumeMdl> Models { get { return models.AsReadOnly(); } }
         public Transformation Transformation { get { return trans; } }
-        public bool InputToolEnabled { get; private set; } = true;
         public BasTool ActiveTool { get { return activeTool; } }
 
         internal static void AddModel(GeoVolumeMdl mdl) { if (!models.Contains(mdl)) models.Add(mdl); Redraw(); }
@@ -94,7 +93,7 @@ namespace RalteTec.Scene3D
             activeTool = tool;
         }
 
-        public void EnableInputTool(bool enable) { InputToolEnabled = enable; }
+        public void EnableInputTool(bool enable) { RalteTec.PluginEngine.HostApplication.Log("EnableInputTool " + enable); }
         public void StopCustomDisplay() { Invalidate(); }
         public void StopTool() { if (activeTool != null) activeTool.Stop(); }
 

@@ -68,14 +68,6 @@ namespace RalteTec.G3DMappingBase
             listing = false;
         }
 
-        /// <summary>Chooses the layer with the URL, as a click on it does.</summary>
-        public bool ChooseLayer(string url)
-        {
-            foreach (TreeNode n in Nodes)
-                if (((MapLayer)n.Tag).URL == url) { SelectedNode = n; return true; }
-            return false;
-        }
-
         /// <summary>Runs an operation of a layer's menu, as choosing it there does.</summary>
         public void RaiseItemClick(string url, VolumeOper oper)
         {

@@ -168,9 +168,9 @@ namespace RalteTec.Geologic.Model.TraitModel
         /// <summary>
         /// Writes the model class at modelUrl (replacing one of that name): per chosen hole and layer,
         /// the layer's top point (x, y, collar Z - top) with the hole code, layer code, top and bottom
-        /// elevations and the radius. Returns the number of records, 0 when nothing was written.
+        /// elevations. Returns the number of records, 0 when nothing was written.
         /// </summary>
-        public static int CreateHoleModel(string holeUrl, string layUrl, List<string> holeCodes, double radius, string modelUrl)
+        public static int CreateHoleModel(string holeUrl, string layUrl, List<string> holeCodes, string modelUrl)
         {
             BHole holes = new BHole();
             BHoleLay lays = new BHoleLay();
@@ -190,7 +190,6 @@ namespace RalteTec.Geologic.Model.TraitModel
                     Record r = new Record();
                     r.SetValue("hole", code); r.SetValue("layer", lay.strStratCode);
                     r.SetValue("top", hole.d3dBBHCoord.Z - lay.dTopDepth); r.SetValue("bottom", hole.d3dBBHCoord.Z - lay.dBtmDepth);
-                    r.SetValue("radius", radius);
                     model.Append(top, r, null);
                 }
             }

@@ -35,11 +35,6 @@ namespace RalteTec.Geologic.Model.VolumeModel
         internal GeoVolumeMdl Model { get { return mdl; } }
         internal VolumeFile Data { get { return mdl.Data; } }
 
-        /// <summary>The value filter in force, or null.</summary>
-        public double[] ValueFilter { get; private set; }
-        public string AxisFont { get; private set; }
-        public uint AxisColor { get; private set; }
-        public float AxisFontSize { get; private set; }
         /// <summary>The simple rectangles shown with the model, by name.</summary>
         public Dictionary<string, GeoRangeInfo> SimpleModels { get; } = new Dictionary<string, GeoRangeInfo>();
 
@@ -54,7 +49,7 @@ namespace RalteTec.Geologic.Model.VolumeModel
         public double getMaxAttribute() { return mdl.BaseInfo.MaxValue; }
 
         /// <summary>Shows only the cells whose value lies in the range.</summary>
-        public void ValueFilterAnalyze(float min, float max) { ValueFilter = new double[] { min, max }; Changed(); }
+        public void ValueFilterAnalyze(float min, float max) { HostApplication.Log("ValueFilter " + mdl.URL + " " + min + " " + max); Changed(); }
 
         /// <summary>Back to the whole model: full range, volume mode, no filter, no cut.</summary>
         public void ResetDispaly()
@@ -62,7 +57,7 @@ namespace RalteTec.Geologic.Model.VolumeModel
             displayRange = mdl.BaseInfo.Range.Copy();
             renderMode = VRenderMode.VRM_VOLUME;
             sliceHeight = (displayRange.MinZ + displayRange.MaxZ) / 2;
-            ValueFilter = null;
+            HostApplication.Log("ResetDisplay " + mdl.URL);
             cutLines = new List<Dots>();
             cutSide = -1;
             Changed();
@@ -117,9 +112,6 @@ namespace RalteTec.Geologic.Model.VolumeModel
             bool showBottom, double bottomZ, double step)
         {
             showAxis = show;
-            AxisFont = font;
-            AxisColor = fontColor;
-            AxisFontSize = fontSize;
             HostApplication.Log("Axis " + show + " " + font + " " + fontColor + " " + fontSize);
             Changed();
         }

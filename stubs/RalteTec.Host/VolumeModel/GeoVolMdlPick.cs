@@ -14,9 +14,6 @@ namespace RalteTec.Geologic.Model.VolumeModel
         private static bool pointQuery;
         private static GeoVolumeMdl dynamicMdl;
 
-        /// <summary>The last value the point query reported (null before any).</summary>
-        public static double? LastPointValue { get; private set; }
-
         public static void VolMdlPointQuery(bool on) { pointQuery = on; }
 
         /// <summary>Reports the value of the model at the pixel; 1 when a model was hit.</summary>
@@ -26,7 +23,6 @@ namespace RalteTec.Geologic.Model.VolumeModel
             GeoVolumeMdl mdl = pointQuery && SceneControl.Current != null ? SceneControl.Current.HitModel(x, y, out pos) : null;
             if (mdl == null) return 0;
             double value = mdl.Data.ValueAt(pos.X, pos.Y, pos.Z);
-            LastPointValue = value;
             HostApplication.Log(string.Format("PointQuery {0} {1} {2} = {3}", pos.X, pos.Y, pos.Z, value));
             return 1;
         }

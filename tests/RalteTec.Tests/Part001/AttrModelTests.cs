@@ -208,9 +208,8 @@ namespace RalteTec.Tests.Part001
                 Mouse("Up", MouseButtons.Left, 300, 150);
                 ShowMdlAndGetReg pick = (ShowMdlAndGetReg)typeof(CmdModeling).GetField("pickshow", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(TestKit.Cmd<CmdModeling>());
                 Assert.Null(pick.GetSelectedRect());
-                ContextMenu("取消建模");
+                Assert.Contains("EnableInputTool True", TestKit.HostLines(() => ContextMenu("取消建模")));
                 Assert.Null(MenuBarModelingAndAnalysis.mousepick);
-                Assert.True(SceneControl.Current.InputToolEnabled);
                 Assert.DoesNotContain(preview, SceneControl.Models);
             });
         }
@@ -242,10 +241,8 @@ namespace RalteTec.Tests.Part001
                 Fresh();
                 TestKit.Cmd<CmdSinglePointQuery>().OnClick();
                 // The top of the model: the upper slice, cell (3, 0) holds 6.
-                LeftClick(350, 50);
-                Assert.Equal(6, GeoVolMdlPick.LastPointValue);
-                LeftClick(150, 150);
-                Assert.Equal(5, GeoVolMdlPick.LastPointValue);
+                Assert.EndsWith("= 6", TestKit.HostLines(() => LeftClick(350, 50)).Single(l => l.StartsWith("PointQuery")));
+                Assert.EndsWith("= 5", TestKit.HostLines(() => LeftClick(150, 150)).Single(l => l.StartsWith("PointQuery")));
             });
         }
 
@@ -258,14 +255,13 @@ namespace RalteTec.Tests.Part001
                 TestKit.Cmd<CmdFilterAttr>().OnClick();
                 DlgAttributeAnalysis dlg = TestKit.Open<DlgAttributeAnalysis>();
                 GeoViewAnalysis view = Shown().GetViewAnalysis();
-                TestKit.Find<RangeTrackBarControl>(dlg, "rangeTrackBarControl").Value = new TrackBarRange(20, 80);
-                Assert.Equal(new[] { 2.0, 5.0 }, view.ValueFilter);
+                Assert.Contains("ValueFilter " + Grade.ToLower() + " 2 5",
+                    TestKit.HostLines(() => TestKit.Find<RangeTrackBarControl>(dlg, "rangeTrackBarControl").Value = new TrackBarRange(20, 80)));
                 TestKit.Find<CheckEdit>(dlg, "checkBoxManual").Checked = true;
                 TestKit.Find<TrackBarControl>(dlg, "trackBarManualAlpha").Value = 50;
                 Assert.True(view.isEnabaleManualAlpha());
                 Assert.Equal(127, view.getManualAlpha());
-                TestKit.Press(dlg, "buttonOK");
-                Assert.Null(view.ValueFilter);
+                Assert.Contains("ResetDisplay " + Grade.ToLower(), TestKit.HostLines(() => TestKit.Press(dlg, "buttonOK")));
             });
         }
 
@@ -350,13 +346,11 @@ namespace RalteTec.Tests.Part001
                 Fresh();
                 TestKit.Cmd<CmdDynamicCut>().OnClick();
                 GeoViewAnalysis view = Shown().GetViewAnalysis();
-                Mouse("Down", MouseButtons.Left, 200, 100);
+                Assert.Contains("EnableInputTool False", TestKit.HostLines(() => Mouse("Down", MouseButtons.Left, 200, 100)));
                 Assert.Equal(200, view.getDisplayRange().MaxX, 0);
-                Assert.False(SceneControl.Current.InputToolEnabled);
                 Mouse("Move", MouseButtons.Left, 300, 100);
                 Assert.Equal(300, view.getDisplayRange().MaxX, 0);
-                Mouse("Up", MouseButtons.Left, 300, 100);
-                Assert.True(SceneControl.Current.InputToolEnabled);
+                Assert.Contains("EnableInputTool True", TestKit.HostLines(() => Mouse("Up", MouseButtons.Left, 300, 100)));
             });
         }
 
@@ -398,11 +392,8 @@ namespace RalteTec.Tests.Part001
                 TestKit.Find<SpinEdit>(dlg, "spinEditSize").Value = 8;
                 TestKit.Press(dlg, "buttonOK");
                 GeoViewAnalysis view = Shown().GetViewAnalysis();
-                TestKit.Cmd<CmdDisplayGrid>().OnClick();
+                Assert.Contains("Axis True 黑体 3 8", TestKit.HostLines(() => TestKit.Cmd<CmdDisplayGrid>().OnClick()));
                 Assert.True(view.isShowAxis());
-                Assert.Equal("黑体", view.AxisFont);
-                Assert.Equal(3u, view.AxisColor);
-                Assert.Equal(8f, view.AxisFontSize);
                 TestKit.Cmd<CmdDisplayGrid>().OnClick();
                 Assert.False(view.isShowAxis());
             });

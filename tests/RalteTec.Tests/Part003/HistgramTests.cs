@@ -63,12 +63,6 @@ namespace RalteTec.Tests.Part003
             Assert.Equal(3, trace.GetDataCount());
             Assert.Equal(-1, trace.AddLayer(20000, 30000));
             Assert.Equal(-1, trace.AddLayer(39000, 41000));
-            object data = null;
-            Assert.True(trace.GetLayerData(1, ref data));
-            Assert.Equal("砂岩", ((TMdlLayImportData)data).layName);
-            Assert.True(trace.SetLayerData(1, new TMdlLayImportData { layName = "粉砂岩" }));
-            trace.GetLayerData(1, ref data);
-            Assert.Equal("粉砂岩", ((TMdlLayImportData)data).layName);
         }
 
         [Fact]

@@ -16,27 +16,22 @@ namespace RalteTec.G3DStratRegModel
         private void InitializeComponent()
         {
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
-            this.textPower = new DevExpress.XtraEditors.TextEdit();
             this.textSearchRadius = new DevExpress.XtraEditors.TextEdit();
             this.textGridSpacing = new DevExpress.XtraEditors.TextEdit();
-            this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.buttonOK = new DevExpress.XtraEditors.SimpleButton();
             this.buttonCancel = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
             this.groupControl1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.textPower.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textSearchRadius.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textGridSpacing.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // groupControl1
             // 
-            this.groupControl1.Controls.Add(this.textPower);
             this.groupControl1.Controls.Add(this.textSearchRadius);
             this.groupControl1.Controls.Add(this.textGridSpacing);
-            this.groupControl1.Controls.Add(this.label3);
             this.groupControl1.Controls.Add(this.label2);
             this.groupControl1.Controls.Add(this.label1);
             this.groupControl1.Location = new System.Drawing.Point(7, 7);
@@ -44,14 +39,6 @@ namespace RalteTec.G3DStratRegModel
             this.groupControl1.Size = new System.Drawing.Size(262, 114);
             this.groupControl1.TabIndex = 0;
             this.groupControl1.Text = "插值参数";
-            // 
-            // textPower
-            // 
-            this.textPower.Location = new System.Drawing.Point(90, 84);
-            this.textPower.Name = "textPower";
-            this.textPower.Properties.ReadOnly = true;
-            this.textPower.Size = new System.Drawing.Size(162, 21);
-            this.textPower.TabIndex = 5;
             // 
             // textSearchRadius
             // 
@@ -67,15 +54,6 @@ namespace RalteTec.G3DStratRegModel
             this.textGridSpacing.Properties.ReadOnly = true;
             this.textGridSpacing.Size = new System.Drawing.Size(162, 21);
             this.textGridSpacing.TabIndex = 1;
-            // 
-            // label3
-            // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(10, 87);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(67, 14);
-            this.label3.TabIndex = 4;
-            this.label3.Text = "距离幂次：";
             // 
             // label2
             // 
@@ -133,7 +111,6 @@ namespace RalteTec.G3DStratRegModel
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);
             this.groupControl1.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.textPower.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textSearchRadius.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textGridSpacing.Properties)).EndInit();
             this.ResumeLayout(false);
@@ -143,10 +120,8 @@ namespace RalteTec.G3DStratRegModel
         private DevExpress.XtraEditors.GroupControl groupControl1;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label3;
         private DevExpress.XtraEditors.TextEdit textGridSpacing;
         private DevExpress.XtraEditors.TextEdit textSearchRadius;
-        private DevExpress.XtraEditors.TextEdit textPower;
         private DevExpress.XtraEditors.SimpleButton buttonOK;
         private DevExpress.XtraEditors.SimpleButton buttonCancel;
     }

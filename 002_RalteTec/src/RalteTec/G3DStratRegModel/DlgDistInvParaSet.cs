@@ -13,10 +13,6 @@ namespace RalteTec.G3DStratRegModel
         /// </summary>
         public double lSearchRadius;
         /// <summary>
-        /// 距离幂次(权重指数)，只显示
-        /// </summary>
-        public double dPower;
-        /// <summary>
         /// 网格间距，搜索半径无效时的默认值
         /// </summary>
         private double dGridSpacing;
@@ -30,7 +26,6 @@ namespace RalteTec.G3DStratRegModel
         {
             InitializeComponent();
             dGridSpacing = gridSpacing;
-            dPower = power;
         }
 
         /// <summary>
@@ -46,7 +41,6 @@ namespace RalteTec.G3DStratRegModel
             }
             textGridSpacing.Text = dGridSpacing.ToString();
             textSearchRadius.Text = lSearchRadius.ToString();
-            textPower.Text = dPower.ToString();
         }
 
         /// <summary>
