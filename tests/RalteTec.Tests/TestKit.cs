@@ -108,11 +108,17 @@ namespace RalteTec.Tests
             item.PerformClick();
         }
 
+        /// <summary>The layer tree's node of the layer with the URL.</summary>
+        public static TreeNode Node(string url)
+        {
+            return App.LayerTree.Nodes.Cast<TreeNode>().Single(n => n.ToolTipText == url);
+        }
+
         /// <summary>Chooses the layer in the tree, as a click on it does.</summary>
         public static void Choose(string url)
         {
             App.LayerTree.SelectedNode = null;
-            App.LayerTree.SelectedNode = App.LayerTree.Nodes.Cast<TreeNode>().First(n => n.ToolTipText == url);
+            App.LayerTree.SelectedNode = Node(url);
             Application.DoEvents();
         }
 

@@ -3,9 +3,7 @@
 // ItemClickEvent with the operation chosen.
 using System;
 using System.Windows.Forms;
-using RalteTec.GeoDataBase;
 using RalteTec.GeoMap;
-using RalteTec.Geologic.Model.VolumeModel;
 
 namespace RalteTec.G3DMappingBase
 {
@@ -51,7 +49,7 @@ namespace RalteTec.G3DMappingBase
             foreach (MapLayer layer in map.Layers)
             {
                 TreeNode node = new TreeNode(layer.Name) { Tag = layer, ToolTipText = layer.URL };
-                if (VolumeFile.IsVolumeFile(GdbStore.PathOf(layer.URL)))
+                if (layer.IsVolume)
                 {
                     ContextMenuStrip menu = new ContextMenuStrip();
                     foreach (VolumeOper op in Enum.GetValues(typeof(VolumeOper)))

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using RalteTec.GeoDataBase;
+using RalteTec.Geologic.Model.VolumeModel;
 
 namespace RalteTec.GeoMap
 {
@@ -31,6 +32,9 @@ namespace RalteTec.GeoMap
             if (c == null || !c.Open(URL)) return null;
             return c;
         }
+
+        /// <summary>Whether the class is a volume model (or raster): the scene shows it as a 3D layer.</summary>
+        public bool IsVolume { get { return VolumeFile.IsVolumeFile(GdbStore.PathOf(URL)); } }
 
         /// <summary>The layer type the class file states (2052 for a borehole class ...).</summary>
         public int LayerType

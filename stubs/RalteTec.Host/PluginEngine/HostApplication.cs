@@ -9,7 +9,6 @@ using RalteTec.G3DMappingBase;
 using RalteTec.GeoDataBase;
 using RalteTec.GeoMap;
 using RalteTec.Geologic.Map;
-using RalteTec.Geologic.Model.VolumeModel;
 using RalteTec.GISControl;
 using RalteTec.Scene3D;
 
@@ -70,7 +69,7 @@ namespace RalteTec.PluginEngine
             GMSimpleLayer gm;
             if (!gmLayers.TryGetValue(layer, out gm))
             {
-                bool is3D = VolumeFile.IsVolumeFile(GdbStore.PathOf(layer.URL));
+                bool is3D = layer.IsVolume;
                 gm = new GMSimpleLayer { m_geoType = layer.LayerType, m_dim = is3D ? 3 : 2, m_mapLayer = layer };
                 gm.m_g3dLayer = is3D ? SceneView.GetScene(0).AddLayer(layer.URL) : null;
                 gmLayers[layer] = gm;

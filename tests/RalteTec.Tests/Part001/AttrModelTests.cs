@@ -269,7 +269,6 @@ namespace RalteTec.Tests.Part001
         private static string saved;
 
         /// <summary>Presses the save button and takes DlgSaveModel's default raster path with attribute values (or colour numbers); the saved raster.</summary>
-
         private static VolumeFile Save(Form dlg, string button, int values = 1)
         {
             TestKit.WhenShown<DlgSaveModel>(s =>

@@ -69,9 +69,8 @@ namespace RalteTec.Tests.Part001
             {
                 HostApplication app = Fresh();
                 // The model menu is offered on model layers only.
-                TreeNode[] nodes = app.LayerTree.Nodes.Cast<TreeNode>().ToArray();
-                Assert.Null(nodes.Single(n => n.ToolTipText == TestKit.Url("t/sfcls/holes")).ContextMenuStrip);
-                nodes.Single(n => n.ToolTipText == Grade).ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "visible").PerformClick();
+                Assert.Null(TestKit.Node(TestKit.Url("t/sfcls/holes")).ContextMenuStrip);
+                TestKit.Node(Grade).ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "visible").PerformClick();
                 GeoVolumeMdl first = Shown(Grade).Single();
                 app.LayerTree.RaiseItemClick(Grade, Oper.dotUnVisible);
                 Assert.DoesNotContain(first, SceneControl.Models);
