@@ -10,8 +10,8 @@ namespace RalteTec.G3DAttrModeling.Plugin
     public partial class DlgAttributeAnalysis : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// Set only through setGeoViewAnalysis; every handler below dereferences it, so the dialog
-        /// must not be shown without it.
+        /// Set only through setGeoViewAnalysis; every handler below but Shown and FormClosed
+        /// dereferences it, so the dialog must not be shown without it.
         /// </summary>
         private RalteTec.Geologic.Model.VolumeModel.GeoViewAnalysis viewAnalysis = null;
         private double MinAttribute = 0;
@@ -37,15 +37,15 @@ namespace RalteTec.G3DAttrModeling.Plugin
         {
             viewAnalysis = view;
 
-            // The box is set to the opposite of the current blending state here;
-            // DlgAttributeAnalyze_Shown later overwrites it with the actual state.
+            // The box is set to the current blending state here, so its CheckedChanged leaves the
+            // view's state as it is; DlgAttributeAnalyze_Shown reads the state again.
             if (viewAnalysis.isEnableAlphaBlending())
             {
-                this.checkBoxAlpha.Checked = false;
+                this.checkBoxAlpha.Checked = true;
             }
             else
             {
-                this.checkBoxAlpha.Checked = true;
+                this.checkBoxAlpha.Checked = false;
             }
         }
 
@@ -131,12 +131,13 @@ namespace RalteTec.G3DAttrModeling.Plugin
         
         /// <summary>
         /// Runs for OK, Cancel and the window close button alike, so the filtered display is always
-        /// reset when the dialog closes.
+        /// reset when the dialog closes (there is none to reset when no view was set).
         /// </summary>
         private void DlgAttributeAnalysis_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
             //模型还原            
-            viewAnalysis.ResetDispaly(); 
+            if (viewAnalysis != null)
+                viewAnalysis.ResetDispaly(); 
         }
 
         private void buttonOK_Click(object sender, System.EventArgs e)

@@ -265,6 +265,24 @@ namespace RalteTec.Tests.Part001
             });
         }
 
+        [Fact]
+        public void AttributeFilterKeepsTheAlphaBlendingOfTheView()
+        {
+            TestKit.OnUi(() =>
+            {
+                Fresh();
+                TestKit.Cmd<CmdFilterAttr>().OnClick();
+                DlgAttributeAnalysis dlg = TestKit.Open<DlgAttributeAnalysis>();
+                TestKit.Find<CheckEdit>(dlg, "checkBoxAlpha").Checked = true;
+                TestKit.Press(dlg, "buttonOK");
+                GeoViewAnalysis view = Shown().GetViewAnalysis();
+                Assert.True(view.isEnableAlphaBlending());
+                TestKit.Cmd<CmdFilterAttr>().OnClick();
+                Assert.True(TestKit.Find<CheckEdit>(TestKit.Open<DlgAttributeAnalysis>(), "checkBoxAlpha").Checked);
+                Assert.True(view.isEnableAlphaBlending());
+            });
+        }
+
         /// <summary>The URL of the last save.</summary>
         private static string saved;
 
