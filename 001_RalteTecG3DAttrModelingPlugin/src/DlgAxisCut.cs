@@ -197,9 +197,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
             if (this.bSelectMode == 0)
             {
                 num = (int)((this.SliceAltitude - this.OriginalRange.MinZ) / this.PerLenZ);
-                value.Maximum = num;
-                value.Minimum = num;
-                this.rangeTrackBarHei.Value = value;
+                this.trackBarHei.Value = num;
                 this.trackBarHei.Visible = true;
                 this.rangeTrackBarHei.Visible = false;
                 this.buttonSaveModel.Enabled = true;
@@ -358,7 +356,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
 				this.SelectRange.MaxX = this.OriginalRange.MinX + this.PerLenX * (double)this.rangeTrackBarLon.Value.Maximum;
 				if (this.rangeTrackBarLon.Value.Minimum == 100)
 				{
-					this.SelectRange.MinX = this.OriginalRange.MinX;
+					this.SelectRange.MinX = this.OriginalRange.MaxX;
 				}
 				// At position 100 the maximum is taken straight from the original range, so the
 				// top end matches exactly despite floating-point error in 100 * PerLenX.
@@ -384,7 +382,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
 				this.SelectRange.MaxY = this.OriginalRange.MinY + this.PerLenY * (double)this.rangeTrackBarLat.Value.Maximum;
 				if (this.rangeTrackBarLat.Value.Minimum == 100)
 				{
-					this.SelectRange.MinY = this.OriginalRange.MinY;
+					this.SelectRange.MinY = this.OriginalRange.MaxY;
 				}
 				if (this.rangeTrackBarLat.Value.Maximum == 100)
 				{
@@ -408,7 +406,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
 				this.SelectRange.MaxZ = this.OriginalRange.MinZ + this.PerLenZ * (double)this.rangeTrackBarHei.Value.Maximum;
 				if (this.rangeTrackBarHei.Value.Minimum == 100)
 				{
-					this.SelectRange.MinZ = this.OriginalRange.MinZ;
+					this.SelectRange.MinZ = this.OriginalRange.MaxZ;
 				}
 				if (this.rangeTrackBarHei.Value.Maximum == 100)
 				{

@@ -325,6 +325,22 @@ namespace RalteTec.Tests.Part001
         }
 
         [Fact]
+        public void AxisCutLowerHandlesAtTheEndSelectTheTopEdges()
+        {
+            TestKit.OnUi(() =>
+            {
+                Fresh();
+                TestKit.Cmd<CmdCut>().OnClick();
+                TestKit.Press(TestKit.Open<DlgCut>(), "buttonAxisCut");
+                DlgAxisCut axis = TestKit.Open<DlgAxisCut>();
+                foreach (string bar in new[] { "rangeTrackBarLon", "rangeTrackBarLat", "rangeTrackBarHei" })
+                    TestKit.Find<RangeTrackBarControl>(axis, bar).Value = new TrackBarRange(100, 100);
+                GeoRangeInfo shown = Shown().GetViewAnalysis().getDisplayRange();
+                Assert.Equal(new[] { 400.0, 200, 100 }, new[] { shown.MinX, shown.MinY, shown.MinZ });
+            });
+        }
+
+        [Fact]
         public void PlaneCutKeepsTheChosenSideAndSavesTheSection()
         {
             TestKit.OnUi(() =>
