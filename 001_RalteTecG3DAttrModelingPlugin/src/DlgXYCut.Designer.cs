@@ -72,7 +72,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
             this.textBoxCurX.Location = new System.Drawing.Point(118, 54);
             this.textBoxCurX.Name = "textBoxCurX";
             this.textBoxCurX.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.textBoxCurX.Properties.Mask.EditMask = "(\\-[0-9]+\\.?[0-9]+)?([0-9]+\\.?[0-9]+)";
+            this.textBoxCurX.Properties.Mask.EditMask = "\\-?[0-9]+(\\.[0-9]+)?";
             this.textBoxCurX.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.textBoxCurX.Properties.Mask.ShowPlaceHolders = false;
             this.textBoxCurX.Size = new System.Drawing.Size(100, 21);
@@ -131,7 +131,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
             this.textBoxCurY.Location = new System.Drawing.Point(118, 54);
             this.textBoxCurY.Name = "textBoxCurY";
             this.textBoxCurY.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.textBoxCurY.Properties.Mask.EditMask = "(\\-[0-9]+\\.?[0-9]+)?([0-9]+\\.?[0-9]+)";
+            this.textBoxCurY.Properties.Mask.EditMask = "\\-?[0-9]+(\\.[0-9]+)?";
             this.textBoxCurY.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.textBoxCurY.Properties.Mask.ShowPlaceHolders = false;
             this.textBoxCurY.Size = new System.Drawing.Size(100, 21);
@@ -172,7 +172,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
             this.textBoxCurAngle.Location = new System.Drawing.Point(118, 50);
             this.textBoxCurAngle.Name = "textBoxCurAngle";
             this.textBoxCurAngle.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.textBoxCurAngle.Properties.Mask.EditMask = "(\\-[0-9]+\\.?[0-9]+)?([0-9]+\\.?[0-9]+)";
+            this.textBoxCurAngle.Properties.Mask.EditMask = "\\-?[0-9]+(\\.[0-9]+)?";
             this.textBoxCurAngle.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.textBoxCurAngle.Properties.Mask.ShowPlaceHolders = false;
             this.textBoxCurAngle.Size = new System.Drawing.Size(100, 21);

@@ -47,9 +47,10 @@ namespace RalteTec.G3DAttrModeling.Plugin
         {
             viewAnalysis.ResetDispaly();
 
-            // Range must be set before the sliders are moved, because their change handlers read
-            // it.
+            // Range and the display mode must be set before the sliders are moved, because their
+            // change handlers read them and cut the view in that mode.
             Range = viewAnalysis.getRange();
+            bSelectMode = viewAnalysis.getRenderMode() == VRenderMode.RM_RENDER_SLICE;
 
             this.trackBarX.Value = 50;
             dCurX = (Range.MinX + Range.MaxX) / 2d;
