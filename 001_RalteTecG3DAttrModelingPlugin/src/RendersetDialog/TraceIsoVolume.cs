@@ -277,7 +277,7 @@ namespace RalteTec.G3DAttrModeling.Plugin.RendersetDialog
             this.TEXTBOX_MAXATT.Name = "TEXTBOX_MAXATT";
             this.TEXTBOX_MAXATT.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.TEXTBOX_MAXATT.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.TEXTBOX_MAXATT.Properties.Mask.EditMask = "(\\-[0-9]+\\.?[0-9]+)?([0-9]+\\.?[0-9]+)";
+            this.TEXTBOX_MAXATT.Properties.Mask.EditMask = "\\-?[0-9]+(\\.[0-9]+)?";
             this.TEXTBOX_MAXATT.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.TEXTBOX_MAXATT.Properties.Mask.ShowPlaceHolders = false;
             this.TEXTBOX_MAXATT.Size = new Size(0x4e, 0x15);
@@ -286,7 +286,7 @@ namespace RalteTec.G3DAttrModeling.Plugin.RendersetDialog
             this.TEXTBOX_MINATT.Name = "TEXTBOX_MINATT";
             this.TEXTBOX_MINATT.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.TEXTBOX_MINATT.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.TEXTBOX_MINATT.Properties.Mask.EditMask = "(\\-[0-9]+\\.?[0-9]+)?([0-9]+\\.?[0-9]+)";
+            this.TEXTBOX_MINATT.Properties.Mask.EditMask = "\\-?[0-9]+(\\.[0-9]+)?";
             this.TEXTBOX_MINATT.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.TEXTBOX_MINATT.Properties.Mask.ShowPlaceHolders = false;
             this.TEXTBOX_MINATT.Size = new Size(0x4e, 0x15);
