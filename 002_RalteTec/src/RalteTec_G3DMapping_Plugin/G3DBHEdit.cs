@@ -182,9 +182,8 @@ namespace RalteTec_G3DMapping_Plugin
                     recordset.Dispose();
                     recordset = null;
                 }
-                // If GetInfo does not return a PntInfo, the "as" cast leaves AllPntInfo null. In
-                // that case the constructor's default style is lost.
-                AllPntInfo = feacls.GetInfo(ID) as PntInfo;
+                // If GetInfo does not return a PntInfo, the style held so far is kept.
+                AllPntInfo = feacls.GetInfo(ID) as PntInfo ?? AllPntInfo;
 
             }
             feacls.Close();
@@ -528,9 +527,11 @@ namespace RalteTec_G3DMapping_Plugin
                 return;
             }
 
-            // Depth uses double.Parse rather than TryParse, so a non-numeric depth throws instead
-            // of returning quietly like the fields below.
-            holeData.dDepth = double.Parse(textBoxDepth.Text);
+            // A non-numeric depth returns quietly like the fields below.
+            if (!double.TryParse(textBoxDepth.Text, out holeData.dDepth))
+            {
+                return;
+            }
             Dot3D dot = new Dot3D();
             double z = 0;
             // Z, X and Y are parsed one after another into the same variable. A failed parse
@@ -557,6 +558,12 @@ namespace RalteTec_G3DMapping_Plugin
                 return;
             }
             holeData.sHoleType = shornum;
+            // An empty or non-numeric reliability leaves the new hole's default.
+            float avail = 0;
+            if (float.TryParse(textBoxfAvail.Text, out avail))
+            {
+                holeData.fAvail = avail;
+            }
             holeData.strRemark = textBoxDES.Text;
             holeData.strHoleCode = textBoxAddNewZkCode.Text;
             // Every new hole takes the point style held in AllPntInfo. InitData loads it from an
@@ -677,13 +684,24 @@ namespace RalteTec_G3DMapping_Plugin
                 string ZKCode = comboBoxBHole.Properties.Items[comboBoxBHole.SelectedIndex].ToString();
                 BHData holeData = new BHData();
                 bHole.GetDataByCode(ZKCode, ref holeData);
-                holeData.dDepth = double.Parse(textBoxDepth.Text);
-                holeData.d3dBBHCoord.Z = double.Parse(textBoxZ.Text);
-                holeData.d3dBBHCoord.X = double.Parse(textBoxX.Text);
-                holeData.d3dBBHCoord.Y = double.Parse(textBoxY.Text);
-                holeData.sHoleType = short.Parse(textBoxZKType.Text);
+                double dDepth = 0, dZ = 0, dX = 0, dY = 0;
+                short sType = 0;
+                float fAvail = 0;
+                // An empty or non-numeric box stops the save with a message, before anything is
+                // written.
+                if (!double.TryParse(textBoxDepth.Text, out dDepth) || !double.TryParse(textBoxZ.Text, out dZ) || !double.TryParse(textBoxX.Text, out dX)
+                    || !double.TryParse(textBoxY.Text, out dY) || !short.TryParse(textBoxZKType.Text, out sType) || !float.TryParse(textBoxfAvail.Text, out fAvail))
+                {
+                    MessageBox.Show("请输入钻孔埋深、标高、X、Y、类型和可靠性！", "提示");
+                    return;
+                }
+                holeData.dDepth = dDepth;
+                holeData.d3dBBHCoord.Z = dZ;
+                holeData.d3dBBHCoord.X = dX;
+                holeData.d3dBBHCoord.Y = dY;
+                holeData.sHoleType = sType;
               
-                holeData.fAvail = float.Parse(textBoxfAvail.Text);
+                holeData.fAvail = fAvail;
                 holeData.strRemark = textBoxDES.Text;
                 holeData.strHoleCode = comboBoxBHole.Properties.Items[comboBoxBHole.SelectedIndex].ToString();
                 // The hole is rewritten by deleting the record under the old code and adding it
@@ -697,6 +715,7 @@ namespace RalteTec_G3DMapping_Plugin
                 if (index <= 0)
                 {
                     bHoleLay.DelHoleLayData(ZKCode);
+                    bHoleLay.UpdateData(null, 0, new RalteTec.GeoObjects.Info.LinInfo());
                     return;
                 }
                 BHLayData[] data = new BHLayData[index];

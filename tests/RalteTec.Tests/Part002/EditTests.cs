@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using G3DMappingStripMenu;
 using RalteTec.Geologic.Model.TraitModel;
+using RalteTec.MapEditor.Plugin.Edit.GraphEdit;
 using RalteTec.PluginEngine;
 using RalteTec_G3DMapping_Plugin;
 using Xunit;
@@ -73,6 +74,15 @@ namespace RalteTec.Tests.Part002
                 Assert.Equal(1, Hole("ZK1").fAvail);
                 Assert.Equal(new[] { "Q", "N", "E" }, Layers("ZK2").Select(l => l.strStratCode));
 
+                // An empty box stops the save with a message, and nothing is written.
+                TestKit.Find<TextEdit>(edit, "textBoxDepth").Text = "";
+                string message = null;
+                TestKit.WhenMessage(m => message = m);
+                TestKit.Press(edit, "simpleButtonUpdate");
+                Assert.Contains("请输入钻孔埋深", message);
+                Assert.Equal(46, Hole("ZK2").dDepth, 6);
+                TestKit.Find<TextEdit>(edit, "textBoxDepth").Text = "46.0";
+
                 TestKit.Press(edit, "buttonClearLayer");
                 TestKit.Press(edit, "buttonOK");
                 Assert.Empty(Layers("ZK2"));
@@ -92,6 +102,7 @@ namespace RalteTec.Tests.Part002
                 TestKit.Find<TextEdit>(edit, "textBoxDepth").Text = "30.0";
                 TestKit.Find<TextEdit>(edit, "textBoxZ").Text = "51.0";
                 TestKit.Find<TextEdit>(edit, "textBoxZKType").Text = "1";
+                TestKit.Find<TextEdit>(edit, "textBoxfAvail").Text = "0";
                 string message = null;
                 TestKit.WhenMessage(m => message = m);
                 TestKit.Press(edit, "simpleButtonUpdate");
@@ -99,6 +110,7 @@ namespace RalteTec.Tests.Part002
                 Application.DoEvents();
                 Assert.Null(message);
                 Assert.Equal(30, Hole("ZK9").dDepth, 6);
+                Assert.Equal(0, Hole("ZK9").fAvail);
                 BHole holes = new BHole();
                 holes.Open(Holes);
                 BHData[] all = null;
@@ -114,7 +126,7 @@ namespace RalteTec.Tests.Part002
         }
 
         [Fact]
-        public void AnEmptyRectangleShowsNoHoleAndAvailabilityTogglesOncePerDoubleClick()
+        public void AnEmptyRectangleShowsNoHoleKeepsThePointStyleAndAvailabilityTogglesOncePerDoubleClick()
         {
             TestKit.OnUi(() =>
             {
@@ -128,6 +140,11 @@ namespace RalteTec.Tests.Part002
                 Drag(360, 190, 380, 200);
                 Assert.Empty(TestKit.Find<ComboBoxEdit>(edit, "comboBoxBHole").Properties.Items.Cast<object>());
                 Assert.Equal(0, edit.nHoleCount);
+                // New holes still take a point style, and the style dialog shows it.
+                int sizeBoxes = -1;
+                TestKit.WhenShown<EditGraphParam>(f => { sizeBoxes = f.Controls.Find("numSize", true).Length; f.Close(); });
+                TestKit.Press(edit, "simpleButton1");
+                Assert.Equal(1, sizeBoxes);
             });
         }
     }
