@@ -360,8 +360,8 @@ namespace RalteTec_G3DMapping_Plugin
                 if (SectChartFunAPI.NewSectChart(ref _sectArgs, _dotSet, _holeInfoList, true))
                 {
                     // The new dataset is located by its name, compared case-insensitively with the
-                    // section name.
-                    List<int> ds = dataBase.GetXclses(XClsType.DataSet, 0);
+                    // section name. Without a database for the URL none is found.
+                    List<int> ds = null != dataBase ? dataBase.GetXclses(XClsType.DataSet, 0) : new List<int>();
                     int id = 0;
                     for (int i = 0; i < ds.Count; i++)
                     {

@@ -98,6 +98,37 @@ namespace RalteTec.Tests.Part002
         }
 
         [Fact]
+        public void SectionOfABoreholeFileOutsideAnyGdbIsMade()
+        {
+            TestKit.OnUi(() =>
+            {
+                // The holes as a file class, and the parameters of an earlier section in the GDB "t".
+                string folder = Path.Combine(TestKit.Root, "files");
+                Directory.CreateDirectory(folder);
+                File.Copy(Path.Combine(TestKit.Root, "t/sfcls/holes"), Path.Combine(folder, "holes"), true);
+                File.Copy(Path.Combine(TestKit.Root, "t/sfcls/holes.Lay"), Path.Combine(folder, "holes.Lay"), true);
+                string url = "FILE:///" + Path.Combine(folder, "holes");
+                HostApplication app = TestKit.App;
+                if (!app.Map.Layers.Any(l => l.URL == url)) app.AddLayer(url);
+                TestKit.Choose(url);
+                app.MapView.Restore();
+                SectChrtFunDeposit.SectChartFunAPI.WriteSectXml(new SectChrtFunDeposit.UrbanSectParam { m_gdbName = "t", m_dBufR = 30, m_dScaleX = 1000, m_dScaleY = 1000 });
+                TestKit.Cmd<MakeZKPm>().OnClick();
+                System.Exception error = null;
+                TestKit.WhenShown<SectPropertyForm>(f =>
+                {
+                    TestKit.Find<TextEdit>(f, "edit_Title").Text = "剖面F";
+                    try { TestKit.Press(f, "btn_Ok"); }
+                    catch (System.Exception e) { error = e; f.Close(); }
+                });
+                string message = DrawSectionLine();
+                Assert.Null(error);
+                Assert.Contains("生成剖面完成", message);
+                Assert.True(Directory.Exists(Path.Combine(TestKit.Root, "t/ds/剖面F")));
+            });
+        }
+
+        [Fact]
         public void ColumnChartOfTheChosenHoleIsAdded()
         {
             TestKit.OnUi(() =>
