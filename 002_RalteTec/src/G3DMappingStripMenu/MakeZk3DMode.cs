@@ -135,8 +135,10 @@ namespace G3DMappingStripMenu
                 if (null != graphics2D)
                 {
                     control.Refresh();
-                    SolidBrush mybrush = new SolidBrush(Color.Blue);
-                    graphics2D.FillRectangle(mybrush, e.X, e.Y, 2, 2);
+                    using (SolidBrush mybrush = new SolidBrush(Color.Blue))
+                    {
+                        graphics2D.FillRectangle(mybrush, e.X, e.Y, 2, 2);
+                    }
                 }
                 return 1;
             }

@@ -232,7 +232,7 @@ namespace RalteTec_G3DMapping_Plugin
             this.textBoxY.Location = new System.Drawing.Point(223, 76);
             this.textBoxY.Name = "textBoxY";
             this.textBoxY.Properties.Mask.BeepOnError = true;
-            this.textBoxY.Properties.Mask.EditMask = "[0-9]\\d*\\.\\d*0";
+            this.textBoxY.Properties.Mask.EditMask = "[0-9]\\d*\\.\\d*";
             this.textBoxY.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.textBoxY.Size = new System.Drawing.Size(77, 21);
             this.textBoxY.TabIndex = 12;
