@@ -108,6 +108,33 @@ namespace RalteTec.Tests.Part002
         }
 
         [Fact]
+        public void ZoneInformationOnlyLookedAtStaysAsSaved()
+        {
+            TestKit.OnUi(() =>
+            {
+                CreateStd();
+                // Level 02's point class has been moved away since, so its fields can't be listed.
+                TestKit.WriteClass("t/ocls/holes.Map", "Table\t0", "分层级别\t分区图路径\t约束点路径\t点高程字段\t约束线路径\t线高程字段",
+                    "01\t\t" + TestKit.Url("t/sfcls/ctrlpts") + "\th\t\t", "02\t\t" + TestKit.Url("t/sfcls/movedpts") + "\tz\t\t");
+                byte[] kinds = null;
+                TestKit.WhenShown<DlgStdInfoSet>(d =>
+                {
+                    TestKit.Find<ListBox>(d, "listSTD").SelectedIndex = 1;
+                    TestKit.Find<ListBox>(d, "listSTD").SelectedIndex = 0;
+                    System.Collections.Generic.List<StdStratMapInfo> infos = null;
+                    d.GetStdMapInfo(ref infos);
+                    kinds = infos.Select(i => i.cType).ToArray();
+                    TestKit.Press(d, "buttonOK");
+                });
+                TestKit.Cmd<CmdSetStdLayReg>().OnClick();
+                Application.DoEvents();
+                // Both levels are still the loaded ones, and each keeps its elevation field.
+                Assert.Equal(new byte[] { 1, 1 }, kinds);
+                Assert.Equal(new[] { "h", "z" }, Table(ZoneInfo).Select(r => (string)r.GetValue("点高程字段")));
+            });
+        }
+
+        [Fact]
         public void ZoneInformationWithNoLevelsTakesNoFile()
         {
             TestKit.OnUi(() =>

@@ -31,6 +31,10 @@ namespace RalteTec.G3DStratRegModel
         /// 标准地层的数据
         /// </summary>
         private List<StdStratMapInfo> stdMapList;
+        /// <summary>
+        /// True while WriteComBox fills a combo, so the change handlers leave the entry as it is.
+        /// </summary>
+        private bool bIgnoreComboChange;
 
         public DlgStdInfoSet()
         {
@@ -196,6 +200,7 @@ namespace RalteTec.G3DStratRegModel
         /// </summary>
         private void WriteComBox(ref  DevExpress.XtraEditors.ComboBoxEdit box, List<String> strList, string strFld)
         {
+            bIgnoreComboChange = true;
             box.Properties.Items.Clear();
             for (int i = 0; i < strList.Count; ++i)
             {
@@ -203,6 +208,7 @@ namespace RalteTec.G3DStratRegModel
             }
             // An entry not in strList leaves the combo without a matching selection.
             box.SelectedItem = strFld;
+            bIgnoreComboChange = false;
         }
 
         private void buttonPNT_Click(object sender, System.EventArgs e)
@@ -230,7 +236,10 @@ namespace RalteTec.G3DStratRegModel
 
         private void comboPNT_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            // Any change to a loaded entry moves cType from 1 (existing) to 2 (new input).
+            // Any change to a loaded entry moves cType from 1 (existing) to 2 (new input); filling
+            // the combo is no change.
+            if (bIgnoreComboChange)
+                return;
             stdMapList[lCurNo].strPntFld = comboPNT.SelectedItem as string;
             if (stdMapList[lCurNo].cType == 1)
             {
@@ -240,6 +249,8 @@ namespace RalteTec.G3DStratRegModel
 
         private void comboLIN_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            if (bIgnoreComboChange)
+                return;
             stdMapList[lCurNo].strLinFld = comboLIN.SelectedItem as string;
             if (stdMapList[lCurNo].cType == 1)
             {
