@@ -299,7 +299,7 @@ namespace RalteTec.G3DStratRegModel
             this.textBuffer.Location = new System.Drawing.Point(204, 52);
             this.textBuffer.Name = "textBuffer";
             this.textBuffer.Properties.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Strong;
-            this.textBuffer.Properties.Mask.EditMask = "[0-9]+\\.+[0-9]+";
+            this.textBuffer.Properties.Mask.EditMask = "[0-9]+\\.[0-9]+";
             this.textBuffer.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.textBuffer.Properties.Mask.ShowPlaceHolders = false;
             this.textBuffer.Size = new System.Drawing.Size(78, 21);

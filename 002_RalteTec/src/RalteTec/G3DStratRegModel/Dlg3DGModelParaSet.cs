@@ -1354,6 +1354,7 @@ namespace RalteTec.G3DStratRegModel
                 // MSGFunction.
                 IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(h);
                 GeoSubregionMdlApp.GMdlingCreateModel(this.vecBHData, baseLayList, ModelPara, ModelArithPara, lStratLevel, this.textSavePath.Text, iBDY, iHEI, BDYPath, iFlag, dXtex, dYtex, ptr);
+                GC.KeepAlive(h);
                 if (waitDialog != null)
                 {
                     waitDialog.close();

@@ -99,11 +99,17 @@ namespace RalteTec.G3DStratRegModel
         }
         public void Start()//设置画框工具
         {
+            graphics2D = graphics2D ?? Graphics.FromHwnd(control.ViewHandle);
+            brush = brush ?? new SolidBrush(System.Drawing.Color.Blue);
             control.SetBasTool(this);
         }
         public void Stop()//停止画框工具
         {
              control.SetBasTool(null);
+             graphics2D.Dispose();
+             brush.Dispose();
+             graphics2D = null;
+             brush = null;
         }
     }  
 }
