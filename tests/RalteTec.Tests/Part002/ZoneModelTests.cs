@@ -52,13 +52,15 @@ namespace RalteTec.Tests.Part002
                 TestKit.Press(dlg, "btnSetImplPara");
                 Assert.Equal(12, shown);
 
+                // A hole unchecked in the list takes no part in the model.
+                TestKit.Find<ListView>(dlg, "listLCHoleInfo").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "ZK3").Checked = false;
                 string model = TestKit.Url("t/sfcls/zoneModel");
                 TestKit.Find<ButtonEdit>(dlg, "textSavePath").Text = model;
                 TestKit.Press(dlg, "buttonOK");
                 SFeatureCls cls = new SFeatureCls();
                 Assert.True(cls.Open(model));
-                // The layers of level 1: ZK4's layer with no code has no level and is left out.
-                Assert.Equal(7, cls.Count);
+                // The layers of level 1 of ZK1, ZK2 and ZK4: ZK4's layer with no code has no level and is left out.
+                Assert.Equal(5, cls.Count);
                 Assert.Contains(app.Map.Layers, l => l.URL == model);
             });
         }

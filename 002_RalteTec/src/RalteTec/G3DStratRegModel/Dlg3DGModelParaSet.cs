@@ -1253,10 +1253,14 @@ namespace RalteTec.G3DStratRegModel
             }
 
             //判断钻孔数量是否小于3
-            if (vecBHData.Count <= 2)
+            // Only the checked rows' holes take part in the model (row i is vecBHData[i]).
+            List<GeoCMdlBoreHole> vecSelBHData = new List<GeoCMdlBoreHole>();
+            for (int i = 0; i < this.listLCHoleInfo.Items.Count; i++)
+                if (this.listLCHoleInfo.Items[i].Checked)
+                    vecSelBHData.Add(this.vecBHData[i]);
+            if (vecSelBHData.Count <= 2)
             {
-                // Modelling needs at least three holes. The count is taken after holes without
-                // layers were removed, not from the checked rows.
+                // Modelling needs at least three checked holes.
                 DevExpress.XtraEditors.XtraMessageBox.Show("钻孔数量不得少于3个！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
@@ -1353,7 +1357,7 @@ namespace RalteTec.G3DStratRegModel
                 // The native modelling routine reports progress through this function pointer to
                 // MSGFunction.
                 IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(h);
-                GeoSubregionMdlApp.GMdlingCreateModel(this.vecBHData, baseLayList, ModelPara, ModelArithPara, lStratLevel, this.textSavePath.Text, iBDY, iHEI, BDYPath, iFlag, dXtex, dYtex, ptr);
+                GeoSubregionMdlApp.GMdlingCreateModel(vecSelBHData, baseLayList, ModelPara, ModelArithPara, lStratLevel, this.textSavePath.Text, iBDY, iHEI, BDYPath, iFlag, dXtex, dYtex, ptr);
                 GC.KeepAlive(h);
                 if (waitDialog != null)
                 {
