@@ -112,14 +112,14 @@ namespace RalteTec.GeoMineralMap.Histgram
                 return false;
 
             // Each side grows by half of that side's first outer pen width; e.g. a 0.4 wide left
-            // line lowers XMin by 0.2.
+            // line lowers XMin by 0.2. A side without a line style is not drawn and adds nothing.
             if (withBord)
             {
                 // 计算边框的外接矩形
-                rc.XMin -= leftFrameLinInf.OutPenW[0] / 2.0f;
-                rc.XMax += rightFrameLinInf.OutPenW[0] / 2.0f;
-                rc.YMax += topFrameLinInf.OutPenW[0] / 2.0f;
-                rc.YMin -= bottomFrameLinInf.OutPenW[0] / 2.0f;
+                rc.XMin -= (leftFrameLinInf?.OutPenW[0] ?? 0) / 2.0f;
+                rc.XMax += (rightFrameLinInf?.OutPenW[0] ?? 0) / 2.0f;
+                rc.YMax += (topFrameLinInf?.OutPenW[0] ?? 0) / 2.0f;
+                rc.YMin -= (bottomFrameLinInf?.OutPenW[0] ?? 0) / 2.0f;
             }
 
             // Success needs a positive width but allows zero height, matching SetHeight accepting

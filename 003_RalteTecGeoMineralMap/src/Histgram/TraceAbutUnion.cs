@@ -534,7 +534,8 @@ namespace RalteTec.GeoMineralMap.Histgram
             if (null == dot) return -1;
             int idxFind = -1;
             Rect tmpRect = new Rect();
-            // A point outside the union, or an empty union, yields -1.
+            // A point outside the union, an empty union, or a probed child without a rectangle
+            // yields -1.
             if (!GetRect(ref tmpRect, false) || !MapCommonAPI.IsDotOnRect(dot, tmpRect))// 传入的点不在道联合体内
             { 
                 return idxFind;
@@ -549,7 +550,7 @@ namespace RalteTec.GeoMineralMap.Histgram
             {
                 targetChild = this.traceList[idxFind];
                 if (!targetChild.GetRect(ref tmpRect, false))
-                    continue;
+                    return -1;
                 if (dot.X <= tmpRect.XMin)
                 {
                     idxHigh = idxFind - 1;

@@ -764,11 +764,11 @@ namespace RalteTec.GeoMineralMap.Histgram
             {
                 // With the frame included, each side grows by half of its line's outer pen width,
                 // since a line is centred on the edge. For example, a pen width of 0.4 moves XMin
-                // left by 0.2.
-                rcTraceBody.XMin -= leftFrameLinInf.OutPenW[0] / 2;
-                rcTraceBody.XMax += rightFrameLinInf.OutPenW[0] / 2;
-                rcTraceBody.YMax += topFrameLinInf.OutPenW[0] / 2;
-                rcTraceBody.YMin -= bottomFrameLinInf.OutPenW[0] / 2;
+                // left by 0.2. Before Initialize there is no line style and nothing is added.
+                rcTraceBody.XMin -= (leftFrameLinInf?.OutPenW[0] ?? 0) / 2;
+                rcTraceBody.XMax += (rightFrameLinInf?.OutPenW[0] ?? 0) / 2;
+                rcTraceBody.YMax += (topFrameLinInf?.OutPenW[0] ?? 0) / 2;
+                rcTraceBody.YMin -= (bottomFrameLinInf?.OutPenW[0] ?? 0) / 2;
             }
 
             // Validity is judged on the body rect without frame widths.

@@ -224,6 +224,37 @@ namespace RalteTec.Tests.Part003
         }
 
         [Fact]
+        public void TracksWithoutFrameStylesGiveTheirRectWithBorder()
+        {
+            // A track set up without a head frame style, and one not set up at all.
+            TraceMdlLayer trace = new TraceMdlLayer();
+            Assert.True(trace.Initialize(new TraceInitInf
+            {
+                startDepth = 0, endDepth = 5000, tHeadHeight = 10, traceWidth = 20,
+                traceLTDot = new Dot(0, 0), scale = new HistYScale(0, -10, 500), traceStyle = TraceStyle.TraceFrame_All
+            }));
+            Rect rc = null;
+            Assert.True(trace.GetRect(ref rc, true));
+            Assert.Equal(0, rc.YMax, 6);
+            Assert.Equal(-20 - 0.05, rc.YMin, 6);
+            Assert.False(new TraceMdlLayer().GetRect(ref rc, true));
+        }
+
+        [Fact]
+        public void FindingTheTrackUnderAPointEndsBesideATrackNotSetUp()
+        {
+            TraceMdlLayer trace;
+            HistgramObj hist = NewChart(out trace);
+            hist.CreateTrace(LayerTrace, 20, "岩性");
+            Assert.True(hist.AddToUnion(new TraceMdlLayer(), 1));
+            int found = -2;
+            System.Threading.Thread find = new System.Threading.Thread(() => found = hist.GetChildIdxOnDot(new Dot(10, -20))) { IsBackground = true };
+            find.Start();
+            Assert.True(find.Join(5000));
+            Assert.Equal(-1, found);
+        }
+
+        [Fact]
         public void ATrackOfAnUnregisteredTypeFailsToInitialize()
         {
             HistgramAPI.HistUnInitialize();
