@@ -502,9 +502,9 @@ namespace RalteTec.GeoMineralMap.CommonFunction
                 if (!gisFile.KeepEmpty && gisFile.AnnCls.Count < 1)
                 {
                     gisFile.AnnCls.Close();
-                    // The annotation class is also removed through SFeatureCls.Remove, using its
+                    // The annotation class is removed through AnnotationCls.Remove, using its
                     // database and class ID.
-                    SFeatureCls.Remove(gdb, nClsID);
+                    AnnotationCls.Remove(gdb, nClsID);
                 }
                 else
                 {

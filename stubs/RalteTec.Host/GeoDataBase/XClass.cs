@@ -49,6 +49,15 @@ namespace RalteTec.GeoDataBase
         public void Close() { data = null; open6x.Remove(this); }
         public void Dispose() { Close(); }
 
+        /// <summary>Deletes the class file of the ID when it is of the kind: the host numbers each kind on its own.</summary>
+        protected static bool RemoveOfKind(DataBase gdb, int id, XClsType type)
+        {
+            string p = gdb == null ? null : gdb.PathOfId(id);
+            if (p == null || !File.Exists(p) || Path.GetFileName(Path.GetDirectoryName(p)) != DataBase.FolderOf(type)) return false;
+            File.Delete(p);
+            return true;
+        }
+
         public void Clear()
         {
             if (data == null) return;
@@ -153,13 +162,7 @@ namespace RalteTec.GeoDataBase
             return CreateInGdb(XClsType.SFCls, name, ClassFile.KindOf(type), dsID);
         }
 
-        public static bool Remove(DataBase gdb, int id)
-        {
-            string p = gdb == null ? null : gdb.PathOfId(id);
-            if (p == null || !File.Exists(p)) return false;
-            File.Delete(p);
-            return true;
-        }
+        public static bool Remove(DataBase gdb, int id) { return RemoveOfKind(gdb, id, XClsType.SFCls); }
 
         public long Append(Geometry geom, Record rcd, GeomInfo info)
         {
@@ -224,6 +227,8 @@ namespace RalteTec.GeoDataBase
         {
             return CreateInGdb(XClsType.ACls, name, "Ann", dsID);
         }
+
+        public static bool Remove(DataBase gdb, int id) { return RemoveOfKind(gdb, id, XClsType.ACls); }
 
         /// <summary>Adds a text; its string goes into the field "Text".</summary>
         public long Append(TextAnno anno, Record rcd, object info)

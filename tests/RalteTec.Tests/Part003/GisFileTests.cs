@@ -53,6 +53,22 @@ namespace RalteTec.Tests.Part003
         }
 
         [Fact]
+        public void CloseRemovesAnEmptyGdbAnnotationClassAndKeepsTheLines()
+        {
+            string name = TestKit.NewGdb();
+            DataBase gdb = DataBase.Create(name);
+            GisFileOper oper = new GisFileOper(gdb, 0);
+            GisFileInfo info = oper.CreateGisFileInfo("T", GisFileClsType.ClsTypeLin | GisFileClsType.ClsTypeAnn);
+            RalteTec.GeoObjects.Geometry.Dots dots = new RalteTec.GeoObjects.Geometry.Dots();
+            dots.Append(0, 0);
+            dots.Append(1, 1);
+            Assert.True(GisFileOper.AppendLine(info, dots) > 0);
+            Assert.True(oper.CloseGisFile());
+            Assert.True(File.Exists(Path.Combine(root, name, "sfcls", "T.wl")));
+            Assert.False(File.Exists(Path.Combine(root, name, "acls", "T")));
+        }
+
+        [Fact]
         public void ChartIsSavedAsA6xFileSetWithItsAnnotations()
         {
             TraceMdlLayer trace;
