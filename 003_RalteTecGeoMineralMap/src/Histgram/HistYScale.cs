@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using RalteTec.GeoObjects.Geometry;
 using RalteTec.GeoObjects.Info;
 using RalteTec.GeoMineralMap.CommonFunction;
@@ -83,7 +84,7 @@ namespace RalteTec.GeoMineralMap.Histgram
             temp.defaultScale = defaultScale;
             temp.depth = depth;
             temp.y = y;
-            temp.subScaleList = subScaleList;
+            temp.subScaleList = new List<SubScale>(subScaleList);
 
             return temp;
         }
@@ -247,7 +248,7 @@ namespace RalteTec.GeoMineralMap.Histgram
 
             subScale = subScaleList[nIdx];
 
-            if (depth <= subScale.endDepth)
+            if (Y >= subScale.endY)
                 return subScale.startDepth + (subScale.startY - Y) * subScale.scale;
 
             return subScale.endDepth + (subScale.endY - Y) * defaultScale;
@@ -263,10 +264,11 @@ namespace RalteTec.GeoMineralMap.Histgram
         {
             if (null == objScale) return false;
 
-            // List<T> compares by reference, so two scales are equal here only when they share one
-            // sub-scale list, as a Clone does.
+            // The sub-scales are compared one by one on their depths and scale, so a Clone is equal
+            // to its source.
             if (!defaultScale.Equals(objScale.defaultScale) ||
-                !(subScaleList.Equals(objScale.subScaleList)))
+                !(subScaleList.Count == objScale.subScaleList.Count &&
+                  subScaleList.Select((s, i) => s.Equals(objScale.subScaleList[i])).All(e => e)))
 			{
                 return false;
             }
@@ -329,7 +331,7 @@ namespace RalteTec.GeoMineralMap.Histgram
 
             if (0 == iCount) return -1;
 
-            for (i = 0; i < iCount && depth < subScaleList[i].startDepth; i++) ;
+            for (i = 0; i < iCount && depth > subScaleList[i].startDepth; i++) ;
 
             if (0 == i && depth <= subScaleList[i].startDepth) return -1;
 
@@ -356,7 +358,7 @@ namespace RalteTec.GeoMineralMap.Histgram
 
             // Y falls as depth grows, so this mirrors GetPreIdxByDepth with the comparisons
             // reversed.
-            for (i = 0; i < iCount && Y > subScaleList[i].startY; i++) ;
+            for (i = 0; i < iCount && Y < subScaleList[i].startY; i++) ;
 
             if (0 == i && Y >= subScaleList[i].startY) return -1;
 
