@@ -302,7 +302,7 @@ namespace RalteTec.GeoMineralMap.CommonFunction
                 {
                     // The dialog opens on the current No/SubNo, so the symbol already chosen is
                     // preselected. ShowDialog blocks until the form closes.
-                    RalteTec.UI.Controls.SymbolSelectFormEx frm = new RalteTec.UI.Controls.SymbolSelectFormEx(sysLib, libType,
+                    using RalteTec.UI.Controls.SymbolSelectFormEx frm = new RalteTec.UI.Controls.SymbolSelectFormEx(sysLib, libType,
                         showPreView, symbolInfo.No, symbolInfo.SubNo);
                     frm.ShowDialog();
                     if (System.Windows.Forms.DialogResult.OK == frm.DialogResult)
@@ -399,7 +399,7 @@ namespace RalteTec.GeoMineralMap.CommonFunction
                     if (null == colorLib)
                         return false;
 
-                    RalteTec.UI.Controls.ColorSelectForm frm = new RalteTec.UI.Controls.ColorSelectForm();
+                    using RalteTec.UI.Controls.ColorSelectForm frm = new RalteTec.UI.Controls.ColorSelectForm();
                     // The second argument to Init is null, and the form is initialised with only
                     // the colour library.
                     frm.Init(colorLib, null);

@@ -104,7 +104,7 @@ namespace RalteTec.GeoMineralMap.Histgram
         }
 
         /// <summary>
-        /// histRect is traceRect grown by the title band and, when titleAboveFrame is set, by the
+        /// histRect is traceRect grown by the title band and, when frameVisible is set, by the
         /// four frame margins. traceRect is the extent of the tracks alone.
         /// </summary>
         private Rect histRect = new Rect();                 // 有头有身有尾
@@ -402,8 +402,8 @@ namespace RalteTec.GeoMineralMap.Histgram
         /// <returns>Hist的宽度（毫米）</returns>
         public override double GetWidth()
         {
-            // Read from the cached histRect, so the frame margins count only when titleAboveFrame
-            // is set.
+            // Read from the cached histRect, so the frame margins count only when frameVisible is
+            // set.
             return (histRect.XMax - histRect.XMin);
         }
 
