@@ -193,9 +193,9 @@ namespace RalteTec.G3DAttrModeling.Plugin
         public static void VolumeModeling(Rect rc)
         {
             int isreg = GVbaseinfo.IsRegular;
-            GeoRangeInfo range = GVbaseinfo.Range;
+            GeoRangeInfo range = GVbaseinfo.Clone().Range;
             //配置模型信息
-            if (isreg < 1)//非规则选择的框，确定模型的空间范围，再去创建对话框给个性化数据赋值
+            if (isreg < 1 && rc != null)//非规则选择的框，确定模型的空间范围，再去创建对话框给个性化数据赋值
             {
                 double minX = range.MinX, minY = range.MinY;
                 double width = range.MaxX - range.MinX, height = range.MaxY - range.MinY;
@@ -222,9 +222,8 @@ namespace RalteTec.G3DAttrModeling.Plugin
             dlg.SetModelName(GVbaseinfo.MldName);
             dlg.setDataStructType(isreg);
             // Grid counts are scaled by the share of the full range that was kept, then truncated.
-            // Example: Row 100 with 50 of 200 X units kept gives 25. GVbaseinfo.Range is the same
-            // object as range, so after the changes above both sides hold the new extents and the
-            // ratio stays at 1.
+            // Example: Row 100 with 50 of 200 X units kept gives 25. range is a copy, so
+            // GVbaseinfo.Range keeps the full extents.
             int nRow = ((int)(GVbaseinfo.Row * (range.MaxX - range.MinX) / (GVbaseinfo.Range.MaxX - GVbaseinfo.Range.MinX)));
             int nCol = ((int)(GVbaseinfo.Col * (range.MaxY - range.MinY) / (GVbaseinfo.Range.MaxY - GVbaseinfo.Range.MinY)));
             int nSlice = ((int)(GVbaseinfo.Slice * (range.MaxZ - range.MinZ) / (GVbaseinfo.Range.MaxZ - GVbaseinfo.Range.MinZ)));

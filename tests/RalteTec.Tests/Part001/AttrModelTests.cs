@@ -59,11 +59,15 @@ namespace RalteTec.Tests.Part001
             Mouse("Up", MouseButtons.Left, x, y);
         }
 
+        /// <summary>The grid size the parameters dialog proposed last.</summary>
+        private static int[] proposed;
+
         /// <summary>The parameters dialog: a model name and the grid size, then OK.</summary>
         private static void WhenParameters(string name, int row, int col, int slice)
         {
             TestKit.WhenShown<ParameterSet>(p =>
             {
+                proposed = new[] { "spinEditRow", "spinEditCol", "spinEditSlice" }.Select(n => (int)TestKit.Find<SpinEdit>(p, n).Value).ToArray();
                 TestKit.Find<TextEdit>(p, "TEXTBOX_NAME").Text = name;
                 TestKit.Find<SpinEdit>(p, "spinEditRow").Value = row;
                 TestKit.Find<SpinEdit>(p, "spinEditCol").Value = col;
@@ -173,6 +177,8 @@ namespace RalteTec.Tests.Part001
                 // The dragged corners, to a pixel.
                 Assert.Equal(new[] { 120.0, 280, 20, 180 }, new[] { v.XMin, v.XMax, v.YMin, v.YMax }.Select(d => System.Math.Round(d / 10) * 10));
                 Assert.Equal(2, v.Nx);
+                // The proposed grid is the model's 4 x 2 x 2 scaled to the 160 x 160 region.
+                Assert.Equal(new[] { 1, 1, 2 }, proposed);
                 Assert.Null(MenuBarModelingAndAnalysis.mousepick);
                 Assert.DoesNotContain(preview, SceneControl.Models);
             });
@@ -189,6 +195,14 @@ namespace RalteTec.Tests.Part001
                 ContextMenu("开始建模");
                 VolumeFile v = Model("fromSampleRegion");
                 Assert.Equal(new[] { 120.0, 280, 20, 180 }, new[] { v.XMin, v.XMax, v.YMin, v.YMax }.Select(d => System.Math.Round(d / 10) * 10));
+
+                // With no region left, the model takes the samples' whole range.
+                StartRegionPick(0, TestKit.Url("t/sfcls/samples"));
+                ContextMenu("重新选区");
+                WhenParameters("fromAllSamples", 2, 2, 2);
+                ContextMenu("开始建模");
+                VolumeFile all = Model("fromAllSamples");
+                Assert.Equal(new[] { 50.0, 350, 50, 150 }, new[] { all.XMin, all.XMax, all.YMin, all.YMax });
             });
         }
 
