@@ -120,10 +120,12 @@ namespace RalteTec.G3DAttrModeling.Plugin
         }
 
         /// <summary>
-        /// ctrl is never assigned here, so it must be set before this is called.
+        /// ctrl is the scene control, looked up on the first call.
         /// </summary>
         public int DynamicAnalyze_MouseMove(int mousedown, int x, int y)
         {
+            if (ctrl == null)
+                ctrl = (RalteTec.Scene3D.SceneControl)GMRunTime.GetMapControl(App, CtrlType.SCENE);
             return GeoVolMdlPick.DynamicAnalyze_MouseMove(ctrl.Handle, mousedown, x, y);
         }
 

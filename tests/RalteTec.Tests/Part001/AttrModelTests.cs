@@ -398,6 +398,10 @@ namespace RalteTec.Tests.Part001
                 Mouse("Move", MouseButtons.Left, 300, 100);
                 Assert.Equal(300, view.getDisplayRange().MaxX, 0);
                 Assert.Contains("EnableInputTool True", TestKit.HostLines(() => Mouse("Up", MouseButtons.Left, 300, 100)));
+                // The command's own move handler cuts the model as well.
+                System.Drawing.Point p = Pixel(250, 100);
+                Assert.Equal(1, TestKit.Cmd<CmdDynamicCut>().DynamicAnalyze_MouseMove(1, p.X, p.Y));
+                Assert.InRange(view.getDisplayRange().MaxX, 245, 255);
             });
         }
 
