@@ -97,6 +97,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
                         {
                             XtraMessageBox.Show("请选择面简单要素类！", "提示", System.Windows.Forms.MessageBoxButtons.OK);
                         }
+                        featureCls.Close();
                     }
                 }
                 openFile.Close();
@@ -121,9 +122,9 @@ namespace RalteTec.G3DAttrModeling.Plugin
                 {
                     if (featureCls.Open(openFile.FileName) == true)
                     {
-                        // The boundary constraint also requires Surface geometry type, whatever
-                        // the prompt text says.
-                        if (featureCls.GeomType == GeomType.Surface)
+                        // The boundary constraint requires a volume (entity) class, as the prompt
+                        // says.
+                        if (featureCls.GeomType == GeomType.Entity)
                         {
                             textBoxBound.Text = openFile.FileName;
                         }
@@ -131,6 +132,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
                         {
                             XtraMessageBox.Show("请选择体简单要素类！", "提示", System.Windows.Forms.MessageBoxButtons.OK);
                         }
+                        featureCls.Close();
                     }
                 }
                 openFile.Close();

@@ -208,6 +208,7 @@ namespace RalteTec.GeoDataBase
                     case "Reg": return GeomType.Reg;
                     case "Ann": return GeomType.Ann;
                     case "Surface": return GeomType.Surface;
+                    case "Entity": return GeomType.Entity;
                     default: return GeomType.Unknown;
                 }
             }

@@ -16,7 +16,8 @@ namespace RalteTec.GeoObjects
         Ann = 4,
         Surface = 5,
         geoArc = 6,
-        GeoCLSGEO = 7
+        GeoCLSGEO = 7,
+        Entity = 8
     }
 }
 

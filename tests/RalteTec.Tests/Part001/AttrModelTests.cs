@@ -411,17 +411,26 @@ namespace RalteTec.Tests.Part001
             TestKit.OnUi(() =>
             {
                 Fresh();
+                string shell = TestKit.WriteClass("t/sfcls/shell", "Entity\t0", "name");
+                string message = null;
                 TestKit.WhenShown<DlgDemPath>(d =>
                 {
                     TestKit.WhenFile(TestKit.Url("t/sfcls/dem"));
                     TestKit.Find<CheckEdit>(d, "checkBoxDem").Checked = true;
-                    TestKit.Press(d, "buttonOK");
+                    TestKit.WhenMessage(m => message = m);
+                    TestKit.WhenFile(shell);
+                    TestKit.Find<CheckEdit>(d, "checkBoxBound").Checked = true;
+                    TestKit.Press(d, message == null ? "buttonOK" : "buttonCancel");
                 });
                 TestKit.Cmd<CmdDemPath>().OnClick();
                 GeoViewAnalysis view = Shown().GetViewAnalysis();
-                string dem = null;
+                // The boundary is a volume class, as its prompt asks.
+                Assert.Null(message);
+                string dem = null, bound = null;
                 view.GetDemUrl(ref dem);
+                view.GetBoundUrl(ref bound);
                 Assert.Equal(TestKit.Url("t/sfcls/dem"), dem);
+                Assert.Equal(shell, bound);
 
                 TestKit.Cmd<CmdCut>().OnClick();
                 TestKit.Press(TestKit.Open<DlgCut>(), "buttonAxisCut");
