@@ -306,7 +306,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
                         ctrl = (SceneControl)GMRunTime.GetMapControl(hk, CtrlType.SCENE);
                         // Returns leave the switch and the method; CreateModel, SetVisible and
                         // hasShowMode are all skipped for this URL.
-                        if (smpLayer == null)
+                        if (smpLayer == null || smpLayer.m_g3dLayer == null)
                             return;
                         G3DLayer g3dLayer = smpLayer.m_g3dLayer;
                         Scene sn = ctrl.GetScene(0);
@@ -323,10 +323,9 @@ namespace RalteTec.G3DAttrModeling.Plugin
                         }
                         else
                         {
-                            // The render node handle passes through int before widening to long,
-                            // so only its low 32 bits reach SetDataInfo; on a 64-bit process a
-                            // handle above int range is truncated rather than rejected.
-                            if (mdl.SetDataInfo(url, (long)(int)(IntPtr)vol.Handle) <= 0)
+                            // The render node handle is passed whole as a long, so a 64-bit
+                            // handle keeps its high bits.
+                            if (mdl.SetDataInfo(url, (long)(IntPtr)vol.Handle) <= 0)
                                 return;
                         }
                     if (mdl == null)
