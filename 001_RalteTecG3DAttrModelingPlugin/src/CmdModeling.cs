@@ -274,7 +274,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
             if (e == null) return;
             // The STOP handling only runs when the active point layer is a model or petroleum
             // layer.
-            GMSimpleLayer gmsimplelayer = (GMSimpleLayer)RalteTec.G3DMappingBase.GMRunTime.GetActiveLayerByClsGeoType(hk, GeomType.Point);//根据类型判断Layer类型
+            GMSimpleLayer gmsimplelayer = RalteTec.G3DMappingBase.GMRunTime.GetActiveLayerByClsGeoType(hk, GeomType.Point);//根据类型判断Layer类型
             if (gmsimplelayer == null)
             {
                 return;

@@ -109,7 +109,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
             ActiveLayer = GMRunTime.GetActiveLayerByClsGeoType(m_application, RalteTec.GeoObjects.GeomType.GeoCLSGEO);
             if (ActiveLayer == null)
             {
-                m_application.PluginContainer.PluginEnable(this as IPlugin, false);
+                m_application.PluginContainer.PluginEnable(this, false);
                 return;
             }
             // Both codes must differ to disable, so either of the two listed types enables the
@@ -117,10 +117,10 @@ namespace RalteTec.G3DAttrModeling.Plugin
             if (ActiveLayer.m_geoType != 3111
                 && ActiveLayer.m_geoType != 3101)
             {
-                m_application.PluginContainer.PluginEnable(this as IPlugin, false);
+                m_application.PluginContainer.PluginEnable(this, false);
                 return;
             }
-            m_application.PluginContainer.PluginEnable(this as IPlugin, true);
+            m_application.PluginContainer.PluginEnable(this, true);
         }
 
         public string Tooltip
@@ -218,16 +218,16 @@ namespace RalteTec.G3DAttrModeling.Plugin
             ActiveLayer = GMRunTime.GetActiveLayerByClsGeoType(m_application, RalteTec.GeoObjects.GeomType.GeoCLSGEO);
             if (ActiveLayer == null)
             {
-                m_application.PluginContainer.PluginEnable(this as IPlugin, false);
+                m_application.PluginContainer.PluginEnable(this, false);
                 return;
             }
             if (ActiveLayer.m_geoType != 3111
                 && ActiveLayer.m_geoType != 3101)
             {
-                m_application.PluginContainer.PluginEnable(this as IPlugin, false);
+                m_application.PluginContainer.PluginEnable(this, false);
                 return;
             }
-            m_application.PluginContainer.PluginEnable(this as IPlugin, true);
+            m_application.PluginContainer.PluginEnable(this, true);
         }
 
         public string Tooltip
@@ -324,16 +324,16 @@ namespace RalteTec.G3DAttrModeling.Plugin
             ActiveLayer = GMRunTime.GetActiveLayerByClsGeoType(m_application, RalteTec.GeoObjects.GeomType.GeoCLSGEO);
             if (ActiveLayer == null)
             {
-                m_application.PluginContainer.PluginEnable(this as IPlugin, false);
+                m_application.PluginContainer.PluginEnable(this, false);
                 return;
             }
             if (ActiveLayer.m_geoType != 3111
                 && ActiveLayer.m_geoType != 3101)
             {
-                m_application.PluginContainer.PluginEnable(this as IPlugin, false);
+                m_application.PluginContainer.PluginEnable(this, false);
                 return;
             }
-            m_application.PluginContainer.PluginEnable(this as IPlugin, true);
+            m_application.PluginContainer.PluginEnable(this, true);
         }
 
         public string Tooltip

@@ -325,7 +325,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
                         {
                             // The render node handle is passed whole as a long, so a 64-bit
                             // handle keeps its high bits.
-                            if (mdl.SetDataInfo(url, (long)(IntPtr)vol.Handle) <= 0)
+                            if (mdl.SetDataInfo(url, (long)vol.Handle) <= 0)
                                 return;
                         }
                     if (mdl == null)
@@ -848,7 +848,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
                 // The dialog is read while it is still open; after Close() disposes it, the null
                 // check stops a late event from reading a disposed form.
                 fontName = dlgGridParamSet.fontName;
-                fontColor = (int)dlgGridParamSet.fontCol;
+                fontColor = dlgGridParamSet.fontCol;
                 fontSize = dlgGridParamSet.fontScale;
             }
         }
