@@ -211,7 +211,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
 			// Precision is reset to 2 decimals on every update, and the spin edit is kept in step
 			// with it.
 			this.Precision = 2;
-			this.spinEditPrecision.Value = (decimal)this.Precision;
+			this.spinEditPrecision.Value = this.Precision;
 			this.toString();
 		}
 
@@ -352,8 +352,8 @@ namespace RalteTec.G3DAttrModeling.Plugin
 			{
 				// Turns the slider positions into coordinates: position p gives MinX + p *
 				// PerLenX.
-				this.SelectRange.MinX = this.OriginalRange.MinX + this.PerLenX * (double)this.rangeTrackBarLon.Value.Minimum;
-				this.SelectRange.MaxX = this.OriginalRange.MinX + this.PerLenX * (double)this.rangeTrackBarLon.Value.Maximum;
+				this.SelectRange.MinX = this.OriginalRange.MinX + this.PerLenX * this.rangeTrackBarLon.Value.Minimum;
+				this.SelectRange.MaxX = this.OriginalRange.MinX + this.PerLenX * this.rangeTrackBarLon.Value.Maximum;
 				if (this.rangeTrackBarLon.Value.Minimum == 100)
 				{
 					this.SelectRange.MinX = this.OriginalRange.MaxX;
@@ -378,8 +378,8 @@ namespace RalteTec.G3DAttrModeling.Plugin
 		{
 			if (this.bSelectMode == 1)
 			{
-				this.SelectRange.MinY = this.OriginalRange.MinY + this.PerLenY * (double)this.rangeTrackBarLat.Value.Minimum;
-				this.SelectRange.MaxY = this.OriginalRange.MinY + this.PerLenY * (double)this.rangeTrackBarLat.Value.Maximum;
+				this.SelectRange.MinY = this.OriginalRange.MinY + this.PerLenY * this.rangeTrackBarLat.Value.Minimum;
+				this.SelectRange.MaxY = this.OriginalRange.MinY + this.PerLenY * this.rangeTrackBarLat.Value.Maximum;
 				if (this.rangeTrackBarLat.Value.Minimum == 100)
 				{
 					this.SelectRange.MinY = this.OriginalRange.MaxY;
@@ -402,8 +402,8 @@ namespace RalteTec.G3DAttrModeling.Plugin
 		{
 			if (this.bSelectMode == 1)
 			{
-				this.SelectRange.MinZ = this.OriginalRange.MinZ + this.PerLenZ * (double)this.rangeTrackBarHei.Value.Minimum;
-				this.SelectRange.MaxZ = this.OriginalRange.MinZ + this.PerLenZ * (double)this.rangeTrackBarHei.Value.Maximum;
+				this.SelectRange.MinZ = this.OriginalRange.MinZ + this.PerLenZ * this.rangeTrackBarHei.Value.Minimum;
+				this.SelectRange.MaxZ = this.OriginalRange.MinZ + this.PerLenZ * this.rangeTrackBarHei.Value.Maximum;
 				if (this.rangeTrackBarHei.Value.Minimum == 100)
 				{
 					this.SelectRange.MinZ = this.OriginalRange.MaxZ;
@@ -431,7 +431,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
                 this.rangeTrackBarHei.Visible = false;
 				// Same mapping as the range sliders, using the single height slider. Position 100
 				// snaps to MaxZ exactly.
-				this.SliceAltitude = this.OriginalRange.MinZ + this.PerLenZ * (double)this.trackBarHei.Value;
+				this.SliceAltitude = this.OriginalRange.MinZ + this.PerLenZ * this.trackBarHei.Value;
 				if (this.trackBarHei.Value == 100)
 				{
 					this.SliceAltitude = this.OriginalRange.MaxZ;

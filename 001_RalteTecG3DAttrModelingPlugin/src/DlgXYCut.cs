@@ -182,7 +182,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
                     cos = dots.GetItem(0).Y - dots.GetItem(1).Y;
                     // Scale the segment direction to a length of 100. For points 30 apart, fR is
                     // 100/30, so the end moves by exactly 100.
-                    fR = (double)100 / Math.Sqrt(Math.Pow(sin, 2)
+                    fR = 100 / Math.Sqrt(Math.Pow(sin, 2)
                         + Math.Pow(cos, 2));
 
                     tmoDot.X = dots.GetItem(0).X + sin * fR;
@@ -194,7 +194,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
                         - dots.GetItem(num - 1).X;
                     cos = dots.GetItem(num).Y
                         - dots.GetItem(num - 1).Y;
-                    fR = (double)100 / Math.Sqrt(Math.Pow(sin, 2)
+                    fR = 100 / Math.Sqrt(Math.Pow(sin, 2)
                         + Math.Pow(cos, 2));
 
                     tmoDot.X = dots.GetItem(num).X + sin * fR;

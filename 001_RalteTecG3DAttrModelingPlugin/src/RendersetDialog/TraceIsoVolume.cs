@@ -56,7 +56,7 @@ namespace RalteTec.G3DAttrModeling.Plugin.RendersetDialog
             this.mdMaxAtt = pInfo.MaxValue;
             // Counts how many times the cell count fits into 2^32; e.g. 256x256x256 cells gives
             // 2^32/2^24 = 256, halved down to 2 in 7 steps, so m_lMaxNum = 7.
-            double num = Math.Pow(2.0, 32.0) / ((double)pInfo.Col) / ((double)pInfo.Row) / ((double)pInfo.Slice);
+            double num = Math.Pow(2.0, 32.0) / pInfo.Col / pInfo.Row / pInfo.Slice;
             this.m_lMaxNum = 0;
             while (num > 2.0)
             {
@@ -204,8 +204,8 @@ namespace RalteTec.G3DAttrModeling.Plugin.RendersetDialog
         {
             int num = this.rangeTrackBarControl.Value.Minimum;
             int num2 = this.rangeTrackBarControl.Value.Maximum;
-            this.m_MinAtt = ((num * (this.mdMaxAtt - this.mdMinAtt)) / ((double)100.0)) + this.mdMinAtt;
-            this.m_MaxAtt = ((num2 * (this.mdMaxAtt - this.mdMinAtt)) / ((double)100.0)) + this.mdMinAtt;
+            this.m_MinAtt = ((num * (this.mdMaxAtt - this.mdMinAtt)) / 100.0) + this.mdMinAtt;
+            this.m_MaxAtt = ((num2 * (this.mdMaxAtt - this.mdMinAtt)) / 100.0) + this.mdMinAtt;
             this.TEXTBOX_MAXATT.Text = Convert.ToString(this.m_MaxAtt);
             this.TEXTBOX_MINATT.Text = Convert.ToString(this.m_MinAtt);
         }
