@@ -147,7 +147,6 @@ namespace RalteTec.G3DAttrModeling.Plugin
 			GeoRangeInfo displayRange = this.viewAnalysis.getDisplayRange();
 			string text = "";
 			this.viewAnalysis.GetDemUrl(ref text);
-			int num;
 			// When a DEM or bound URL is present, bCutMdl is set, and the slider handlers then
 			// update only the dialog and not the view's display range or slice height.
 			if (text.Length > 0)
@@ -196,8 +195,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
 			this.bSelectMode = ((bool)this.radioGroupMode.EditValue ? 1 : 0);
             if (this.bSelectMode == 0)
             {
-                num = (int)((this.SliceAltitude - this.OriginalRange.MinZ) / this.PerLenZ);
-                this.trackBarHei.Value = num;
+                this.trackBarHei.Value = (int)((this.SliceAltitude - this.OriginalRange.MinZ) / this.PerLenZ);
                 this.trackBarHei.Visible = true;
                 this.rangeTrackBarHei.Visible = false;
                 this.buttonSaveModel.Enabled = true;

@@ -331,7 +331,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
                     if (mdl == null)
                         break;
                     dicMdl[url] = mdl;
-                    int id_Mdl = mdl.CreateModel();
+                    mdl.CreateModel();
                     mdl.SetVisible(true);
 
                     mdl.DbClick();

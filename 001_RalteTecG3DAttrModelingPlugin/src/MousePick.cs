@@ -73,14 +73,12 @@ namespace RalteTec.G3DAttrModeling.Plugin
 
         public override int OnContextMenu(int X, int Y)
         {
-            int nRet = 0;
-            return nRet;
+            return 0;
         }
 
         public override int OnKeyDown(object sender, KeyEventArgs e)
         {
-            int nRet = 0;
-            return nRet;
+            return 0;
         }
 
         public override int OnMouseDown(object sender, MouseEventArgs e)
@@ -188,7 +186,6 @@ namespace RalteTec.G3DAttrModeling.Plugin
             // Only the first entry of Sel3DSet is used; any further picked items are ignored.
             if (e.IsSuccess)
             {
-                Dot3D ttx = e.Sel3DSet[0].LocalPos;
                 if (mdlinfo != null)
                 {
                     // A new ModelInfo holding only layer index, model ID and entity is passed on,

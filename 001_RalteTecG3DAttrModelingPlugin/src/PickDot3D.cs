@@ -59,14 +59,12 @@ namespace RalteTec.G3DAttrModeling.Plugin
 
         public override int OnContextMenu(int X, int Y)
         {
-            int ret = 0;
-            return ret;
+            return 0;
         }
 
         public override int OnKeyDown(object sender, KeyEventArgs e)
         {
-            int ret = 0;
-            return ret;
+            return 0;
         }
 
         public override int OnMouseDown(object sender, MouseEventArgs e)
@@ -96,11 +94,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
 
         public override int OnMouseMove(object sender, MouseEventArgs e)
         {
-            int ret = 0;
-
-            ret = pickTool.OnMouseMove(sender, e);
-
-            return ret;
+            return pickTool.OnMouseMove(sender, e);
         }
 
         public override int OnMouseUp(object sender, MouseEventArgs e)
