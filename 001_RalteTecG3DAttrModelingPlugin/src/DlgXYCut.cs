@@ -110,7 +110,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
 
             // Convert degrees to radians. X takes the sine and Y the cosine, so 0° runs the line
             // along the Y axis and the angle turns from there toward X.
-            ang = ang / 180d * 3.141592653589793238462643d;
+            ang = ang / 180d * Math.PI;
             sin = Math.Sin(ang);
             cos = Math.Cos(ang);
 
