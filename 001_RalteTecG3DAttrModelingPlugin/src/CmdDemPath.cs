@@ -60,23 +60,23 @@ namespace RalteTec.G3DAttrModeling.Plugin
         public void OnClick()
         {
             ///查看是否有g3d图层
-            RalteTec.Geologic.Map.GMSimpleLayer _g3dLayer = RalteTec.G3DMappingBase.GMRunTime.GetActiveLayer(App);
-            if (_g3dLayer == null)
+            RalteTec.Geologic.Map.GMSimpleLayer layer = RalteTec.G3DMappingBase.GMRunTime.GetActiveLayer(App);
+            if (layer == null)
             {
                 return;
             }
             // A layer without a 3D model has no URL to hand to the volume view, so the click does
             // nothing.
-            if (_g3dLayer.m_g3dLayer == null)
+            if (layer.m_g3dLayer == null)
             {
                 return;
             }
             if (GeoVolumeModeSingle.ISShowMode() == false)
             {
                 //尝试创建体模型
-                GeoVolumeModeSingle.GetSingle(this.App).treeControl_ItemClickEvent(_g3dLayer.m_g3dLayer.URL, VolumeOper.visible);
+                GeoVolumeModeSingle.GetSingle(this.App).treeControl_ItemClickEvent(layer.m_g3dLayer.URL, VolumeOper.visible);
             }
-            GeoVolumeModeSingle.GetSingle(App).treeControl_ItemClickEvent(_g3dLayer.m_g3dLayer.URL, VolumeOper.modelRestrain);
+            GeoVolumeModeSingle.GetSingle(App).treeControl_ItemClickEvent(layer.m_g3dLayer.URL, VolumeOper.modelRestrain);
         }
         RalteTec.Geologic.Map.GMSimpleLayer ActiveLayer = null;
         public void OnCreate(IApplication hook)

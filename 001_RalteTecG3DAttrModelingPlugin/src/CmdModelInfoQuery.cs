@@ -67,14 +67,14 @@ namespace RalteTec.G3DAttrModeling.Plugin
         public void OnClick()
         {
             ///查看是否有g3d图层
-            RalteTec.Geologic.Map.GMSimpleLayer _g3dLayer = RalteTec.G3DMappingBase.GMRunTime.GetActiveLayer(App);
+            RalteTec.Geologic.Map.GMSimpleLayer layer = RalteTec.G3DMappingBase.GMRunTime.GetActiveLayer(App);
 
-            if (_g3dLayer == null)
+            if (layer == null)
             {
                 return;
             }
             // Without a 3D model on the layer there is no URL to query, so the click is ignored.
-            if (_g3dLayer.m_g3dLayer == null)
+            if (layer.m_g3dLayer == null)
             {
                 return;
             }
@@ -83,9 +83,9 @@ namespace RalteTec.G3DAttrModeling.Plugin
             if (GeoVolumeModeSingle.ISShowMode() == false)
             {
                 //尝试创建体模型
-                GeoVolumeModeSingle.GetSingle(this.App).treeControl_ItemClickEvent(_g3dLayer.m_g3dLayer.URL, VolumeOper.visible);
+                GeoVolumeModeSingle.GetSingle(this.App).treeControl_ItemClickEvent(layer.m_g3dLayer.URL, VolumeOper.visible);
             }
-            GeoVolumeModeSingle.GetSingle(App).treeControl_ItemClickEvent(_g3dLayer.m_g3dLayer.URL, VolumeOper.QueryALL);
+            GeoVolumeModeSingle.GetSingle(App).treeControl_ItemClickEvent(layer.m_g3dLayer.URL, VolumeOper.QueryALL);
         }
 
         public void OnCreate(IApplication hook)
