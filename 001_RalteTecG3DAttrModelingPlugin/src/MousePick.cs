@@ -54,7 +54,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
                 control.Cursor = MyCursorsPoint.Pickup;
             }
             else
-                control.Cursor = MyCursorskk.Pickup;
+                control.Cursor = MyCursorsEntity.Pickup;
             // The inner tool is started before the base so it is ready when the base tool begins
             // routing input.
             selectTool.Start();
@@ -207,7 +207,7 @@ namespace RalteTec.G3DAttrModeling.Plugin
     /// Each cursor is built lazily from an embedded resource on first use and cached in a static
     /// field for the process lifetime.
     /// </summary>
-    public sealed class MyCursorskk
+    public sealed class MyCursorsEntity
     {
 
         static System.Windows.Forms.Cursor pickup;
