@@ -33,12 +33,12 @@ namespace RalteTec.G3DAttrModeling.Plugin
         /// Builds a new model for the URL and window handle; a result of zero or less clears the
         /// shared model and returns false, so callers must check the result before GetVolumeModel.
         /// </summary>
-        public static bool SetDataInfo(string url, IntPtr handler)
+        public static bool SetDataInfo(string url, IntPtr handle)
         {
 
             mdl = new GeoVolumeMdl();
             // The handle is cast to int, which drops the high bits of a 64-bit handle.
-            if (mdl.SetDataInfo(url, (int)handler) > 0)
+            if (mdl.SetDataInfo(url, (int)handle) > 0)
             {
 
                 return true;

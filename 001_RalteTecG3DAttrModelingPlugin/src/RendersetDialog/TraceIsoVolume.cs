@@ -202,10 +202,10 @@ namespace RalteTec.G3DAttrModeling.Plugin.RendersetDialog
         /// </summary>
         private void rangeTrackBarControl_ValueChanged(object sender, EventArgs e)
         {
-            int num = this.rangeTrackBarControl.Value.Minimum;
-            int num2 = this.rangeTrackBarControl.Value.Maximum;
-            this.m_MinAtt = ((num * (this.mdMaxAtt - this.mdMinAtt)) / 100.0) + this.mdMinAtt;
-            this.m_MaxAtt = ((num2 * (this.mdMaxAtt - this.mdMinAtt)) / 100.0) + this.mdMinAtt;
+            int minPos = this.rangeTrackBarControl.Value.Minimum;
+            int maxPos = this.rangeTrackBarControl.Value.Maximum;
+            this.m_MinAtt = ((minPos * (this.mdMaxAtt - this.mdMinAtt)) / 100.0) + this.mdMinAtt;
+            this.m_MaxAtt = ((maxPos * (this.mdMaxAtt - this.mdMinAtt)) / 100.0) + this.mdMinAtt;
             this.TEXTBOX_MAXATT.Text = Convert.ToString(this.m_MaxAtt);
             this.TEXTBOX_MINATT.Text = Convert.ToString(this.m_MinAtt);
         }
