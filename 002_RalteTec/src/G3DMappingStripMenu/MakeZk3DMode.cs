@@ -262,13 +262,13 @@ namespace G3DMappingStripMenu
 
                     if (Activelayer != null && MakeType == 3)
                     {
-                        G3DZKInformation zm_main = new G3DZKInformation();
-                        zm_main.InitData(_tRect, Activelayer.m_mapLayer.URL, Activelayer.m_mapLayer.URL + ".Lay");
-                        if (zm_main.nHoleCount >= 1)
+                        G3DZKInformation infoDlg = new G3DZKInformation();
+                        infoDlg.InitData(_tRect, Activelayer.m_mapLayer.URL, Activelayer.m_mapLayer.URL + ".Lay");
+                        if (infoDlg.nHoleCount >= 1)
                         {
-                            zm_main.ShowDialog();
+                            infoDlg.ShowDialog();
                         }
-                        zm_main.Dispose();
+                        infoDlg.Dispose();
                     }
 
                     if (Activelayer != null && MakeType == 4)
@@ -419,15 +419,15 @@ namespace G3DMappingStripMenu
                 {
                     return;
                 }
-                int ndbhmodelCout = 0;
-                ndbhmodelCout = SectChartFunAPI.NewHoleHistChrt(selHoleId, dHeight, layDatas, false, 1000);
+                int dsID = 0;
+                dsID = SectChartFunAPI.NewHoleHistChrt(selHoleId, dHeight, layDatas, false, 1000);
 
-                // The model is added to the scene only when the log call reports at least one
-                // model.
-                if (ndbhmodelCout >= 1)
+                // The chart's data set is added to the scene only when the chart call returns its
+                // ID (1 or more).
+                if (dsID >= 1)
                 {
                     string szMdbPath = ComFunClass.GetGDBPath(szPath);
-                    GMRunTime.AddDSMode(app, szMdbPath, ndbhmodelCout, false);                    
+                    GMRunTime.AddDSMode(app, szMdbPath, dsID, false);                    
                     
                 }
 

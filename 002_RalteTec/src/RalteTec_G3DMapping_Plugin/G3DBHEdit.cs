@@ -552,12 +552,12 @@ namespace RalteTec_G3DMapping_Plugin
             }
             dot.Y = z;
             holeData.d3dBBHCoord = dot;
-            short shornum = 0;
-            if(!short.TryParse(textBoxZKType.Text,out shornum))
+            short sType = 0;
+            if(!short.TryParse(textBoxZKType.Text,out sType))
             {
                 return;
             }
-            holeData.sHoleType = shornum;
+            holeData.sHoleType = sType;
             // An empty or non-numeric reliability leaves the new hole's default.
             float avail = 0;
             if (float.TryParse(textBoxfAvail.Text, out avail))
@@ -1054,7 +1054,7 @@ namespace RalteTec_G3DMapping_Plugin
             }
             // The combo index is kept so that the item just before the deleted hole can be
             // selected afterwards, or the first item if the deleted hole was first.
-            int smell =comboBoxBHole.SelectedIndex;
+            int selIndex =comboBoxBHole.SelectedIndex;
             string ZKCode = comboBoxBHole.Properties.Items[comboBoxBHole.SelectedIndex].ToString();
             BHData holeData = new BHData();
             PntInfo holeInfo = new PntInfo();
@@ -1083,9 +1083,9 @@ namespace RalteTec_G3DMapping_Plugin
                     // selected hole into the text boxes and the grid.
                     if (comboBoxBHole.Properties.Items.Count >= 1)
                     {
-                         if(smell>=1)
+                         if(selIndex>=1)
                          {
-                         comboBoxBHole.SelectedIndex = smell - 1;
+                         comboBoxBHole.SelectedIndex = selIndex - 1;
                          }
                          else
                          {
