@@ -129,7 +129,7 @@ namespace G3DMappingStripMenu
                 double pX = 0, pY = 0;
                 // Converts window pixels to logical map coordinates, the space the edit window
                 // works in.
-                control.Transformation.WpToLp((double)e.X, (double)e.Y, ref pX, ref pY);                
+                control.Transformation.WpToLp(e.X, e.Y, ref pX, ref pY);                
 
                 editMode.InCatchDot(pX, pY);
                 if (null != graphics2D)

@@ -477,7 +477,7 @@ namespace RalteTec_G3DMapping_Plugin
                 if (string.Compare(map.get_Layer(i).URL, holeStr, true) == 0) layer = map.get_Layer(i);
             if (layer == null)
                 return;
-            Int64 id =(long) bHole.GetOID(holeCode);
+            Int64 id = bHole.GetOID(holeCode);
 
             control.EndFlash();
             control.StartFlash(layer, id, 500, 6, 5);

@@ -289,7 +289,7 @@ namespace RalteTec_G3DMapping_Plugin
             _holeInfoList = DTTranslator.GetSelectedModel(this.treeList_hole);
             if (_holeInfoList.Count == 0)
             {
-                this.ShowBalloonTip((Control)this.treeList_hole, "钻孔列表不能为空", "提示");
+                this.ShowBalloonTip(this.treeList_hole, "钻孔列表不能为空", "提示");
                 return false;
             }
             bLegal = (null != this.DsURL) && !("".Equals(this.DsURL));
