@@ -145,8 +145,7 @@ namespace G3DMappingStripMenu
                 System.Windows.Forms.MessageBox.Show("生成剖面完成！", "提示", MessageBoxButtons.OK, MessageBoxIcon.None);
             }
             // The dialog's arguments are written whether or not it returned OK.
-            UrbanSectParam args = new UrbanSectParam();
-            args = pfrm.SectArgs;
+            UrbanSectParam args = pfrm.SectArgs;
             SectChartFunAPI.WriteSectXml(args);
             pfrm.Dispose();
 
@@ -195,14 +194,11 @@ namespace G3DMappingStripMenu
                 return 0;
             }
             double lpX = 0, lpY = 0;
-            double xTmp = 0, yTmp = 0;
 
             // Points are stored in logical map coordinates so the line stays in place when the
             // view is zoomed or panned.
             control.Transformation.WpToLp(e.X, e.Y, ref lpX, ref lpY);
-            xTmp = lpX;
-            yTmp = lpY;
-            Line.Append(new Dot(xTmp, yTmp));
+            Line.Append(new Dot(lpX, lpY));
             oldPnt = new System.Drawing.Point(e.X, e.Y);
             return base.OnMouseUp(sender, e);
         }

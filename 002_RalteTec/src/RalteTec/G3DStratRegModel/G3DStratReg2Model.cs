@@ -29,8 +29,7 @@ namespace RalteTec.G3DStratRegModel
         public int Compare(GeoCBaseLayAttStru x, GeoCBaseLayAttStru y)
         {
             // Null szLevelCode on x throws; comparison is culture-sensitive string ordering.
-            int dCha = x.szLevelCode.CompareTo(y.szLevelCode);
-            return dCha;
+            return x.szLevelCode.CompareTo(y.szLevelCode);
         }
     } 
 }
