@@ -97,7 +97,7 @@ namespace G3DMappingStripMenu
             {
                 // Geometry type 2052 is the only value that takes the enabling branch. Other types
                 // and a missing layer take the disabling branches.
-                if (Activelayer.m_geoType == (2052))
+                if (Activelayer.m_geoType == 2052)
                 {
                     app.PluginContainer.PluginEnable(this, true);
                 }

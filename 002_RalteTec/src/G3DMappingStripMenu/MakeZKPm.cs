@@ -94,7 +94,7 @@ namespace G3DMappingStripMenu
             Activelayer = GMRunTime.GetActiveLayerByClsGeoType(app, RalteTec.GeoObjects.GeomType.Pnt);
             if (Activelayer != null)
             {
-                if (Activelayer.m_geoType == (2052))
+                if (Activelayer.m_geoType == 2052)
                 {
                     app.PluginContainer.PluginEnable(this, true);
                 }
