@@ -40,7 +40,7 @@ namespace RalteTec.G3DStratRegModel
 
         public double dXLength;         //横向长度
         public double dYLength;         //纵向长度
-        public String strURLHoleInf;	//钻孔数据5路径
+        public String strURLHoleInf;	//钻孔数据路径
         public String strURLLayerInf;   //层位数据路径
         public String strURLStdInfo;    //建库的标准分层数据路径
         public int iSurfImplType;//插值算法
