@@ -469,16 +469,14 @@ namespace RalteTec.GeoMineralMap.Histgram
             // The range must be non-empty; equal depths are rejected.
             if (startDepth >= endDepth) return false;
 
-            HistYScale hist = null;
             if (autoAjustScale)
             {
                 // Auto scale fits the depth range into the paper height less the height that is
                 // not depth, rounded up to a multiple of 10. E.g. a range of 500 on 1000 with no
                 // extra height: 500 / 1000 / 10 = 0.05, ceiling 1, times 10 gives 1:10.
-                hist = new HistYScale(0, 0, 100);
-                hist.SetAnchorPoint(startDepth, traceRect.YMax - GetUnionHeight());
-                hist.DefaultScale = (uint)Math.Ceiling((endDepth - startDepth) / (paperHeight - GetHistExMinHeight()) / 10) * 10;
-                scale = hist;
+                scale = new HistYScale(0, 0, 100);
+                scale.SetAnchorPoint(startDepth, traceRect.YMax - GetUnionHeight());
+                scale.DefaultScale = (uint)Math.Ceiling((endDepth - startDepth) / (paperHeight - GetHistExMinHeight()) / 10) * 10;
             }
             else if (scale != null)
             {
@@ -755,11 +753,11 @@ namespace RalteTec.GeoMineralMap.Histgram
 
             // 文本样式
             MapCommonAPI.GetDefTextInf(ref titleFont);
-            float fHeight = titleFont.Height = titleFont.Width = 10.0f;
+            titleFont.Height = titleFont.Width = 10.0f;
 
             // Trace标题文本样式
             MapCommonAPI.GetDefTextInf(ref traceHeadFont);
-            fHeight = traceHeadFont.Height = traceHeadFont.Width = 5.0f;
+            traceHeadFont.Height = traceHeadFont.Width = 5.0f;
 
             // Trace 样式
             MapCommonAPI.GetDefLinInf(ref tFrameLinInfo);

@@ -130,9 +130,7 @@ namespace RalteTec.GeoMineralMap.Histgram
                 {
                     tempStr = System.Environment.NewLine + tempStr;
                 }
-                string text = oriText + tempStr;
-
-                objPageText.Text = text;
+                objPageText.Text = oriText + tempStr;
             }
             else
             {

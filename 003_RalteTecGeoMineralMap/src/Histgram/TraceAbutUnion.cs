@@ -129,8 +129,7 @@ namespace RalteTec.GeoMineralMap.Histgram
         // 道联合体测试
         public override HistHitTestInfo HitTest(System.Drawing.Point pt, GeoMap.Transformation trans = null)
         {
-            HistHitTestInfo htInfo = new HistHitTestInfo();
-            return htInfo;
+            return new HistHitTestInfo();
         }
 
         // 道联合体判断是否修改
