@@ -180,7 +180,7 @@ namespace RalteTec.GeoMineralMap.CommonFunction
             float[] outPeW = { 0.1f, 0.1f, 0.1f };
             pntInfo.OutPenW = outPeW;//子图图解线宽
             pntInfo.Ovprnt = false;//不压盖
-            pntInfo.FillFlg = (byte)0;//底色
+            pntInfo.FillFlg = 0;//底色
             pntInfo.BackExp = 0;//底色扩张量
             pntInfo.BackClr = 9;//底色颜色
         }

@@ -142,7 +142,7 @@ namespace RalteTec.GeoMineralMap.CommonFunction
             // text height 5 gives page height 20. The height passes through float, so it keeps
             // only single precision.
             pageWidth = textInf.Width;
-            pageHeight = (float)textInf.Height * 4;
+            pageHeight = textInf.Height * 4;
         }
 
         /// <summary>

@@ -28,8 +28,8 @@ namespace RalteTec.GeoMineralMap.Histgram
         public override TraceBase CreateTrace()
         {
             // The new() constraints allow both types to be built without arguments. Each call
-            // returns a new instance, and the type constraints mean the as casts never give null.
-            return new _TraceClass() as TraceBase;
+            // returns a new instance.
+            return new _TraceClass();
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace RalteTec.GeoMineralMap.Histgram
         /// <returns>创建的柱头</returns>
         public override CellGrid CreateTraceHead()
         {
-            return new _TraceHeadClass() as CellGrid;
+            return new _TraceHeadClass();
         }
     }
 }
