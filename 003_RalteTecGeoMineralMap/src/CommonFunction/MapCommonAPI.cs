@@ -896,9 +896,9 @@ namespace RalteTec.GeoMineralMap.CommonFunction
 
             // The point is stored as 3D with Z = 0. Coordinates are written in logical units, with
             // no display transformation applied.
-            Dot3D dots3D = new Dot3D(dot.X, dot.Y, 0);
+            Dot3D dot3D = new Dot3D(dot.X, dot.Y, 0);
             GeoPoints gcPnt = new GeoPoints();
-            gcPnt.Append(dots3D);
+            gcPnt.Append(dot3D);
 
             // pntInfo and rcd may be null, and they are passed to Append as they are.
             return sfcls.Append(gcPnt, rcd, pntInfo);

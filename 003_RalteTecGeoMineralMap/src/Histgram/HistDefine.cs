@@ -117,7 +117,7 @@ namespace RalteTec.GeoMineralMap.Histgram
         public string macStr;
         public LinInfo tBodyFrameLinInf;
         public LinInfo tBodyDataLinInf;
-        public RegInfo tBodyDataRefInf;
+        public RegInfo tBodyDataRegInf;
         public PntInfo tBodyDataPntInf;
         public TextAnnInfo tBodyDataFont;
         public TraceStyle traceStyle;

@@ -651,7 +651,7 @@ namespace RalteTec.GeoMineralMap.Histgram
             traceInit.macStr = macStr;
             traceInit.tBodyFrameLinInf = tFrameLinInfo;
             traceInit.tBodyDataLinInf = tBodyDataLinInfo;
-            traceInit.tBodyDataRefInf = tBodyDataRegInfo;
+            traceInit.tBodyDataRegInf = tBodyDataRegInfo;
             traceInit.tBodyDataPntInf = tBodyPntInfo;
             traceInit.tBodyDataFont = tBodyDataFont;
             // The body frame has no top edge; the head's bottom edge draws that line.

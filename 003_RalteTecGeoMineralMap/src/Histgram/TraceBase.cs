@@ -530,7 +530,7 @@ namespace RalteTec.GeoMineralMap.Histgram
                 gridInitData.text = traceInitInf.tHeadTitle;
                 gridInitData.textAlignMode = CommonFunction.TextAlignMode.Mid_Center;
                 gridInitData.textInfo = traceInitInf.tHeadFont;
-                gridInitData.regInfo = traceInitInf.tBodyDataRefInf;
+                gridInitData.regInfo = traceInitInf.tBodyDataRegInf;
                 gridInitData.pntInfo = traceInitInf.tBodyDataPntInf;
                 gridInitData.frameLinInfo = traceInitInf.tHeadLinInf;
 

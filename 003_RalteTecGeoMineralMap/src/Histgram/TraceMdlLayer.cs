@@ -43,7 +43,7 @@ namespace RalteTec.GeoMineralMap.Histgram
                 return false;
             }
             layLinInf = traceInitInf.tBodyDataLinInf;
-            layRegInf = traceInitInf.tBodyDataRefInf;
+            layRegInf = traceInitInf.tBodyDataRegInf;
             layFont = traceInitInf.tBodyDataFont;
             return true;
         }
