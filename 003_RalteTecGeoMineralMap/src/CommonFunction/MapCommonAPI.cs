@@ -99,7 +99,7 @@ namespace RalteTec.GeoMineralMap.CommonFunction
         {
             if (null == disp)
                 return false;
-            // A null rcDisp is replaced here, but line 100 later assigns whatever GetDispRect
+            // A null rcDisp is replaced here, but the assignment below stores whatever GetDispRect
             // returns. The Rect made here only survives when the transformation is null and false
             // is returned.
             if(null == rcDisp)
